@@ -559,5 +559,20 @@ namespace RPMS.Data
             return this._dbGenericCommands.FillWithParameters(sql, new DataTable(), dParams);
         }
 
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecords()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<BuildingPropertiesModel> entityList)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -527,10 +527,18 @@ public static class Factory
     /// <summary>
     /// For instatiation of <see cref="IError"/>.
     /// </summary>
-    public static IError CreateErrors(Array errors)
+    public static IError CreateErrors(this Array errors)
     {
         // Unlike every other method here, this one does not use the command helper. It wraps the
         // given array directly, so it works even before the helper is assigned.
+        return new Error(errors);
+    }
+
+    /// <summary>
+    /// For instatiation of <see cref="IError"/> from one or more error texts.
+    /// </summary>
+    public static IError CreateErrors(params string[] errors)
+    {
         return new Error(errors);
     }
 

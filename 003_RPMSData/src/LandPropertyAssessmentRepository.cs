@@ -421,4 +421,34 @@ internal class LandPropertyAssessmentRepository : ILandPropertyAssessment
 
 
     #endregion
+
+    public bool IdExist(int id)
+    {
+        throw new NotImplementedException();
+    }
+
+    public DataTable GetRecords()
+    {
+        throw new NotImplementedException();
+    }
+
+    public DataTable GetRecordsBySearch(string searchText)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Dictionary<string, string> GetRecordByID(int Id)
+    {
+        throw new NotImplementedException();
+    }
+
+    public bool Update(LandPropertyAssessmentModel entity)
+    {
+        throw new NotImplementedException();
+    }
+
+    public bool Delete(List<LandPropertyAssessmentModel> entityList)
+    {
+        throw new NotImplementedException();
+    }
 }

@@ -121,6 +121,31 @@ namespace RPMS.Data
             return false;
         }
         #endregion
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Dictionary<string, string> GetRecordByID(int Id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Insert(LandRestrictionsModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Update(LandRestrictionsModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<LandRestrictionsModel> entityList)
+        {
+            throw new NotImplementedException();
+        }
     }
     #endregion
 }

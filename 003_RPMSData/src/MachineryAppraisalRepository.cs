@@ -188,6 +188,31 @@ namespace RPMS.Data
 			}
 		}
 		#endregion
+
+		public bool IdExist(int id)
+		{
+			throw new NotImplementedException();
+		}
+
+		public DataTable GetRecords()
+		{
+			throw new NotImplementedException();
+		}
+
+		public DataTable GetRecordsBySearch(string searchText)
+		{
+			throw new NotImplementedException();
+		}
+
+		public Dictionary<string, string> GetRecordByID(int Id)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool Update(MachineryAppraisalModel entity)
+		{
+			throw new NotImplementedException();
+		}
 	}
 }
 #endregion

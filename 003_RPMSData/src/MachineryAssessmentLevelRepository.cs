@@ -357,6 +357,16 @@ namespace RPMS.Data
             return false;
         }
         #endregion
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
     }
 }
 #endregion

@@ -130,6 +130,36 @@ namespace RPMS.Data
             return data;
         }
         #endregion
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecords()
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Insert(MachineryDepreciationRateModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Update(MachineryDepreciationRateModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<MachineryDepreciationRateModel> entityList)
+        {
+            throw new NotImplementedException();
+        }
     }
     #endregion
 }

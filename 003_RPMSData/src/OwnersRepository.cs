@@ -326,5 +326,10 @@ namespace RPMS.Data
 
             return false;
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

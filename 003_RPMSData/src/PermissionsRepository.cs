@@ -24,5 +24,35 @@ namespace RPMS.Data
 
             return mySqlGenericCommands.Fill(sql, new DataTable());
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Dictionary<string, string> GetRecordByID(int Id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Insert(PermissionsModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Update(PermissionsModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<PermissionsModel> entityList)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

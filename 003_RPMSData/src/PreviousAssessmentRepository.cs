@@ -111,5 +111,30 @@ namespace RPMS.Data
 
             return mySqlGenericCommands.ExecuteNonQuery(sql, paramList);
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Dictionary<string, string> GetRecordByID(int Id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Update(PreviousAssessmentModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<PreviousAssessmentModel> entityList)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

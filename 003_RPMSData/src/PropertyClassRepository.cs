@@ -60,5 +60,30 @@ namespace RPMS.Data
 
             return false;
         }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Dictionary<string, string> GetRecordByID(int Id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Insert(PropertyClassModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Update(PropertyClassModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<PropertyClassModel> entityList)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

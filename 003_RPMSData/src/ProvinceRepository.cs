@@ -35,5 +35,35 @@ namespace RPMS.Data
                 throw;
             }
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Dictionary<string, string> GetRecordByID(int Id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Insert(ProvinceModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Update(ProvinceModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<ProvinceModel> entityList)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

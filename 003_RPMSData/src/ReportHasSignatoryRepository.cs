@@ -89,5 +89,30 @@ namespace RPMS.Data
             return dict;
             
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Dictionary<string, string> GetRecordByID(int Id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Update(ReportHasSignatoryModel entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<ReportHasSignatoryModel> entityList)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -176,5 +176,15 @@ namespace RPMS.Data
             string txtQuery = "SELECT MAX(id) FROM roles WHERE created_by = @created_by";
             return Convert.ToInt32(mySqlGenericCommands.ExecuteScalar(txtQuery, queryParameters));
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

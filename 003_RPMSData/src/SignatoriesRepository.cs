@@ -217,5 +217,20 @@ namespace RPMS.Data
             DataTable dataTable = new DataTable();
             return mySqlGenericCommands.FillWithParameters(txtQuery, dataTable, queryParameters);
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecords()
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -90,5 +90,30 @@ namespace RPMS.Data
                 throw;
             }
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecords()
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Dictionary<string, string> GetRecordByID(int Id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<SubdivisionModel> entityList)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -216,5 +216,10 @@ namespace RPMS.Data
                 throw;
             }
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -222,5 +222,10 @@ namespace RPMS.Data
                 throw;
             }
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -30,5 +30,45 @@ namespace RPMS.Data
                 throw;
             }
         }
+
+        public bool IdExist(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable GetRecordsBySearch(string searchText)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Dictionary<string, string> GetRecordByID(int Id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Insert(TypesOfRoad entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Update(TypesOfRoad entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Delete(List<TypesOfRoad> entityList)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool NameExist(string name)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool NameExist(string name, int id)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

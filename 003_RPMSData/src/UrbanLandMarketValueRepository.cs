@@ -1,5 +1,4 @@
 using MySql.Data.MySqlClient;
-using RPMS.Domain.Enums;
 using RPMS.Domain.Interfaces;
 using RPMS.Domain.Models;
 using System.Data;

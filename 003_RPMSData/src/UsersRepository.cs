@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Transactions;
 using MySql.Data.MySqlClient;
-using RPMS.Domain.Enums;
 using RPMS.Domain.Interfaces;
 using RPMS.Domain.Models;
 

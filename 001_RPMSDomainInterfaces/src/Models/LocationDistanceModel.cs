@@ -1,0 +1,10 @@
+namespace RPMS.Domain.Models
+{
+    /// <summary>
+    /// Distance bracket used by location adjustment factors.
+    /// </summary>
+    public class LocationDistanceModel
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace RPMS.Domain.Models
+{
+    /// <summary>
+    /// Municipality.
+    /// </summary>
+    public class MunicipalityModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RPMS.Domain.Models
+{
+    /// <summary>
+    /// Province.
+    /// </summary>
+    public class ProvinceModel
+    {
+    }
+}

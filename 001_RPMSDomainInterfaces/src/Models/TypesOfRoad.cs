@@ -1,0 +1,9 @@
+namespace RPMS.Domain.Models
+{
+    /// <summary>
+    /// Type of road.
+    /// </summary>
+    public class TypesOfRoad
+    {
+    }
+}

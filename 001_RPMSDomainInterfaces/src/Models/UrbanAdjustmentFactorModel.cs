@@ -1,0 +1,9 @@
+namespace RPMS.Domain.Models
+{
+    /// <summary>
+    /// Urban land adjustment factor.
+    /// </summary>
+    public class UrbanAdjustmentFactorModel
+    {
+    }
+}
