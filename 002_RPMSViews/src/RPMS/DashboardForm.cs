@@ -1,6 +1,4 @@
-using Microsoft.Reporting.WinForms;
 using MySql.Data.MySqlClient;
-using RPMS.DataAccess;
 using RPMS.Properties;
 using RPMS.Views.Dashboard;
 using RPMS.Views.SignIn;

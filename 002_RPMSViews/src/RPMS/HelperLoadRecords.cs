@@ -1039,7 +1039,7 @@ namespace RPMS
             datagrid.Columns["id"].Visible = false;
 
             datagrid.Columns["id"].HeaderText = "ID";
-            datagrid.Columns["barangay"].HeaderText = "Name";
+            datagrid.Columns["name"].HeaderText = "Name";
             // The width and minimum of 5 are overridden by the ColumnHeader auto-size below. The
             // column ends up as wide as the "Poblacion" header.
             datagrid.Columns["is_poblacion"].Width = 5;

@@ -67,6 +67,8 @@ public class frmBuildingSMV : Form
         // A form must stop being top-level before it can be added as a child control, or
         // Controls.Add throws.
         myForm.TopLevel = false;
+        // Mono centres a shown form even when it is a child control, which pushes it out of the panel.
+        myForm.StartPosition = FormStartPosition.Manual;
         // The title comes from the child's Text, so each child must set Text in its constructor.
         SetFormTitle(myForm.Text);
         // Clearing the panel first keeps exactly one hosted screen.

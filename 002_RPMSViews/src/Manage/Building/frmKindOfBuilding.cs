@@ -166,7 +166,6 @@ public class frmKindOfBuilding : Form
         this.btnDelete.Text = "Delete";
         this.txtSeach.Location = new System.Drawing.Point(12, 34);
         this.txtSeach.Name = "txtSeach";
-        this.txtSeach.PlaceholderText = "Enter name";
         this.txtSeach.Size = new System.Drawing.Size(201, 23);
         this.txtSeach.TabIndex = 12;
         this.txtSeach.TextChanged += new System.EventHandler(txtSeach_TextChanged);

@@ -29,7 +29,7 @@ namespace RPMS.Views.Manage.Road
                 // The record values come back as strings, so the percentage is converted to
                 // decimal. A missing key or a bad value throws, the message is shown, and the
                 // controls keep their defaults.
-                uc.cbTypesOfRoads.SelectedValue = data["types_of_road_id"];
+                uc.cbTypesOfRoads.SelectedValue = Convert.ToSByte(data["types_of_road_id"]);
                 uc.txtPercentage.Value = Convert.ToDecimal(data["percentage"]);
 
             }

@@ -21,7 +21,7 @@ namespace RPMS.Views.Manage.Signatories
         /// </summary>
         internal string GetFormErrors()
         {
-            IErrorBuilder errorBuilder;
+            IError errorBuilder;
             List<string> inputErrors = new();
 
             inputErrors.Add(epFirstName.GetError(txtFirstName));
@@ -85,7 +85,7 @@ namespace RPMS.Views.Manage.Signatories
         internal void LoadReportToSign()
         {
             DataTable datatable;
-            ISignatoryReportsRepository repository = Factory.SignatoryReportsRepository();
+            ISignatoryReports repository = Factory.SignatoryReportsRepository();
 
             // Cleared first so that selecting again rebuilds the list instead of appending
             // duplicates.

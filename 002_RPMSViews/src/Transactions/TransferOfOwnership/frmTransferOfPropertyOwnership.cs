@@ -163,7 +163,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
             // The PIN must have at least five dash-separated parts, because parts 3 and 4 become
             // the section and the lot. A shorter PIN throws IndexOutOfRangeException here and
             // stops the load.
-            var splittedPin = data["pin"].ToString().Split("-");
+            var splittedPin = data["pin"].ToString().Split('-');
 
             // This is the id of the "TR" transaction code that every transferred record carries.
             // RealPropertiesModel casts it to sbyte, so it must stay within -128..127.

@@ -89,7 +89,6 @@ namespace RPMS.Views.Manage.SMV.AdjustmentFactorForAgriculturalLand
             // 
             txtSeachLocation.Location = new Point(8, 40);
             txtSeachLocation.Name = "txtSeachLocation";
-            txtSeachLocation.PlaceholderText = "Enter name";
             txtSeachLocation.Size = new Size(201, 23);
             txtSeachLocation.TabIndex = 20;
             txtSeachLocation.TextChanged += txtSeachLocation_TextChanged;
@@ -184,7 +183,6 @@ namespace RPMS.Views.Manage.SMV.AdjustmentFactorForAgriculturalLand
             // 
             txtSeachRoad.Location = new Point(8, 40);
             txtSeachRoad.Name = "txtSeachRoad";
-            txtSeachRoad.PlaceholderText = "Enter name";
             txtSeachRoad.Size = new Size(201, 23);
             txtSeachRoad.TabIndex = 17;
             txtSeachRoad.TextChanged += txtSeachRoad_TextChanged;

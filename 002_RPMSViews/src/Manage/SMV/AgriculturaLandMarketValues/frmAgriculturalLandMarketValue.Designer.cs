@@ -85,7 +85,6 @@ namespace RPMS.Views.Manage.SMV.AgriculturaLandMarketValues
             // 
             txtSeach.Location = new System.Drawing.Point(12, 34);
             txtSeach.Name = "txtSeach";
-            txtSeach.PlaceholderText = "Enter name";
             txtSeach.Size = new System.Drawing.Size(201, 23);
             txtSeach.TabIndex = 14;
             txtSeach.TextChanged += txtSeach_TextChanged;

@@ -172,8 +172,8 @@ namespace RPMS.Views.Manage.SMV.AgriculturaLandMarketValues
 
                 var data = Factory.AgriculturalLandMarketValueRepository().GetRecordByID(c.agriculturalLandMarketValueId);
 
-                c.cbTypeOfLand.SelectedValue = data["types_of_land_id"];
-                c.cbPropertyClass.SelectedValue = data["property_class_id"];
+                c.cbTypeOfLand.SelectedValue = Convert.ToSByte(data["types_of_land_id"]);
+                c.cbPropertyClass.SelectedValue = Convert.ToSByte(data["property_class_id"]);
                 c.txtUnitValue.Value = Convert.ToDecimal(data["unit_value"]);
             }
             catch (Exception ex)

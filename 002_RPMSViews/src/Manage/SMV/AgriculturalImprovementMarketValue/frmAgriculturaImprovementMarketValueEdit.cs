@@ -30,8 +30,8 @@ namespace RPMS.Views.Manage.SMV.AgriculturalImprovementMarketValue
                 var results = Data.Factory.AgriculturalImprovementMarketValueRepository().GetRecordByID(aimv.agriculturaImprovementMarketValueId);
                 // SelectedValue only takes effect if the combo box already holds an item with that
                 // value, so the lookups must be bound first.
-                aimv.cbTypeOfTrees.SelectedValue = results["types_of_tree_id"];
-                aimv.cbPropertyClass.SelectedValue = results["property_class_id"];
+                aimv.cbTypeOfTrees.SelectedValue = Convert.ToSByte(results["types_of_tree_id"]);
+                aimv.cbPropertyClass.SelectedValue = Convert.ToSByte(results["property_class_id"]);
                 // A null unit value, or one outside the control's 0 to 9,999,999 range, throws
                 // here and is reported by the catch below.
                 aimv.txtUnitValue.Value = Convert.ToDecimal(results["unit_value"]);

@@ -93,7 +93,6 @@ namespace RPMS.Views.Manage.SMV.LandAssessmentLevel
             // 
             txtSeach.Location = new Point(12, 34);
             txtSeach.Name = "txtSeach";
-            txtSeach.PlaceholderText = "Enter name";
             txtSeach.Size = new Size(201, 23);
             txtSeach.TabIndex = 18;
             txtSeach.TextChanged += txtSeach_TextChanged;

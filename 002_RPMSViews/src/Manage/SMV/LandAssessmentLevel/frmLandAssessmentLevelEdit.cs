@@ -43,7 +43,7 @@ namespace RPMS.Views.Manage.SMV.LandAssessmentLevel
             {
                 // Expects the columns actual_use_codes_id and assessment_level_percentage.
                 var result = Factory.LandAssessmentLevelRepository().GetRecordByID(uc.landAssessmentID);
-                uc.cbActualUseCodes.SelectedValue = result["actual_use_codes_id"];
+                uc.cbActualUseCodes.SelectedValue = Convert.ToSByte(result["actual_use_codes_id"]);
                 uc.txtPercentage.Value = Convert.ToDecimal(result["assessment_level_percentage"]);
 
             }

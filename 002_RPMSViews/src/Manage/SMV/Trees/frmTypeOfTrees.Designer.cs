@@ -85,7 +85,6 @@ namespace RPMS.Views.Manage.SMV.Trees
             // 
             txtSeach.Location = new Point(12, 34);
             txtSeach.Name = "txtSeach";
-            txtSeach.PlaceholderText = "Enter name";
             txtSeach.Size = new Size(201, 23);
             txtSeach.TabIndex = 10;
             txtSeach.TextChanged += txtSeach_TextChanged;

@@ -489,7 +489,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             ParseDateTimePicker(data["certificate_occupancy_date"], dtpCertOccupancy, chkDateOccupancy);
             // The PIN has to hold at least six dash-separated parts, with section, lot and
             // building number in parts 3 to 5; fewer parts throw IndexOutOfRangeException.
-            string[] pin = data["pin"].ToString().Split("-");
+            string[] pin = data["pin"].ToString().Split('-');
             txtPINSection.Text = pin[3];
             txtPINLot.Text = pin[4];
             txtBuildingPin.Text = pin[5];
@@ -532,7 +532,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 
         private void LoadRealProperty(Dictionary<string, string> data)
         {
-            string[] arpNoSeries = data["arp_no"].ToString().Split("-");
+            string[] arpNoSeries = data["arp_no"].ToString().Split('-');
 
             // Any value other than "1" or "0" leaves both radio buttons unticked.
             radCancelledYes.Checked = data["is_cancelled"] == "1";

@@ -93,7 +93,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
                         // Tag is "materialId-floor", for example "12-3" for material 12 on floor
                         // 3, or "12-0" for a material in a category without floors; a Tag without
                         // a "-" would fail at split[1].
-                        string[] split = checkbox.Tag.ToString().Split("-");
+                        string[] split = checkbox.Tag.ToString().Split('-');
 
                         var buildingStructuralMaterialChecklist = new BuildingStructuralMaterialsChecklistModel
                         {

@@ -32,8 +32,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
 
             // The PIN needs at least five dash-separated parts, because section and lot are read
             // from parts[3] and parts[4]. A shorter PIN throws IndexOutOfRangeException.
-            string[] splitPIN = data["pin"].ToString().Split("-");
-            string[] splitARPNo = data["arp_no"].Split("-");
+            string[] splitPIN = data["pin"].ToString().Split('-');
+            string[] splitARPNo = data["arp_no"].Split('-');
 
             // Any value other than "1" or "0" leaves both radio buttons unchecked. The same holds
             // for is_taxable below.

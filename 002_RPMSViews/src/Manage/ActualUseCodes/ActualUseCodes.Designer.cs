@@ -1,0 +1,127 @@
+namespace RPMS.Views.Manage.ActualUseCodes
+{
+    partial class ActualUseCodes
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            toolLand = new ToolStrip();
+            btnAdd = new ToolStripButton();
+            btnEdit = new ToolStripButton();
+            btnDelete = new ToolStripButton();
+            txtSeach = new TextBox();
+            DGActualUseCodes = new DataGridView();
+            toolLand.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)DGActualUseCodes).BeginInit();
+            SuspendLayout();
+            // 
+            // toolLand
+            // 
+            toolLand.GripStyle = ToolStripGripStyle.Hidden;
+            toolLand.ImageScalingSize = new Size(20, 20);
+            toolLand.Items.AddRange(new ToolStripItem[] { btnAdd, btnEdit, btnDelete });
+            toolLand.Location = new Point(0, 0);
+            toolLand.Name = "toolLand";
+            toolLand.Size = new Size(800, 31);
+            toolLand.TabIndex = 7;
+            toolLand.Text = "toolStrip1";
+            // 
+            // btnAdd
+            // 
+            btnAdd.Image = Properties.Resources.add24;
+            btnAdd.ImageScaling = ToolStripItemImageScaling.None;
+            btnAdd.ImageTransparentColor = Color.Magenta;
+            btnAdd.Margin = new Padding(2, 1, 2, 2);
+            btnAdd.Name = "btnAdd";
+            btnAdd.RightToLeft = RightToLeft.Yes;
+            btnAdd.Size = new Size(57, 28);
+            btnAdd.Text = "Add";
+            btnAdd.TextImageRelation = TextImageRelation.TextBeforeImage;
+            // 
+            // btnEdit
+            // 
+            btnEdit.Image = Properties.Resources.edit24;
+            btnEdit.ImageScaling = ToolStripItemImageScaling.None;
+            btnEdit.ImageTransparentColor = Color.Magenta;
+            btnEdit.Margin = new Padding(2, 1, 2, 2);
+            btnEdit.Name = "btnEdit";
+            btnEdit.Size = new Size(55, 28);
+            btnEdit.Text = "Edit";
+            // 
+            // btnDelete
+            // 
+            btnDelete.Image = Properties.Resources.delete24;
+            btnDelete.ImageScaling = ToolStripItemImageScaling.None;
+            btnDelete.ImageTransparentColor = Color.Magenta;
+            btnDelete.Margin = new Padding(2, 1, 2, 2);
+            btnDelete.Name = "btnDelete";
+            btnDelete.Size = new Size(68, 28);
+            btnDelete.Text = "Delete";
+            // 
+            // txtSeach
+            // 
+            txtSeach.Location = new Point(12, 34);
+            txtSeach.Name = "txtSeach";
+            txtSeach.Size = new Size(201, 23);
+            txtSeach.TabIndex = 10;
+            txtSeach.TextChanged += txtSeach_TextChanged;
+            // 
+            // DGActualUseCodes
+            // 
+            DGActualUseCodes.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            DGActualUseCodes.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            DGActualUseCodes.Location = new Point(12, 62);
+            DGActualUseCodes.Margin = new Padding(3, 2, 3, 2);
+            DGActualUseCodes.Name = "DGActualUseCodes";
+            DGActualUseCodes.RowHeadersWidth = 51;
+            DGActualUseCodes.RowTemplate.Height = 29;
+            DGActualUseCodes.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            DGActualUseCodes.Size = new Size(776, 377);
+            DGActualUseCodes.TabIndex = 9;
+            DGActualUseCodes.SelectionChanged += DGActualUseCodes_SelectionChanged;
+            // 
+            // ActualUseCodes
+            // 
+            AutoScaleDimensions = new SizeF(7F, 15F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(800, 450);
+            Controls.Add(txtSeach);
+            Controls.Add(DGActualUseCodes);
+            Controls.Add(toolLand);
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            Name = "ActualUseCodes";
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "Manage > Actual Use Code";
+            Load += ActualUseCodes_Load;
+            toolLand.ResumeLayout(false);
+            toolLand.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)DGActualUseCodes).EndInit();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        #endregion
+
+        protected ToolStrip toolLand;
+        private ToolStripButton btnAdd;
+        private ToolStripButton btnEdit;
+        private ToolStripButton btnDelete;
+        public TextBox txtSeach;
+        private DataGridView DGActualUseCodes;
+    }
+}

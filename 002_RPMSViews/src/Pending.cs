@@ -1,0 +1,129 @@
+// Scaffolding (issue "The program's start"): an empty Form, with its exact name, namespace and
+// constructor, for each form that ucManage, ucReports and ucTransactions open but that is not in
+// the build yet. Each later issue deletes the entries it replaces; the last one deletes this file.
+
+#region Manage page: schedules of market values for land, building and machinery
+namespace RPMS.Views.Manage.SMV
+{
+    public class frmSMVLand : Form
+    {
+        public frmSMVLand()
+        {
+        }
+    }
+}
+namespace RPMS.Views.Manage.SMV.Machinery
+{
+    public class frmSMVMachinery : Form
+    {
+        public frmSMVMachinery()
+        {
+        }
+    }
+}
+#endregion
+
+#region Reports (no issue yet)
+namespace RPMS.Views.Reports
+{
+    public class frmOwnershipRecordCardSearchOwner : Form
+    {
+        public frmOwnershipRecordCardSearchOwner(string menuSource)
+        {
+        }
+    }
+}
+namespace RPMS.Views.Reports
+{
+    public class frmTaxMapControlRoll : Form
+    {
+        public frmTaxMapControlRoll()
+        {
+        }
+    }
+}
+namespace RPMS.Views.Reports
+{
+    public class frmAssessmentRoll : Form
+    {
+        public frmAssessmentRoll()
+        {
+        }
+    }
+}
+namespace RPMS.Views.Reports
+{
+    public class frmRecordOfAssessment : Form
+    {
+        public frmRecordOfAssessment()
+        {
+        }
+    }
+}
+namespace RPMS.Views.Reports
+{
+    public class frmMrrpa : Form
+    {
+        public frmMrrpa()
+        {
+        }
+    }
+}
+namespace RPMS.Views.Reports
+{
+    public class frmQrrpa : Form
+    {
+        public frmQrrpa()
+        {
+        }
+    }
+}
+#endregion
+
+#region Transactions: land, building and machinery records (no issue yet)
+namespace RPMS.Views.Transactions.RealProperties.Land
+{
+    public class frmLand : Form
+    {
+        public frmLand()
+        {
+        }
+    }
+}
+namespace RPMS.Views.Transactions.RealProperties.Building
+{
+    public class frmBuilding : Form
+    {
+        public frmBuilding()
+        {
+        }
+    }
+}
+namespace RPMS.Views.Transactions.RealProperties.Machinery
+{
+    public class frmMachinery : Form
+    {
+        public frmMachinery()
+        {
+        }
+    }
+}
+namespace RPMS.Views.Transactions.Consolidation
+{
+    public class frmConsolidation : Form
+    {
+        public frmConsolidation()
+        {
+        }
+    }
+}
+namespace RPMS.Shared
+{
+    public class frmSearchProperties : Form
+    {
+        public frmSearchProperties(object form, string transaction)
+        {
+        }
+    }
+}
+#endregion

@@ -1,0 +1,184 @@
+using System.Reflection;
+using System.Windows.Forms;
+using RPMS.Data;
+using RPMS.Domain.Models;
+using RPMS.Helpers;
+using RPMS.Views.Dashboard;
+using RPMS.Views.SignIn;
+using Xunit;
+
+namespace RPMS.Tests
+{
+    /// <summary>
+    /// The program's start: sign-in through frmSignIn's own handler, and the dashboard cards.
+    /// Forms need a display (xvfb-run). A message box raised by the form is closed by the test and
+    /// its text returned, so a refusal does not block the run.
+    /// </summary>
+    [Collection("Database")]
+    public class StartTests
+    {
+        private const short TestYear = 1997;
+
+        public StartTests()
+        {
+            Factory.ServerRepository().ApplyConnection("Local");
+        }
+
+        /// <summary>
+        /// Runs the action while a timer closes the first message box that opens; returns its text,
+        /// or null when none opened.
+        /// </summary>
+        private static string CloseMessageBox(Action action)
+        {
+            string text = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.Text;
+                        timer.Stop();
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return text;
+        }
+
+        private static void SignIn(frmSignIn form, string username, string password)
+        {
+            SetText(form, "txtUsername", username);
+            SetText(form, "txtPassword", password);
+            typeof(frmSignIn).GetMethod("btnSignIn_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        private static void SetText(frmSignIn form, string field, string text)
+        {
+            ((TextBox)typeof(frmSignIn).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = text;
+        }
+
+        [Fact]
+        public void SignIn_WrongPasswordRefused()
+        {
+            UserHelper.loggedUser = null;
+            using var form = new frmSignIn();
+            form.Show();
+
+            string message = CloseMessageBox(() => SignIn(form, "admin", "wrong"));
+
+            Assert.Equal("Invalid username or password.", message);
+            Assert.Null(UserHelper.loggedUser);
+            Assert.True(form.Visible);
+        }
+
+        [Fact]
+        public void SignIn_EmptyPasswordRefused()
+        {
+            using var form = new frmSignIn();
+            form.Show();
+
+            string message = CloseMessageBox(() => SignIn(form, "admin", ""));
+
+            Assert.Equal("Please choose a server and enter your username and password.", message);
+            Assert.True(form.Visible);
+        }
+
+        [Fact]
+        public void SignIn_SeededUserOpensDashboard()
+        {
+            using var form = new frmSignIn();
+            form.Show();
+
+            string message = CloseMessageBox(() => SignIn(form, "admin", "admin"));
+            var dashboard = Application.OpenForms.OfType<DashboardForm>().SingleOrDefault();
+            dashboard?.Close();
+
+            Assert.Null(message);
+            Assert.NotNull(dashboard);
+            Assert.Equal("System Administrator", UserHelper.loggedUser.RoleName);
+            Assert.True(PrivilegesHelper.HasPrivilege(Privileges.MngUsers));
+            Assert.Equal("Sample Municipality", ServerHelper.selectedServer.MunicipalityName);
+            Assert.Equal("Sample Province", ServerHelper.selectedServer.ProvinceName);
+            Assert.Equal(2024, Helper.grYear);
+            // Closing the dashboard shows sign-in again.
+            Assert.True(form.Visible);
+        }
+
+        [Fact]
+        public void DashboardCards_ShowSavedLandProperty()
+        {
+            string ownerName = "Card Owner " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = ownerName, Users = new UsersModel { Id = 1 } });
+            int ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+            short savedYear = Helper.grYear;
+            int rptId = 0;
+            try
+            {
+                // Saved as frmLand saves it: 500 m² worth 5,000.00, assessed at 2,000.00.
+                Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(
+                    new RealPropertiesModel
+                    {
+                        TransactionCode = new TransactionCodeModel { Id = 3 },
+                        Owner = new OwnersModel { Id = ownerId },
+                        Barangay = new BarangayModel { Id = 1 },
+                        PropertyKind = "L",
+                        ARPNo = "97001",
+                        PINSection = "012",
+                        PINLot = "034",
+                        OwnerName = ownerName,
+                        IsTaxable = true,
+                        EffectivityQuarter = 1,
+                        EffectivityYear = 2025,
+                        DateOfEntry = DateTime.Today,
+                        GRYear = TestYear,
+                        AppraisedBy = new SignatoriesModel { Id = 1 },
+                        RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
+                        ApprovedBy = new SignatoriesModel { Id = 1 },
+                        User = new UsersModel { Id = 1 }
+                    },
+                    new LandPropertiesModel { RestrictionId = 1 },
+                    new List<LandAppraisalModel> { new() { ActualUse = new ActualUseModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = 500m, UnitValue = 10m, MarketValue = 5000m } },
+                    new List<LandOtherImprovementsModel>(),
+                    new List<LandAdjustmentFactorModel>(),
+                    new List<LandPropertyAssessmentModel> { new() { LandAssesmentLevel = new LandAssesmentLevelModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, MarketValue = 5000m, AssessedValue = 2000m } },
+                    new List<PreviousAssessmentModel>()));
+                rptId = Factory.RealPropertiesRepository().GetLastInsertedID(1);
+
+                Helper.grYear = TestYear;
+                using var cards = new ucRptCards();
+                cards.OnLoad();
+
+                Assert.Equal("1", cards.lblLandRPUs.Text);
+                Assert.Equal(500m.ToString("N2"), cards.lblLandArea.Text);
+                Assert.Equal(5000m.ToString("N2"), cards.lblLandMV.Text);
+                Assert.Equal(2000m.ToString("N2"), cards.lblLandAV.Text);
+                Assert.Equal("0", cards.lblBuildingRPUs.Text);
+                Assert.Equal("1", cards.lblTotalRPUs.Text);
+                Assert.Equal(5000m.ToString("N2"), cards.lblTotalMV.Text);
+                Assert.Equal(2000m.ToString("N2"), cards.lblTotalAV.Text);
+            }
+            finally
+            {
+                Helper.grYear = savedYear;
+                if (rptId != 0)
+                {
+                    Factory.RealPropertiesRepository().Delete(rptId);
+                }
+                Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+            }
+        }
+    }
+}
