@@ -3,24 +3,6 @@
 // the build yet. Each later issue deletes the entries it replaces; the last one deletes this file.
 
 #region Manage page: schedules of market values for land, building and machinery
-namespace RPMS.Views.Manage.SMV
-{
-    public class frmSMVLand : Form
-    {
-        public frmSMVLand()
-        {
-        }
-    }
-}
-namespace RPMS.Views.Manage.SMV.Machinery
-{
-    public class frmSMVMachinery : Form
-    {
-        public frmSMVMachinery()
-        {
-        }
-    }
-}
 #endregion
 
 #region Reports (no issue yet)

@@ -1,5 +1,7 @@
 using RPMS.Views.SignIn;
 using System;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace RPMS
@@ -14,6 +16,11 @@ namespace RPMS
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The forms were laid out in Segoe UI 9pt (AutoScaleDimensions 7x15). Mono's default font is 8.25pt, so
+            // AutoScaleMode.Font shrinks 23px buttons to 21px, too short for Mono to draw their text. Mono has no
+            // public setter for the default font (Application.SetDefaultFont came in .NET 6), so its theme's is set.
+            var theme = typeof(Control).Assembly.GetType("System.Windows.Forms.ThemeEngine")?.GetProperty("Current", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(null);
+            typeof(Control).Assembly.GetType("System.Windows.Forms.Theme")?.GetField("default_font", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(theme, new Font("Segoe UI", 9F));
             Application.Run(new frmSignIn());
         }
     }

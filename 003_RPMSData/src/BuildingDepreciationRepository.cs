@@ -188,7 +188,7 @@ namespace RPMS.Data
             {
                 var parameters = new[]
                 {
-                    new object[] { "@id", DbType.SByte, entity.Id},
+                    new object[] { "@id", DbType.Int32, entity.Id},
                     new object[] { "@building_structural_type_id", DbType.SByte, entity.BuildingStructuralTypeModel.Id},
                     new object[] { "@age", DbType.SByte, entity.Age},
                     new object[] { "@percentage", DbType.Decimal, entity.Percentage},

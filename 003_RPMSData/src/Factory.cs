@@ -460,6 +460,14 @@ public static class Factory
     }
 
     /// <summary>
+    /// For instantation of <see cref="IProvince"/>.
+    /// </summary>
+    public static IProvince ProvinceRepository()
+    {
+        return new ProvinceRepository(mySqlGenericCommands!);
+    }
+
+    /// <summary>
     /// For instantation of <see cref="IQuarterlyReport"/>.
     /// </summary>
     public static IQuarterlyReport QuarterlyReportRepository()

@@ -114,25 +114,19 @@ namespace RPMS.Views.SignIn
         }
 
         /// <summary>
-        /// The server's municipality is the first row of the municipalities table. Its province
-        /// name and code are read from the barangays view of that municipality, because Factory
-        /// builds no province repository.
+        /// The server's municipality is the first row of the municipalities table, with its province.
         /// </summary>
         private void LoadSelectedServer()
         {
             DataRow municipality = Factory.MunicipalityRepository().GetRecords().Rows[0];
+            DataRow province = Factory.ProvinceRepository().GetRecords().Select($"id = {municipality["province_id"]}")[0];
             Server server = new Server
             {
                 MunicipalityName = municipality["name"].ToString(),
-                MunicipalityCode = municipality["code"].ToString()
+                MunicipalityCode = municipality["code"].ToString(),
+                ProvinceName = province["name"].ToString(),
+                ProvinceCode = province["code"].ToString()
             };
-
-            DataTable barangays = Factory.BarangayRepository().GetRecordsPerMunicipalityName(server.MunicipalityName);
-            if (barangays.Rows.Count > 0)
-            {
-                server.ProvinceName = barangays.Rows[0]["province_name"].ToString();
-                server.ProvinceCode = barangays.Rows[0]["province_code"].ToString();
-            }
 
             ServerHelper.selectedServer = server;
         }

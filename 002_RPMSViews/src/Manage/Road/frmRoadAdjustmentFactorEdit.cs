@@ -45,7 +45,6 @@ namespace RPMS.Views.Manage.Road
             {
                 Helper.MessageBoxSuccess("Record has been updated.");
                 _frmAdjustmentFactoryForAgriculturalLand.LoadRoadRecords();
-                ucRoadAdjustmentFactor1.ResetForm();
                 // Close only after a successful update. On failure the dialog stays open for
                 // correction.
                 Close();

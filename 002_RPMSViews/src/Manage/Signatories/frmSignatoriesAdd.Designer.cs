@@ -75,6 +75,7 @@ namespace RPMS.Views.Manage.Signatories
             // ucSignatories1
             // 
             ucSignatories1.AutoValidate = AutoValidate.EnableAllowFocusChange;
+            ucSignatories1.Dock = DockStyle.Fill;
             ucSignatories1.Location = new Point(2, 2);
             ucSignatories1.Name = "ucSignatories1";
             ucSignatories1.Size = new Size(804, 551);
@@ -83,11 +84,12 @@ namespace RPMS.Views.Manage.Signatories
             // 
             // frmSignatoriesAdd
             // 
+            AcceptButton = btnSave;
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             AutoValidate = AutoValidate.EnableAllowFocusChange;
             CancelButton = btnCancel;
-            ClientSize = new Size(808, 585);
+            ClientSize = new Size(808, 620);
             Controls.Add(ucSignatories1);
             Controls.Add(flowLayoutPanel1);
             FormBorderStyle = FormBorderStyle.FixedSingle;

@@ -122,7 +122,6 @@ namespace RPMS.Views.Manage.SMV.AgriculturaLandMarketValues
             {
                 Helper.MessageBoxSuccess("Record has been updated.");
                 _thisClass.LoadRecords();
-                ucalmv1.ResetForm();
                 this.Close();
             }
         }

@@ -52,7 +52,6 @@ namespace RPMS.Views.Manage.SMV.AgriculturalImprovementMarketValue
             {
                 Helper.MessageBoxSuccess("Record has been updated.");
                 _frmAgriculturaImprovementMarketValue.LoadRecords();
-                ucaimv1.ResetForm();
                 Close();
             }
         }

@@ -60,10 +60,7 @@ namespace RPMS.Views.Manage.SMV.LandAssessmentLevel
             {
                 Helper.MessageBoxSuccess("Land Assessment Level has been updated.");
 
-                //Reset Form
-                uc.ResetForm();
                 _frmLandAssessmentLevel.LoadLandAssessmentLevel();
-                ucLandAssessmentLevel1.ResetForm();
                 // Unlike Add, a successful update closes the dialog after the list refreshes.
                 Close();
             }

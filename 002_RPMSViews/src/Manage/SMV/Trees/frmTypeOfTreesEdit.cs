@@ -43,7 +43,6 @@ namespace RPMS.Views.Manage.SMV.Trees
             {
                 Helper.MessageBoxSuccess("Tree type class has been updated.");
                 _frmTypeOfTrees.LoadRecords();
-                ucTypeOfTrees1.ResetForm();
                 // Unlike the add dialog, this one closes after a successful update.
                 this.Close();
             }
