@@ -184,7 +184,7 @@ namespace RPMS.Data
                     new object[] { "@id", DbType.Int32, entity.Id },
                     new object[] { "@TypesOfLandID", DbType.Int32, entity.TypesOfLand.Id },
                     new object[] { "@PropertyClassID", DbType.Int32, entity.PropertyClass.Id },
-                    new object[] { "@UnitValue", DbType.Int32, entity.UnitValue },
+                    new object[] { "@UnitValue", DbType.Decimal, entity.UnitValue },
                     new object[] { "@GRYear", DbType.String, entity.GRYear }
                 };
 

@@ -207,11 +207,10 @@ namespace RPMS.Data
         {
            try
             {
-                // The percentage is bound as DbType.Int32 here, while Insert binds it as a string.
                 object[][] param = new object[][] {
                     new object[] { "@id", DbType.Int32,  entity.Id},
                     new object[] {"@type_of_road_id", DbType.Int32, entity.TypesOfRoad},
-                    new object[] {"@percentage", DbType.Int32, entity.Percentage}
+                    new object[] {"@percentage", DbType.Decimal, entity.Percentage}
                 };
 
                 string query = "UPDATE type_of_road_adjustment_factor SET type_of_roads_id=@type_of_road_id, percentage=@percentage WHERE id = @id";

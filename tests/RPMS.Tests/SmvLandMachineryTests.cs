@@ -1,0 +1,350 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using RPMS.Data;
+using RPMS.Domain.Models;
+using RPMS.Views.Manage.SMV;
+using RPMS.Views.Manage.SMV.AdjustmentFactorForAgriculturalLand;
+using RPMS.Views.Manage.SMV.Location;
+using RPMS.Views.Manage.SMV.Machinery;
+using RPMS.Views.Manage.SMV.Machinery.KindsOfMachinery;
+using RPMS.Views.Manage.SMV.Machinery.MachineryAssesmentLevel;
+using RPMS.Views.Manage.SMV.UrbanLandMarketValues;
+using Xunit;
+
+namespace RPMS.Tests
+{
+    /// <summary>
+    /// Land and machinery schedules of market values, each added and edited through the add and edit
+    /// forms (Save clicked, its message box closed and read) or the calls the forms make. Forms need
+    /// a display (xvfb-run). Year-bound rows use a year of their own and are removed afterwards.
+    /// </summary>
+    [Collection("Database")]
+    public class SmvLandMachineryTests
+    {
+        private const short TestYear = 1999;
+
+        public SmvLandMachineryTests()
+        {
+            Factory.ServerRepository().ApplyConnection("Local");
+        }
+
+        private static int FindId(DataTable table, Func<DataRow, bool> match)
+        {
+            return Convert.ToInt32(table.Rows.Cast<DataRow>().Single(match)[0]);
+        }
+
+        /// <summary>
+        /// Shows the form, clicks Save and returns the text of the message box it raised (closed by
+        /// a timer), or null when none opened.
+        /// </summary>
+        private static string Save(Form form)
+        {
+            form.Show();
+            string text = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string ?? open.Text;
+                        timer.Stop();
+                        open.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// The field control a dialog keeps in a private field.
+        /// </summary>
+        private static T Uc<T>(Form form) =>
+            (T)form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).First(f => f.FieldType == typeof(T)).GetValue(form);
+
+        [Fact]
+        public void SmvLandHost_OpensEachScreen()
+        {
+            using var host = new frmSMVLand();
+            host.Show();
+            Assert.Equal("Manage > SMV Land > Agricultural Land Market Values", host.Text);
+            var screens = new Dictionary<Button, string>
+            {
+                [host.btnAgriculturalImprovementMarketValue] = "Agricultural Improvements Market Values",
+                [host.btnTypesOfTrees] = "Types of Trees",
+                [host.btnUrbanLandMarketValue] = "Urban Land Market Values",
+                [host.btnAdjustmentFactor] = "Agricultural Land Adjustment Factor",
+                [host.btnAssessmentLevel] = "Assessment Level",
+            };
+            foreach (var screen in screens)
+            {
+                screen.Key.PerformClick();
+                Assert.Equal("Manage > SMV Land > " + screen.Value, host.Text);
+            }
+        }
+
+        [Fact]
+        public void AgriculturalLandUnitValue_AddedAndEdited()
+        {
+            var repo = Factory.AgriculturalLandMarketValueRepository();
+            var model = new AgriculturalLandMarketValueModel
+            {
+                TypesOfLand = new TypesOfLandModel { Id = 1 },
+                PropertyClass = new PropertyClassModel { Id = 1 },
+                UnitValue = 1234.5m,
+                GRYear = TestYear
+            };
+            Assert.True(repo.Insert(model));
+            int id = FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 1234.5m);
+            try
+            {
+                Assert.Equal(1234.5m, repo.GetUnitValue(model));
+
+                model.Id = (sbyte)id;
+                model.UnitValue = 1500.25m;
+                Assert.True(repo.Update(model));
+                Assert.Equal(1500.25m, Convert.ToDecimal(repo.GetRecordByID(id)["unit_value"]));
+            }
+            finally
+            {
+                repo.Delete(new List<AgriculturalLandMarketValueModel> { new() { Id = (sbyte)id } });
+            }
+        }
+
+        [Fact]
+        public void TreeUnitValue_AddedAndEdited()
+        {
+            var repo = Factory.AgriculturalImprovementMarketValueRepository();
+            var model = new AgriculturalImprovementMarketValueModel
+            {
+                TypeofTree = new TypesOfTreeModel { Id = 2 },
+                PropertyClass = new PropertyClassModel { Id = 3 },
+                UnitValue = 321.5m,
+                GRYear = TestYear
+            };
+            Assert.True(repo.Insert(model));
+            int id = FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 321.5m);
+            try
+            {
+                model.Id = (sbyte)id;
+                model.UnitValue = 300.25m;
+                Assert.True(repo.Update(model));
+                Assert.Equal(300.25m, repo.GetUnitValue(model));
+            }
+            finally
+            {
+                repo.Delete(new List<AgriculturalImprovementMarketValueModel> { new() { Id = (sbyte)id } });
+            }
+        }
+
+        [Fact]
+        public void LandAssessmentLevel_AddedAndEdited()
+        {
+            var repo = Factory.LandAssessmentLevelRepository();
+            var model = new LandAssesmentLevelModel
+            {
+                ActualUseCode = new ActualUseModel { Id = 11 },
+                AssessementmentLevelPercentage = 0.2m,
+                GrYear = TestYear
+            };
+            Assert.True(repo.Insert(model));
+            int id = Convert.ToInt32(repo.GetRecordByActualUseID(11, TestYear)["id"]);
+            try
+            {
+                model.Id = (sbyte)id;
+                model.AssessementmentLevelPercentage = 0.25m;
+                Assert.True(repo.Update(model));
+                var record = repo.GetRecordByID(id);
+                Assert.Equal("11", record["actual_use_codes_id"]);
+                Assert.Equal(0.25m, Convert.ToDecimal(record["assessment_level_percentage"]));
+            }
+            finally
+            {
+                repo.Delete(new List<LandAssesmentLevelModel> { new() { Id = (sbyte)id } });
+            }
+        }
+
+        [Fact]
+        public void RoadAdjustmentFactor_AddedAndEdited()
+        {
+            var repo = Factory.RoadAdjustmentRepository();
+            Assert.True(repo.Insert(new TypesOfRoadAdjustmentModel { TypesOfRoad = 3, Percentage = -0.12m, GrYear = TestYear }));
+            int id = FindId(repo.GetRecords(), r => r[2].ToString() == "-12%");
+            try
+            {
+                Assert.True(repo.Update(new TypesOfRoadAdjustmentModel { Id = id, TypesOfRoad = 3, Percentage = -0.15m }));
+                Assert.Equal(-0.15m, Convert.ToDecimal(repo.GetRecordByID(id)["percentage"]));
+            }
+            finally
+            {
+                repo.Delete(new List<TypesOfRoadAdjustmentModel> { new() { Id = id } });
+            }
+        }
+
+        /// <summary>
+        /// Every location and distance pair is seeded and the pair is unique, so the pair
+        /// (Local Trading Center, Over 6 km) is deleted and added back, then edited and restored.
+        /// </summary>
+        [Fact]
+        public void LocationAdjustmentFactor_AddedAndEdited()
+        {
+            var repo = Factory.TypesOfLocationAdjustmentFactorRepository();
+            Func<DataRow, bool> pair = r => r[1].ToString() == "Local Trading Center" && r[2].ToString() == "Over 6 km";
+            decimal seeded = repo.GetPercentageByLocationAndDistance(2, 4);
+            repo.Delete(new List<TypesOfLocationAdjustmentFactorModel> { new() { Id = (sbyte)FindId(repo.GetRecords(), pair) } });
+
+            using var list = new frmAdjustmentFactorForAgriculturalLand();
+            list.Show();
+            using var add = new frmLocationAdjustmentFactorAdd(list);
+            add.Show();
+            var uc = Uc<ucLocationAdjustmentFactor>(add);
+            uc.cbTypesOfLocation.SelectedValue = (sbyte)2;
+            uc.cbDistance.SelectedValue = (sbyte)4;
+            uc.txtPercentage.Value = -0.07m;
+            Assert.Equal("Location adjustment factor has been saved.", Save(add));
+            Assert.Equal(-0.07m, repo.GetPercentageByLocationAndDistance(2, 4));
+
+            using var edit = new frmLocationAdjustmentFactorEdit(list, FindId(repo.GetRecords(), pair));
+            edit.Show();
+            var editUc = Uc<ucLocationAdjustmentFactor>(edit);
+            Assert.Equal("Local Trading Center", editUc.cbTypesOfLocation.Text);
+            Assert.Equal("Over 6 km", editUc.cbDistance.Text);
+            Assert.Equal(-0.07m, editUc.txtPercentage.Value);
+            editUc.txtPercentage.Value = seeded;
+            Assert.Equal("Record has been updated.", Save(edit));
+            Assert.Equal(seeded, repo.GetPercentageByLocationAndDistance(2, 4));
+        }
+
+        [Fact]
+        public void UrbanLandUnitValue_AddedAndEdited()
+        {
+            var repo = Factory.UrbanLandMarketValueRepository();
+            short savedYear = Helper.grYear;
+            Helper.grYear = TestYear;
+            int id = 0;
+            try
+            {
+                using var list = new frmUrbanLandMarketValue();
+                list.Show();
+                using var add = new frmUrbanLandMarketValueAdd(list);
+                add.Show();
+                var uc = Uc<ucUrbanLandMarketValue>(add);
+                uc.cbClassification.SelectedValue = (sbyte)3;
+                uc.cbPropertyClass.SelectedValue = (sbyte)2;
+                uc.txtUnitValue.Value = 2500.5m;
+                uc.chkPoblacion.Checked = true;
+                Assert.Equal("Urban land market value has been saved.", Save(add));
+                var lookup = new UrbanLandMarketValueModel { ClassificationCodeId = 3, PropertyClassId = 2, IsPoblacion = true, GRYear = TestYear };
+                Assert.Equal(2500.5m, repo.GetUnitValue(lookup));
+                id = Convert.ToInt32(repo.GetViewRecords().Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["gr_year"]) == TestYear)["id"]);
+
+                using var edit = new frmUrbanLandMarketValueEdit(list, id);
+                edit.Show();
+                var editUc = Uc<ucUrbanLandMarketValue>(edit);
+                Assert.Equal("Commercial", editUc.cbClassification.Text);
+                Assert.Equal("Second", editUc.cbPropertyClass.Text);
+                Assert.True(editUc.chkPoblacion.Checked);
+                editUc.txtUnitValue.Value = 2600m;
+                editUc.chkPoblacion.Checked = false;
+                Assert.Equal("Record has been updated.", Save(edit));
+                var record = repo.GetRecordByID(id);
+                Assert.Equal(2600m, Convert.ToDecimal(record["unit_value"]));
+                Assert.Equal("0", record["is_poblacion"]);
+                Assert.Equal(Factory.MunicipalityRepository().GetMunicipalityID()["id"], record["municipalities_id"]);
+            }
+            finally
+            {
+                Helper.grYear = savedYear;
+                repo.Delete(new List<UrbanLandMarketValueModel> { new() { Id = (short)id } });
+            }
+        }
+
+        [Fact]
+        public void KindOfMachinery_AddedAndEdited_DuplicateNameRefused()
+        {
+            var repo = Factory.MachineryKindsRepository();
+            string name = "Test Kind " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using var list = new frmSMVMachinery();
+            list.Show();
+            using var add = new frmAddKindsOfMachinery(list);
+            add.Show();
+            add.txtMachineName.Text = "Rice Mill";
+            Assert.False(add.ValidateChildren());
+
+            add.txtMachineName.Text = name;
+            Assert.Equal("Kind of machinery has been saved.", Save(add));
+            int id = FindId(repo.GetRecords(), r => r["machine_name"].ToString() == name);
+            try
+            {
+                // The caller sets the id after the constructor; the record is read on Load.
+                using var edit = new frmEditKindsOfMachinery(list) { kindOfMachineryId = id };
+                edit.Show();
+                Assert.Equal(name, edit.txtMachineName.Text);
+                Assert.True(edit.ValidateChildren());
+                edit.txtMachineName.Text = "Water Pump";
+                Assert.False(edit.ValidateChildren());
+
+                edit.txtMachineName.Text = name + " Edited";
+                Assert.Equal("Kind of machinery has been updated.", Save(edit));
+                Assert.Equal(name + " Edited", repo.GetRecordByID(id)["machine_name"]);
+            }
+            finally
+            {
+                repo.Delete(new List<MachineryKindsModel> { new() { Id = (short)id } });
+            }
+        }
+
+        /// <summary>
+        /// Every actual use has a seeded level and the duplicate check spans all years, so the level
+        /// of "Others" (id 11) is refused, then deleted and added back, edited and restored.
+        /// </summary>
+        [Fact]
+        public void MachineryAssessmentLevel_AddedAndEdited_DuplicateActualUseRefused()
+        {
+            var repo = Factory.MachineryAssessmentLevelRepository();
+            short savedYear = Helper.grYear;
+            Helper.grYear = 2024;
+            try
+            {
+                using var list = new frmSMVMachinery();
+                list.Show();
+                using var add = new frmAddMachineryAssessmentLevel(list);
+                add.Show();
+                add.cbActualUseCodes.SelectedValue = (sbyte)11;
+                add.txtPercentage.Value = 0.15m;
+                Assert.False(add.ValidateChildren());
+
+                var seeded = repo.GetRecordByActualUseID(11, 2024);
+                repo.Delete(new List<MachineryAssessmentLevelModel> { new() { Id = Convert.ToByte(seeded["id"]) } });
+                Assert.Equal("Machinery assessment level has been saved.", Save(add));
+                int id = Convert.ToInt32(repo.GetRecordByActualUseID(11, 2024)["id"]);
+
+                using var edit = new frmEditMachineryAssessmentLevel(list) { machineryAssessmentLevelId = id };
+                edit.Show();
+                Assert.Equal("Others", edit.cbActualUseCodes.Text);
+                Assert.Equal(0.15m, edit.txtPercentage.Value);
+                edit.txtPercentage.Value = Convert.ToDecimal(seeded["assessment_level_percentage"]);
+                Assert.Equal("Machinery assessment level has been updated.", Save(edit));
+                var record = repo.GetRecordByID(id);
+                Assert.Equal("11", record["actual_use_codes_id"]);
+                Assert.Equal(edit.txtPercentage.Value, Convert.ToDecimal(record["assessment_level_percentage"]));
+            }
+            finally
+            {
+                Helper.grYear = savedYear;
+            }
+        }
+    }
+}
