@@ -33,46 +33,6 @@ namespace RPMS.Tests
 
         private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
 
-        /// <summary>
-        /// Shows the form, clicks Save and returns the text of the message box it raised (closed by
-        /// a timer), or null when none opened.
-        /// </summary>
-        private static string Save(Form form)
-        {
-            form.Show();
-            string text = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open.GetType().Name == "MessageBoxForm")
-                    {
-                        text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string ?? open.Text;
-                        timer.Stop();
-                        open.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return text;
-        }
-
-        /// <summary>
-        /// The field control a host form keeps in a private field.
-        /// </summary>
-        private static T Uc<T>(Form form) =>
-            (T)form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).First(f => f.FieldType == typeof(T)).GetValue(form);
-
         [Fact]
         public void Owner_AddedFoundEditedDeleted()
         {
@@ -107,14 +67,14 @@ namespace RPMS.Tests
             list.Show();
             using var add = new frmUsersAdd(list);
             add.Show();
-            var uc = Uc<ucUsers>(add);
+            var uc = FormDriver.Uc<ucUsers>(add);
             uc.cmbRole.SelectedIndex = uc.cmbRole.FindStringExact(roleName);
             uc.txtFirstName.Text = "Test";
             uc.txtLastName.Text = "User";
             uc.txtUsername.Text = username;
             uc.txtPassword.Text = "first-pw";
 
-            Assert.Equal("User has been saved.", Save(add));
+            Assert.Equal("User has been saved.", FormDriver.Save(add));
             sbyte id = Convert.ToSByte(Factory.UsersRepository().GetViewRecordsBySearch(1, username).Rows[0]["id"]);
             try
             {
@@ -123,12 +83,12 @@ namespace RPMS.Tests
                 // Editing stores the password typed there; the old one no longer signs in.
                 using var edit = new frmUsersEdit(list, id);
                 edit.Show();
-                var editUc = Uc<ucUsers>(edit);
+                var editUc = FormDriver.Uc<ucUsers>(edit);
                 Assert.Equal(username, editUc.txtUsername.Text);
                 Assert.Equal(roleName, editUc.cmbRole.Text);
                 editUc.txtPassword.Text = "second-pw";
 
-                Assert.Equal("User has been updated.", Save(edit));
+                Assert.Equal("User has been updated.", FormDriver.Save(edit));
                 Assert.True(Factory.UsersRepository().AccIsValidated(username, "second-pw"));
                 Assert.False(Factory.UsersRepository().AccIsValidated(username, "first-pw"));
             }
@@ -175,21 +135,21 @@ namespace RPMS.Tests
             using var list = new frmOwnerTypes();
             list.Show();
             using var add = new frmOwnerTypesAdd(list);
-            var uc = Uc<ucOwnerTypes>(add);
+            var uc = FormDriver.Uc<ucOwnerTypes>(add);
             uc.txtCode.Text = Unique("").Substring(0, 5);
             uc.txtOwnerType.Text = name;
 
-            Assert.Equal("Owner type has been saved.", Save(add));
+            Assert.Equal("Owner type has been saved.", FormDriver.Save(add));
             byte id = Convert.ToByte(Factory.OwnerTypesRepository().GetRecordByName(name)["id"]);
             try
             {
                 using var edit = new frmOwnerTypesEdit(list, id);
                 edit.Show();
-                var editUc = Uc<ucOwnerTypes>(edit);
+                var editUc = FormDriver.Uc<ucOwnerTypes>(edit);
                 Assert.Equal(name, editUc.txtOwnerType.Text);
                 editUc.txtOwnerType.Text = name + " 2";
 
-                Assert.Equal("Owner type has been updated.", Save(edit));
+                Assert.Equal("Owner type has been updated.", FormDriver.Save(edit));
                 Assert.Equal(name + " 2", Factory.OwnerTypesRepository().GetRecordByID(id)["owner_type"]);
             }
             finally
@@ -204,11 +164,11 @@ namespace RPMS.Tests
             using var list = new frmOwnerTypes();
             list.Show();
             using var add = new frmOwnerTypesAdd(list);
-            var uc = Uc<ucOwnerTypes>(add);
+            var uc = FormDriver.Uc<ucOwnerTypes>(add);
             uc.txtCode.Text = "IND";
             uc.txtOwnerType.Text = Unique("H6 Type ");
 
-            string message = Save(add);
+            string message = FormDriver.Save(add);
 
             Assert.Contains("Code already exist in your records.", message);
             Assert.Empty(Factory.OwnerTypesRepository().GetRecordByName(uc.txtOwnerType.Text));
@@ -221,22 +181,22 @@ namespace RPMS.Tests
             using var list = new frmBarangay();
             list.Show();
             using var add = new frmBarangayAdd(list);
-            var uc = Uc<ucBarangay>(add);
+            var uc = FormDriver.Uc<ucBarangay>(add);
             uc.txtCode.Text = Unique("").Substring(0, 5);
             uc.txtName.Text = name;
             uc.CbPoblacion.Checked = true;
 
-            Assert.Equal("Barangay has been saved.", Save(add));
+            Assert.Equal("Barangay has been saved.", FormDriver.Save(add));
             short id = Convert.ToInt16(Factory.BarangayRepository().GetRecordsBySearch(name).Rows[0]["id"]);
             try
             {
                 using var edit = new frmBarangayEdit(list, id);
                 edit.Show();
-                var editUc = Uc<ucBarangay>(edit);
+                var editUc = FormDriver.Uc<ucBarangay>(edit);
                 Assert.True(editUc.CbPoblacion.Checked);
                 editUc.CbPoblacion.Checked = false;
 
-                Assert.Equal("Barangay has been updated.", Save(edit));
+                Assert.Equal("Barangay has been updated.", FormDriver.Save(edit));
                 Assert.Equal("0", Factory.BarangayRepository().GetRecordByID(id)["is_poblacion"]);
             }
             finally
@@ -252,21 +212,21 @@ namespace RPMS.Tests
             using var list = new ActualUseCodes();
             list.Show();
             using var add = new ActualUseCodesAdd(list);
-            var uc = Uc<ucActualUseCodes>(add);
+            var uc = FormDriver.Uc<ucActualUseCodes>(add);
             uc.txtCode.Text = Unique("").Substring(0, 5);
             uc.txtActualUse.Text = name;
 
-            Assert.Equal("Actual use code has been saved.", Save(add));
+            Assert.Equal("Actual use code has been saved.", FormDriver.Save(add));
             int id = Convert.ToInt32(Factory.ActualUseRepository().GetRecordsBySearch(name).Rows[0]["id"]);
             try
             {
                 using var edit = new ActualUseCodesEdit(list, id);
                 edit.Show();
-                var editUc = Uc<ucActualUseCodes>(edit);
+                var editUc = FormDriver.Uc<ucActualUseCodes>(edit);
                 Assert.Equal(name, editUc.txtActualUse.Text);
                 editUc.txtActualUse.Text = name + " 2";
 
-                Assert.Equal("Actual use code has been saved.", Save(edit));
+                Assert.Equal("Actual use code has been saved.", FormDriver.Save(edit));
                 Assert.Equal(name + " 2", Factory.ActualUseRepository().GetRecordByID(id)["actual_use"]);
             }
             finally
@@ -282,21 +242,21 @@ namespace RPMS.Tests
             using var list = new frmClassificationCode();
             list.Show();
             using var add = new frmClassificationCodeAdd(list);
-            var uc = Uc<ucClassificationCode>(add);
+            var uc = FormDriver.Uc<ucClassificationCode>(add);
             uc.txtCode.Text = Unique("Z").Substring(0, 3);
             uc.txtClassification.Text = name;
 
-            Assert.Equal("Classification Code has been saved.", Save(add));
+            Assert.Equal("Classification Code has been saved.", FormDriver.Save(add));
             int id = Convert.ToInt32(Factory.ClassificationCodeRepository().GetRecordsBySearch(name).Rows[0]["id"]);
             try
             {
                 using var edit = new frmClassificationCodeEdit(list, id);
                 edit.Show();
-                var editUc = Uc<ucClassificationCode>(edit);
+                var editUc = FormDriver.Uc<ucClassificationCode>(edit);
                 Assert.Equal(name, editUc.txtClassification.Text);
                 editUc.CbSpecial.Checked = true;
 
-                Assert.Equal("Classification Code has been updated.", Save(edit));
+                Assert.Equal("Classification Code has been updated.", FormDriver.Save(edit));
                 Assert.Equal("1", Factory.ClassificationCodeRepository().GetRecordByID(id)["is_special"]);
             }
             finally
@@ -312,21 +272,21 @@ namespace RPMS.Tests
             using var list = new frmTransactionCodes();
             list.Show();
             using var add = new frmTransactionCodesAdd(list);
-            var uc = Uc<ucTransactionCodes>(add);
+            var uc = FormDriver.Uc<ucTransactionCodes>(add);
             uc.txtCode.Text = Unique("Z").Substring(0, 2);
             uc.txtTransaction.Text = name;
 
-            Assert.Equal("Transaction code has been saved.", Save(add));
+            Assert.Equal("Transaction code has been saved.", FormDriver.Save(add));
             sbyte id = Convert.ToSByte(Factory.TransCodeRepository().GetRecordsBySearch(name).Rows[0]["id"]);
             try
             {
                 using var edit = new frmTransactionCodesEdit(list, id);
                 edit.Show();
-                var editUc = Uc<ucTransactionCodes>(edit);
+                var editUc = FormDriver.Uc<ucTransactionCodes>(edit);
                 Assert.Equal(name, editUc.txtTransaction.Text);
                 editUc.txtTransaction.Text = name + " 2";
 
-                Assert.Equal("Transaction type has been updated.", Save(edit));
+                Assert.Equal("Transaction type has been updated.", FormDriver.Save(edit));
                 Assert.Equal(name + " 2", Factory.TransCodeRepository().GetRecordByID(id)["transaction"]);
             }
             finally
@@ -343,7 +303,7 @@ namespace RPMS.Tests
             list.Show();
             using var add = new frmSignatoriesAdd(list);
             add.Show();
-            var uc = Uc<UcSignatories>(add);
+            var uc = FormDriver.Uc<UcSignatories>(add);
             uc.txtFirstName.Text = "Ana";
             uc.txtLastName.Text = lastName;
             uc.txtJobTitle.Text = "Tax Mapper";
@@ -352,7 +312,7 @@ namespace RPMS.Tests
             uc.dgSignatoryReport.Rows[0].Selected = true;
             typeof(UcSignatories).GetMethod("btnAssign_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { uc, EventArgs.Empty });
 
-            Assert.Equal("Signatory has been saved.", Save(add));
+            Assert.Equal("Signatory has been saved.", FormDriver.Save(add));
             sbyte id = Convert.ToSByte(Factory.SignatoriesRepository().GetViewRecords(50, lastName).Rows[0]["id"]);
             try
             {
@@ -360,12 +320,12 @@ namespace RPMS.Tests
 
                 using var edit = new frmSignatoriesEdit(list, id);
                 edit.Show();
-                var editUc = Uc<UcSignatories>(edit);
+                var editUc = FormDriver.Uc<UcSignatories>(edit);
                 Assert.Equal(lastName, editUc.txtLastName.Text);
                 Assert.Single(editUc.dgReportToSign.Rows);
                 editUc.txtJobTitle.Text = "Tax Mapper II";
 
-                Assert.Equal("Signatory has been updated.", Save(edit));
+                Assert.Equal("Signatory has been updated.", FormDriver.Save(edit));
                 Assert.Equal("Tax Mapper II", Factory.SignatoriesRepository().GetRecordByID(id)["job_title"]);
                 Assert.Single(Factory.SignatoriesRepository().GetReportsToSignBySignatory(id).Rows);
             }
@@ -382,10 +342,10 @@ namespace RPMS.Tests
             list.Show();
             using var add = new frmOwnersAdd(list);
             add.Show();
-            var uc = Uc<ucOwners>(add);
+            var uc = FormDriver.Uc<ucOwners>(add);
             uc.txtTIN.Text = "H6-EMPTY-NAME";
 
-            string message = Save(add);
+            string message = FormDriver.Save(add);
 
             Assert.Contains("Please enter the Name.", message);
             Assert.Empty(Factory.OwnersRepository().GetRecordsBySearch("H6-EMPTY-NAME").Rows);

@@ -34,46 +34,6 @@ namespace RPMS.Tests
             return Convert.ToInt32(table.Rows.Cast<DataRow>().Single(match)[0]);
         }
 
-        /// <summary>
-        /// Shows the form, clicks Save and returns the text of the message box it raised (closed by
-        /// a timer), or null when none opened.
-        /// </summary>
-        private static string Save(Form form)
-        {
-            form.Show();
-            string text = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open.GetType().Name == "MessageBoxForm")
-                    {
-                        text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string ?? open.Text;
-                        timer.Stop();
-                        open.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return text;
-        }
-
-        /// <summary>
-        /// The field control a dialog keeps in a private field.
-        /// </summary>
-        private static T Uc<T>(Form form) =>
-            (T)form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).First(f => f.FieldType == typeof(T)).GetValue(form);
-
         [Fact]
         public void SmvLandHost_OpensEachScreen()
         {
@@ -209,21 +169,21 @@ namespace RPMS.Tests
             list.Show();
             using var add = new frmLocationAdjustmentFactorAdd(list);
             add.Show();
-            var uc = Uc<ucLocationAdjustmentFactor>(add);
+            var uc = FormDriver.Uc<ucLocationAdjustmentFactor>(add);
             uc.cbTypesOfLocation.SelectedValue = (sbyte)2;
             uc.cbDistance.SelectedValue = (sbyte)4;
             uc.txtPercentage.Value = -0.07m;
-            Assert.Equal("Location adjustment factor has been saved.", Save(add));
+            Assert.Equal("Location adjustment factor has been saved.", FormDriver.Save(add));
             Assert.Equal(-0.07m, repo.GetPercentageByLocationAndDistance(2, 4));
 
             using var edit = new frmLocationAdjustmentFactorEdit(list, FindId(repo.GetRecords(), pair));
             edit.Show();
-            var editUc = Uc<ucLocationAdjustmentFactor>(edit);
+            var editUc = FormDriver.Uc<ucLocationAdjustmentFactor>(edit);
             Assert.Equal("Local Trading Center", editUc.cbTypesOfLocation.Text);
             Assert.Equal("Over 6 km", editUc.cbDistance.Text);
             Assert.Equal(-0.07m, editUc.txtPercentage.Value);
             editUc.txtPercentage.Value = seeded;
-            Assert.Equal("Record has been updated.", Save(edit));
+            Assert.Equal("Record has been updated.", FormDriver.Save(edit));
             Assert.Equal(seeded, repo.GetPercentageByLocationAndDistance(2, 4));
         }
 
@@ -240,25 +200,25 @@ namespace RPMS.Tests
                 list.Show();
                 using var add = new frmUrbanLandMarketValueAdd(list);
                 add.Show();
-                var uc = Uc<ucUrbanLandMarketValue>(add);
+                var uc = FormDriver.Uc<ucUrbanLandMarketValue>(add);
                 uc.cbClassification.SelectedValue = (sbyte)3;
                 uc.cbPropertyClass.SelectedValue = (sbyte)2;
                 uc.txtUnitValue.Value = 2500.5m;
                 uc.chkPoblacion.Checked = true;
-                Assert.Equal("Urban land market value has been saved.", Save(add));
+                Assert.Equal("Urban land market value has been saved.", FormDriver.Save(add));
                 var lookup = new UrbanLandMarketValueModel { ClassificationCodeId = 3, PropertyClassId = 2, IsPoblacion = true, GRYear = TestYear };
                 Assert.Equal(2500.5m, repo.GetUnitValue(lookup));
                 id = Convert.ToInt32(repo.GetViewRecords().Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["gr_year"]) == TestYear)["id"]);
 
                 using var edit = new frmUrbanLandMarketValueEdit(list, id);
                 edit.Show();
-                var editUc = Uc<ucUrbanLandMarketValue>(edit);
+                var editUc = FormDriver.Uc<ucUrbanLandMarketValue>(edit);
                 Assert.Equal("Commercial", editUc.cbClassification.Text);
                 Assert.Equal("Second", editUc.cbPropertyClass.Text);
                 Assert.True(editUc.chkPoblacion.Checked);
                 editUc.txtUnitValue.Value = 2600m;
                 editUc.chkPoblacion.Checked = false;
-                Assert.Equal("Record has been updated.", Save(edit));
+                Assert.Equal("Record has been updated.", FormDriver.Save(edit));
                 var record = repo.GetRecordByID(id);
                 Assert.Equal(2600m, Convert.ToDecimal(record["unit_value"]));
                 Assert.Equal("0", record["is_poblacion"]);
@@ -284,7 +244,7 @@ namespace RPMS.Tests
             Assert.False(add.ValidateChildren());
 
             add.txtMachineName.Text = name;
-            Assert.Equal("Kind of machinery has been saved.", Save(add));
+            Assert.Equal("Kind of machinery has been saved.", FormDriver.Save(add));
             int id = FindId(repo.GetRecords(), r => r["machine_name"].ToString() == name);
             try
             {
@@ -297,7 +257,7 @@ namespace RPMS.Tests
                 Assert.False(edit.ValidateChildren());
 
                 edit.txtMachineName.Text = name + " Edited";
-                Assert.Equal("Kind of machinery has been updated.", Save(edit));
+                Assert.Equal("Kind of machinery has been updated.", FormDriver.Save(edit));
                 Assert.Equal(name + " Edited", repo.GetRecordByID(id)["machine_name"]);
             }
             finally
@@ -328,7 +288,7 @@ namespace RPMS.Tests
 
                 var seeded = repo.GetRecordByActualUseID(11, 2024);
                 repo.Delete(new List<MachineryAssessmentLevelModel> { new() { Id = Convert.ToByte(seeded["id"]) } });
-                Assert.Equal("Machinery assessment level has been saved.", Save(add));
+                Assert.Equal("Machinery assessment level has been saved.", FormDriver.Save(add));
                 int id = Convert.ToInt32(repo.GetRecordByActualUseID(11, 2024)["id"]);
 
                 using var edit = new frmEditMachineryAssessmentLevel(list) { machineryAssessmentLevelId = id };
@@ -336,7 +296,7 @@ namespace RPMS.Tests
                 Assert.Equal("Others", edit.cbActualUseCodes.Text);
                 Assert.Equal(0.15m, edit.txtPercentage.Value);
                 edit.txtPercentage.Value = Convert.ToDecimal(seeded["assessment_level_percentage"]);
-                Assert.Equal("Machinery assessment level has been updated.", Save(edit));
+                Assert.Equal("Machinery assessment level has been updated.", FormDriver.Save(edit));
                 var record = repo.GetRecordByID(id);
                 Assert.Equal("11", record["actual_use_codes_id"]);
                 Assert.Equal(edit.txtPercentage.Value, Convert.ToDecimal(record["assessment_level_percentage"]));

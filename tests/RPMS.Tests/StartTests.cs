@@ -24,39 +24,6 @@ namespace RPMS.Tests
             Factory.ServerRepository().ApplyConnection("Local");
         }
 
-        /// <summary>
-        /// Runs the action while a timer closes the first message box that opens; returns its text,
-        /// or null when none opened.
-        /// </summary>
-        private static string CloseMessageBox(Action action)
-        {
-            string text = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.Text;
-                        timer.Stop();
-                        form.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return text;
-        }
-
         private static void SignIn(frmSignIn form, string username, string password)
         {
             SetText(form, "txtUsername", username);
@@ -77,7 +44,7 @@ namespace RPMS.Tests
             using var form = new frmSignIn();
             form.Show();
 
-            string message = CloseMessageBox(() => SignIn(form, "admin", "wrong"));
+            string message = FormDriver.CloseMessageBox(() => SignIn(form, "admin", "wrong"));
 
             Assert.Equal("Invalid username or password.", message);
             Assert.Null(UserHelper.loggedUser);
@@ -90,7 +57,7 @@ namespace RPMS.Tests
             using var form = new frmSignIn();
             form.Show();
 
-            string message = CloseMessageBox(() => SignIn(form, "admin", ""));
+            string message = FormDriver.CloseMessageBox(() => SignIn(form, "admin", ""));
 
             Assert.Equal("Please choose a server and enter your username and password.", message);
             Assert.True(form.Visible);
@@ -102,7 +69,7 @@ namespace RPMS.Tests
             using var form = new frmSignIn();
             form.Show();
 
-            string message = CloseMessageBox(() => SignIn(form, "admin", "admin"));
+            string message = FormDriver.CloseMessageBox(() => SignIn(form, "admin", "admin"));
             var dashboard = Application.OpenForms.OfType<DashboardForm>().SingleOrDefault();
             dashboard?.Close();
 

@@ -52,7 +52,6 @@ namespace RPMS.Views.Manage.ClassificationCodes
             {
                 Helper.MessageBoxSuccess("Classification Code has been updated.");
                 _frmClassificationCode.LoadRecords();
-                ucClassificationCode1.ResetForm();
                 this.Close();
             }
         }

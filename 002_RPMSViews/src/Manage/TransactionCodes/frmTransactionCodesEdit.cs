@@ -41,7 +41,6 @@ namespace RPMS.Views.Manage.TransactionCodes
             {
                 Helper.MessageBoxSuccess("Transaction type has been updated.");
                 _frmTransCode.LoadRecords();
-                ucTransactionCodes1.ResetForm();
                 // Unlike the add dialog, this one closes after a successful save.
                 Close();
             }

@@ -1,0 +1,61 @@
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace RPMS.Tests
+{
+    /// <summary>
+    /// Drives forms the way a person does: clicks Save, and closes and reads the message box the form
+    /// raises, so a modal box does not block the run. Relies on Mono's own message box form.
+    /// </summary>
+    internal static class FormDriver
+    {
+        /// <summary>
+        /// Runs the action while a timer closes the first message box that opens; returns its text,
+        /// or null when none opened.
+        /// </summary>
+        internal static string CloseMessageBox(Action action)
+        {
+            string text = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string ?? open.Text;
+                        timer.Stop();
+                        open.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// Shows the form, clicks Save and returns the text of the message box it raised.
+        /// </summary>
+        internal static string Save(Form form)
+        {
+            form.Show();
+            return CloseMessageBox(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { form, EventArgs.Empty }));
+        }
+
+        /// <summary>
+        /// The field control a host form keeps in a private field.
+        /// </summary>
+        internal static T Uc<T>(Form form) =>
+            (T)form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).First(f => f.FieldType == typeof(T)).GetValue(form);
+    }
+}
