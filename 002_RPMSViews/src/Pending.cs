@@ -2,9 +2,6 @@
 // constructor, for each form that ucManage, ucReports and ucTransactions open but that is not in
 // the build yet. Each later issue deletes the entries it replaces; the last one deletes this file.
 
-#region Manage page: schedules of market values for land, building and machinery
-#endregion
-
 #region Reports (no issue yet)
 namespace RPMS.Views.Reports
 {

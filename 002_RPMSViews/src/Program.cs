@@ -21,7 +21,22 @@ namespace RPMS
             // public setter for the default font (Application.SetDefaultFont came in .NET 6), so its theme's is set.
             var theme = typeof(Control).Assembly.GetType("System.Windows.Forms.ThemeEngine")?.GetProperty("Current", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(null);
             typeof(Control).Assembly.GetType("System.Windows.Forms.Theme")?.GetField("default_font", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(theme, new Font("Segoe UI", 9F));
+            // Mono validates every field of a form on WM_CLOSE (title bar X), so an Add dialog cleared after a save
+            // could not be closed. .NET validates no field when a dialog is closed, so it is closed as Cancel does.
+            Application.AddMessageFilter(new DialogCloseFilter());
             Application.Run(new frmSignIn());
+        }
+
+        private class DialogCloseFilter : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != 0x10 || Control.FromHandle(m.HWnd) is not Form { Modal: true } form || form != Form.ActiveForm)
+                    return false;
+
+                form.DialogResult = DialogResult.Cancel;
+                return true;
+            }
         }
     }
 }
