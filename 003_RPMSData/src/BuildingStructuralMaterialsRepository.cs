@@ -75,8 +75,7 @@ namespace RPMS.Data
 
         public DataTable GetRecords()
         {
-            string sql = $"SELECT * FROM {viewTableName} ORDER BY building_structural_materials_categories_id, id";
-            return _dbGenericCommands.Fill(sql, new DataTable());
+            throw new NotImplementedException();
         }
 
         public DataTable GetRecordsBySearch(string searchText)

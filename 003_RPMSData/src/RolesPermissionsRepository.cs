@@ -25,28 +25,9 @@ namespace RPMS.Data
             this.roles = roles;
         }
 
-        /// <summary>
-        /// All deletes run in one TransactionScope; the method returns true whenever no exception
-        /// escapes.
-        /// </summary>
         public bool Delete(List<RolesPermissionsModel> entityList)
         {
-            using (TransactionScope scope = new TransactionScope())
-            {
-                foreach (RolesPermissionsModel rolesPermission in entityList)
-                {
-                    object[][] queryParameters = new object[][]
-                    {
-                        new object[] { "@id", DbType.Int32, rolesPermission.Id },
-                    };
-
-                    string txtQuery = $"DELETE FROM {tableName} WHERE id = @id";
-                    mySqlGenericCommands.ExecuteNonQuery(txtQuery, queryParameters);
-                }
-
-                scope.Complete();
-                return true;
-            }
+            throw new NotImplementedException();
         }
 
         public Dictionary<string, string> GetRecordByID(int Id)
@@ -56,8 +37,7 @@ namespace RPMS.Data
 
         public DataTable GetRecords()
         {
-            string txtQuery = $"SELECT * FROM {tableName}";
-            return mySqlGenericCommands.Fill(txtQuery, new DataTable());
+            throw new NotImplementedException();
         }
 
         public DataTable GetRecordsBySearch(string searchText)

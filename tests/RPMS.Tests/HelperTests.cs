@@ -1,24 +1,14 @@
-using System.Data;
 using System.Windows.Forms;
-using RPMS.Data;
-using RPMS.Domain.Models;
-using RPMS.Helpers;
 using Xunit;
 
 namespace RPMS.Tests
 {
     /// <summary>
-    /// The view helpers whose results decide values or flow: rounding, the empty-field validators
-    /// and the privilege check behind the Manage and Reports buttons.
+    /// The view helpers whose results decide values or flow: rounding and the empty-field
+    /// validators. The privilege check is tested through the sign-in (StartTests).
     /// </summary>
-    [Collection("Database")]
     public class HelperTests
     {
-        public HelperTests()
-        {
-            Factory.ServerRepository().ApplyConnection("Local");
-        }
-
         [Fact]
         public void RoundToTens_RoundsHalvesAwayFromZero()
         {
@@ -65,46 +55,6 @@ namespace RPMS.Tests
             Helper.ClearErrorNumericUpDown(errorProvider, numericUpDown);
             Assert.False(Helper.ShowErrorNumericUpDownEmpty(errorProvider, numericUpDown, "area"));
             Assert.Equal(string.Empty, errorProvider.GetError(numericUpDown));
-        }
-
-        /// <summary>
-        /// Fills the logged user from the role's permissions as the sign-in does.
-        /// </summary>
-        private static void SignInWithRole(int roleId)
-        {
-            DataTable permissions = Factory.RolesPermissionsRepository().GetViewRecordsByRoleId(roleId);
-            UserHelper.loggedUser = new User
-            {
-                PermissionNames = permissions.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).ToList(),
-                UserPriviledges = permissions.Rows.Cast<DataRow>().Select(r => r["description"].ToString()).ToList()
-            };
-        }
-
-        [Fact]
-        public void HasPrivilege_FollowsRolePermissions()
-        {
-            // The seeded administrator's role holds every permission.
-            var admin = Factory.UsersRepository().GetUserRecordByAcc("admin", "admin");
-            SignInWithRole(Convert.ToInt32(admin["roles_id"]));
-            Assert.All(Enum.GetValues(typeof(Privileges)).Cast<Privileges>(), p => Assert.True(PrivilegesHelper.HasPrivilege(p)));
-
-            // A role granted only Manage Owners (permission 7).
-            var repo = Factory.RolesPermissionsRepository();
-            var role = new RolesModel { RoleName = "Test Role " + Guid.NewGuid().ToString("N").Substring(0, 8), UsersModel = new UsersModel { Id = 1 } };
-            repo.InsertBulk(role, new List<RolesPermissionsModel> { new() { PermissionsId = 7 } });
-            role.Id = Convert.ToSByte(Factory.RolesRepository().GetLastInsertedId(1));
-            try
-            {
-                SignInWithRole(role.Id);
-                Assert.True(PrivilegesHelper.HasPrivilege(Privileges.MngOwners));
-                Assert.False(PrivilegesHelper.HasPrivilege(Privileges.MngUsers));
-                Assert.False(PrivilegesHelper.HasPrivilege(Privileges.RprtMrrpa));
-            }
-            finally
-            {
-                repo.DeleteBulk(new List<RolesModel> { role });
-                UserHelper.loggedUser = null;
-            }
         }
     }
 }

@@ -21,7 +21,8 @@ namespace RPMS.Tests
     /// <summary>
     /// The Manage page: owners, users, roles, owner types, barangays, codes and signatories, through
     /// the add and edit forms (Save clicked, its message box closed and read) or the calls the
-    /// forms make. Forms need a display (xvfb-run). Rows added here are removed afterwards.
+    /// forms make. Forms need a display (xvfb-run). Rows added here are removed afterwards, except
+    /// signatories, which the program only marks deleted.
     /// </summary>
     [Collection("Database")]
     public class ManageTests
@@ -243,7 +244,7 @@ namespace RPMS.Tests
             list.Show();
             using var add = new frmClassificationCodeAdd(list);
             var uc = FormDriver.Uc<ucClassificationCode>(add);
-            uc.txtCode.Text = Unique("Z").Substring(0, 3);
+            uc.txtCode.Text = Unique("Z").Substring(0, 6);
             uc.txtClassification.Text = name;
 
             Assert.Equal("Classification Code has been saved.", FormDriver.Save(add));
@@ -273,7 +274,7 @@ namespace RPMS.Tests
             list.Show();
             using var add = new frmTransactionCodesAdd(list);
             var uc = FormDriver.Uc<ucTransactionCodes>(add);
-            uc.txtCode.Text = Unique("Z").Substring(0, 2);
+            uc.txtCode.Text = Unique("Z").Substring(0, 6);
             uc.txtTransaction.Text = name;
 
             Assert.Equal("Transaction code has been saved.", FormDriver.Save(add));
@@ -328,6 +329,31 @@ namespace RPMS.Tests
                 Assert.Equal("Signatory has been updated.", FormDriver.Save(edit));
                 Assert.Equal("Tax Mapper II", Factory.SignatoriesRepository().GetRecordByID(id)["job_title"]);
                 Assert.Single(Factory.SignatoriesRepository().GetReportsToSignBySignatory(id).Rows);
+            }
+            finally
+            {
+                Factory.SignatoriesRepository().Delete(new List<SignatoriesModel> { new() { Id = id } });
+            }
+        }
+
+        [Fact]
+        public void Signatory_WithoutReportsEdited()
+        {
+            // view_signatories still gives such a signatory one row, with no report in it.
+            string lastName = Unique("H6 Signer ");
+            Factory.SignatoriesRepository().Insert(new SignatoriesModel { FirstName = "Ben", LastName = lastName, SignatoryReportsModelList = new List<SignatoryReportsModel>() });
+            sbyte id = Convert.ToSByte(Factory.SignatoriesRepository().GetViewRecords(50, lastName).Rows[0]["id"]);
+            try
+            {
+                using var list = new frmSignatories();
+                list.Show();
+                using var edit = new frmSignatoriesEdit(list, id);
+                edit.Show();
+                var uc = FormDriver.Uc<UcSignatories>(edit);
+                Assert.Empty(uc.dgReportToSign.Rows);
+                uc.txtJobTitle.Text = "Clerk";
+
+                Assert.Equal("Signatory has been updated.", FormDriver.Save(edit));
             }
             finally
             {

@@ -5,7 +5,6 @@ namespace RPMS.Domain.Models
     /// </summary>
     public class RolesPermissionsModel
     {
-        public int Id { get; set; }
         public sbyte RolesId { get; set; }
         public sbyte PermissionsId { get; set; }
     }

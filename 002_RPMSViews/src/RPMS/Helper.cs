@@ -92,10 +92,11 @@ namespace RPMS
         }
 
         /// <summary>
-        /// Read-only list style with whole-row selection. multiSelect lets several rows be
-        /// selected, for example for a delete.
+        /// Read-only list style with whole-row selection; several rows stay selectable, as the
+        /// deletes of the list forms expect. fillColumns stretches the columns to the grid's width;
+        /// callers passing false set their own column sizing.
         /// </summary>
-        public static void DatagridDefaultStyle(DataGridView dataGridView, bool multiSelect = true)
+        public static void DatagridDefaultStyle(DataGridView dataGridView, bool fillColumns = false)
         {
             dataGridView.ReadOnly = true;
             dataGridView.AllowUserToAddRows = false;
@@ -103,8 +104,9 @@ namespace RPMS
             dataGridView.AllowUserToResizeRows = false;
             dataGridView.RowHeadersVisible = false;
             dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dataGridView.MultiSelect = multiSelect;
             dataGridView.BackgroundColor = Color.White;
+            if (fillColumns)
+                dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
         public static void DatagridFullRowSelectStyle(DataGridView dataGridView, bool readOnly, bool multiSelect, bool rowHeadersVisible, bool fillColumns)

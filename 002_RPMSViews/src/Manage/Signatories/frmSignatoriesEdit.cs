@@ -44,6 +44,10 @@ namespace RPMS.Views.Manage.Signatories
                 DataTable reports = Factory.SignatoriesRepository().GetReportsToSignBySignatory(_signatoryId);
                 foreach (DataRow row in reports.Rows)
                 {
+                    // A signatory who signs nothing still has one row, without a report.
+                    if (row["signatory_reports_id"] == DBNull.Value)
+                        continue;
+
                     uc.dgReportToSign.Rows.Add(new string[] { row["signatory_reports_id"].ToString(), row["report_name"].ToString(), row["where_to_sign"].ToString() });
                 }
 
