@@ -11,9 +11,9 @@ namespace RPMS.Tests
     {
         /// <summary>
         /// Runs the action while a timer closes the first message box that opens; returns its text,
-        /// or null when none opened.
+        /// or null when none opened. An answer given is the button the box returns, e.g. Yes.
         /// </summary>
-        internal static string CloseMessageBox(Action action)
+        internal static string CloseMessageBox(Action action, DialogResult answer = DialogResult.None)
         {
             string text = null;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -25,6 +25,7 @@ namespace RPMS.Tests
                     {
                         text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string ?? open.Text;
                         timer.Stop();
+                        open.DialogResult = answer;
                         open.Close();
                     }
                 }

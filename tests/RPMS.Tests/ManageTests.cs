@@ -1,4 +1,3 @@
-using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using RPMS.Data;
@@ -10,6 +9,7 @@ using RPMS.Views.Manage.ClassificationCodes;
 using RPMS.Views.Manage.Classification_Codes;
 using RPMS.Views.Manage.Owners;
 using RPMS.Views.Manage.OwnerTypes;
+using RPMS.Views.Manage.Roles;
 using RPMS.Views.Manage.Signatories;
 using RPMS.Views.Manage.TransactionCodes;
 using RPMS.Views.Manage.Users;
@@ -37,24 +37,53 @@ namespace RPMS.Tests
         [Fact]
         public void Owner_AddedFoundEditedDeleted()
         {
-            // The calls frmOwnersAdd, frmOwners (search within an owner type), frmOwnersEdit and
-            // the delete button make.
             string name = Unique("H6 Owner ");
-            var repo = Factory.OwnersRepository();
-            Assert.True(repo.Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = name, TIN = "123", Users = new UsersModel { Id = 1 } }));
+            UserHelper.loggedUser = new User { Id = 1 };
+            using var list = new frmOwners();
+            list.Show();
+            using var add = new frmOwnersAdd(list);
+            add.Show();
+            var uc = FormDriver.Uc<ucOwners>(add);
+            uc.cmbOwnerType.SelectedIndex = uc.cmbOwnerType.FindStringExact("Individual");
+            uc.txtOwnerName.Text = name;
+            uc.txtTIN.Text = "123";
 
-            DataTable found = repo.GetRecordsBySearch(1, name);
-            Assert.Single(found.Rows);
-            int id = Convert.ToInt32(found.Rows[0]["id"]);
-            Assert.Empty(repo.GetRecordsBySearch(2, name).Rows);
+            Assert.Equal("Owner has been saved.", FormDriver.Save(add));
+            int id = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(name).Rows[0]["id"]);
+            try
+            {
+                // The list finds the owner by search only under its own owner type.
+                var types = FormDriver.Uc<ListBox>(list);
+                var grid = FormDriver.Uc<DataGridView>(list);
+                list.txtSeach.Text = name;
+                types.SelectedIndex = types.FindStringExact("Individual");
+                Assert.Single(grid.Rows);
+                types.SelectedIndex = types.FindStringExact("Corporation");
+                Assert.Empty(grid.Rows);
 
-            Assert.True(repo.Update(new OwnersModel { Id = id, OwnerTypes = new OwnerTypesModel { Id = 2 }, OwnerName = name + " Jr", TIN = "456", Users = new UsersModel { Id = 1 } }));
-            var edited = repo.GetRecordByID(id);
-            Assert.Equal(name + " Jr", edited["owner_name"]);
-            Assert.Equal("2", edited["owner_types_id"]);
+                using var edit = new frmOwnersEdit(list, id);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucOwners>(edit);
+                Assert.Equal(name, editUc.txtOwnerName.Text);
+                editUc.cmbOwnerType.SelectedIndex = editUc.cmbOwnerType.FindStringExact("Corporation");
+                editUc.txtOwnerName.Text = name + " Jr";
 
-            repo.Delete(new List<OwnersModel> { new() { Id = id } });
-            Assert.Empty(repo.GetRecordsBySearch(2, name).Rows);
+                Assert.Equal("Owner has been updated.", FormDriver.Save(edit));
+                var edited = Factory.OwnersRepository().GetRecordByID(id);
+                Assert.Equal("2", edited["owner_types_id"]);
+                Assert.Equal(name + " Jr", edited["owner_name"]);
+
+                // The list, refreshed under Corporation, deletes it; the confirm box answered Yes.
+                grid.Rows[0].Selected = true;
+                Assert.Equal("Delete 1 selected record?", FormDriver.CloseMessageBox(() => typeof(frmOwners).GetMethod("BtnDelete_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(list, new object[] { list, EventArgs.Empty }), DialogResult.Yes));
+                Assert.Empty(Factory.OwnersRepository().GetRecordsBySearch(name).Rows);
+            }
+            finally
+            {
+                UserHelper.loggedUser = null;
+                Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = id } });
+            }
         }
 
         [Fact]
@@ -103,13 +132,24 @@ namespace RPMS.Tests
         [Fact]
         public void RolePrivileges_ReadBackByHasPrivilege()
         {
-            // Saved as frmRolesAdd saves a role, then read the way sign-in fills the user's
+            // A role granted Manage Owners in frmRolesAdd, read the way sign-in fills the user's
             // privileges.
             string roleName = Unique("H6 Role ");
             string username = Unique("h6r");
-            var role = new RolesModel { RoleName = roleName, UsersModel = new UsersModel { Id = 1 } };
-            Factory.RolesPermissionsRepository().InsertBulk(role, new List<RolesPermissionsModel> { new() { PermissionsId = 7 } });
-            role.Id = Convert.ToSByte(Factory.RolesRepository().GetLastInsertedId(1));
+            UserHelper.loggedUser = new User { Id = 1 };
+            using var list = new frmRoles();
+            list.Show();
+            using var add = new frmRolesAdd(list);
+            add.Show();
+            var uc = FormDriver.Uc<ucRoles>(add);
+            uc.txtRoleName.Text = roleName;
+            // Moved to the granted grid, as the ">" button does.
+            uc.dgPermissions.ClearSelection();
+            uc.dgPermissions.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Privilege"].Value.ToString() == "Manage Owners").Selected = true;
+            typeof(ucRoles).GetMethod("btnAssign_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { uc, EventArgs.Empty });
+
+            Assert.Equal("Role has been saved.", FormDriver.Save(add));
+            var role = new RolesModel { Id = Convert.ToSByte(Factory.RolesRepository().GetViewRecordsBySearch(roleName, 1).Rows[0]["id"]) };
             Factory.UsersRepository().Insert(new UsersModel { Roles = role, FirstName = "Role", LastName = "User", Username = username, Password = "pw" });
             sbyte userId = Convert.ToSByte(Factory.UsersRepository().GetViewRecordsBySearch(1, username).Rows[0]["id"]);
             try
@@ -125,7 +165,7 @@ namespace RPMS.Tests
             {
                 UserHelper.loggedUser = null;
                 Factory.UsersRepository().Delete(new List<UsersModel> { new() { Id = userId } });
-                Factory.RolesPermissionsRepository().DeleteBulk(new List<RolesModel> { new() { Id = role.Id } });
+                Factory.RolesPermissionsRepository().DeleteBulk(new List<RolesModel> { role });
             }
         }
 
