@@ -163,7 +163,7 @@ namespace RPMS.Data
         public bool Update(UrbanLandMarketValueModel entity)
         {
             object[][] parameters = {
-                        new object[] { "@id", DbType.SByte, entity.Id },
+                        new object[] { "@id", DbType.Int32, entity.Id },
                         new object[] { "@classification_codes_id", DbType.SByte, entity.ClassificationCodeId },
                         new object[] { "@property_class_id", DbType.SByte, entity.PropertyClassId },
                         new object[] { "@municipalities_id", DbType.SByte, entity.MunicipalityId },

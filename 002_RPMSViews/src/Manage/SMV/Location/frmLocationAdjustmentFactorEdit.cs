@@ -56,7 +56,7 @@ namespace RPMS.Views.Manage.SMV.Location
 
                 TypesOfLocationAdjustmentFactorModel data = new TypesOfLocationAdjustmentFactorModel
                 {
-                    Id = (sbyte)uc.locationAdjustmentFactorId,
+                    Id = Convert.ToSByte(uc.locationAdjustmentFactorId),
                     TypeOfLocation = new TypesOfLocationModel { Id = Convert.ToInt32(uc.cbTypesOfLocation.SelectedValue) },
                     LocationDistance = new LocationDistanceModel { Id = Convert.ToInt32(uc.cbDistance.SelectedValue) },
                     Percentage = Convert.ToDecimal(uc.txtPercentage.Value)

@@ -26,7 +26,12 @@ namespace RPMS.Views.Manage.SMV.Building.AssessmentLevel
             try
             {
                 uc.LoadActualUseCodes();
-                uc.cmbActualUse.SelectedValue = _frmBuildingAssessmentLevel.cmbActualUse.SelectedValue;
+                // The list is empty until an actual use has brackets for the year, and SelectedValue
+                // cannot be set to null.
+                if (_frmBuildingAssessmentLevel.cmbActualUse.SelectedValue != null)
+                {
+                    uc.cmbActualUse.SelectedValue = _frmBuildingAssessmentLevel.cmbActualUse.SelectedValue;
+                }
             }
             catch (Exception ex)
             {

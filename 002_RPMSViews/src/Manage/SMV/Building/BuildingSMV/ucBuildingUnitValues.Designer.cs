@@ -118,7 +118,7 @@ namespace RPMS.Views.Manage.SMV.Building.BuildingSMV
             // 
             nudMinUnitValue.DecimalPlaces = 2;
             nudMinUnitValue.Location = new Point(130, 90);
-            nudMinUnitValue.Maximum = new decimal(new int[] { 1316134911, 2328, 0, 0 });
+            nudMinUnitValue.Maximum = new decimal(new int[] { 9999999, 0, 0, 131072 });
             nudMinUnitValue.Name = "nudMinUnitValue";
             nudMinUnitValue.Size = new Size(265, 23);
             nudMinUnitValue.TabIndex = 3;
@@ -137,7 +137,7 @@ namespace RPMS.Views.Manage.SMV.Building.BuildingSMV
             // 
             nudMaxUnitValue.DecimalPlaces = 2;
             nudMaxUnitValue.Location = new Point(130, 119);
-            nudMaxUnitValue.Maximum = new decimal(new int[] { 1316134911, 2328, 0, 0 });
+            nudMaxUnitValue.Maximum = new decimal(new int[] { 9999999, 0, 0, 131072 });
             nudMaxUnitValue.Name = "nudMaxUnitValue";
             nudMaxUnitValue.Size = new Size(265, 23);
             nudMaxUnitValue.TabIndex = 4;

@@ -95,7 +95,7 @@ namespace RPMS.Views.Manage.SMV.Machinery.MachineryAssesmentLevel
 
                 var model = new MachineryAssessmentLevelModel()
                 {
-                    Id = (byte)machineryAssessmentLevelId,
+                    Id = Convert.ToByte(machineryAssessmentLevelId),
                     actualUseCodeId = Convert.ToInt32(cbActualUseCodes.SelectedValue),
                     assesmentLevelPercentage = txtPercentage.Value,
                     grYear = Helper.grYear
