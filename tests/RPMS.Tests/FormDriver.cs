@@ -44,12 +44,13 @@ namespace RPMS.Tests
         }
 
         /// <summary>
-        /// Shows the form, clicks Save and returns the text of the message box it raised.
+        /// Shows the form, clicks Save (the handler named, where a form names it otherwise) and
+        /// returns the text of the message box it raised.
         /// </summary>
-        internal static string Save(Form form)
+        internal static string Save(Form form, string handler = "btnSave_Click")
         {
             form.Show();
-            return CloseMessageBox(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+            return CloseMessageBox(() => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(form, new object[] { form, EventArgs.Empty }));
         }
 

@@ -1,14 +1,25 @@
 using System.Data;
+using System.Windows.Forms;
 using RPMS.Data;
 using RPMS.Domain.Models;
+using RPMS.Views.Manage.Building;
+using RPMS.Views.Manage.SMV.Building.AssessmentLevel;
+using RPMS.Views.Manage.SMV.Building.BuildingSMV;
+using RPMS.Views.Manage.SMV.Building.Depreciation;
+using RPMS.Views.Manage.SMV.Building.StructuralMaterials;
+using RPMS.Views.Manage.SMV.Building.StructuralMaterials.Categories;
+using RPMS.Views.Manage.SMV.Building.StructuralMaterials.StructuralMaterials;
+using RPMS.Views.Manage.SMV.Building.SupplementaryStructuresSMV;
+using RPMS.Views.Manage.SMV.Building.SupplementaryStructuresSMV.Categories;
 using Xunit;
 
 namespace RPMS.Tests
 {
     /// <summary>
-    /// Building schedules of market values, each added and edited through the calls the
-    /// Manage > Building SMV forms make, with the duplicate checks the forms run before saving.
-    /// Year-bound rows use a year of their own and every row is removed afterwards.
+    /// Building schedules of market values, each added and edited through the Manage > Building SMV
+    /// add and edit forms (Save clicked, its message box closed and read), with the duplicate checks
+    /// the forms run. Forms need a display (xvfb-run). Year-bound rows are saved under a year of
+    /// their own (Helper.grYear set for the test) and every row is removed afterwards.
     /// </summary>
     [Collection("Database")]
     public class SmvBuildingTests
@@ -25,23 +36,53 @@ namespace RPMS.Tests
             return Convert.ToInt32(table.Rows.Cast<DataRow>().Single(match)["id"]);
         }
 
+        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        [Fact]
+        public void BuildingSmvHost_OpensEachScreen()
+        {
+            using var host = new RPMS.Views.Manage.Building.frmBuildingSMV();
+            host.Show();
+            Assert.Equal("Manage > SMV Building > Types of Building", host.Text);
+            var screens = new Dictionary<Button, string>
+            {
+                [host.btnBuildingSMV] = "Building Market Values",
+                [host.btnSupplementaryStructuresSMV] = "Supplementary Structures Market Values",
+                [host.btnDepreciation] = "Depreciation",
+                [host.btnStructuralMaterials] = "Structural Materials",
+                [host.btnAssessmentLevel] = "Assessment Level",
+            };
+            foreach (var screen in screens)
+            {
+                screen.Key.PerformClick();
+                Assert.Equal("Manage > SMV Building > " + screen.Value, host.Text);
+            }
+        }
+
         [Fact]
         public void KindOfBuilding_AddedAndEdited_DuplicateNameRefused()
         {
             var repo = Factory.BuildingKindRepository();
-            const string name = "Test Kind h8";
-            Assert.False(repo.NameExist(name));
+            string name = Unique("Test Kind ");
+            using var list = new frmKindOfBuilding();
+            list.Show();
+            using var add = new frmKindOfBuildingAdd(list);
+            add.Show();
+            var uc = FormDriver.Uc<ucKindOfBuilding>(add);
+            uc.txtBuildingName.Text = "Warehouse";
+            Assert.Contains("Name already exist", FormDriver.Save(add));
 
-            Assert.True(repo.Insert(new BuildingKindModel { BuildingName = name }));
+            uc.txtBuildingName.Text = name;
+            Assert.Equal("Type of building has been saved.", FormDriver.Save(add));
             int id = FindId(repo.GetRecordsBySearch(name), r => r["bldg_name"].ToString() == name);
             try
             {
-                // Add refuses the name again; Edit leaves the record's own name alone but refuses another's.
-                Assert.True(repo.NameExist(name));
-                Assert.False(repo.NameExist(name, id));
-                Assert.True(repo.NameExist("Warehouse", id));
-
-                Assert.True(repo.Update(new BuildingKindModel { Id = (sbyte)id, BuildingName = name + " 2" }));
+                using var edit = new frmKindOfBuildingEdit(list, id);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucKindOfBuilding>(edit);
+                Assert.Equal(name, editUc.txtBuildingName.Text);
+                editUc.txtBuildingName.Text = name + " 2";
+                Assert.Equal("Type of building has been updated.", FormDriver.Save(edit));
                 Assert.Equal(name + " 2", repo.GetRecordByID(id)["bldg_name"]);
             }
             finally
@@ -54,35 +95,45 @@ namespace RPMS.Tests
         public void BuildingUnitValue_AddedAndEdited_DuplicateRefused()
         {
             var repo = Factory.BuildingUnitValuesRepository();
-            var model = new BuildingUnitValuesModel
-            {
-                BuildingKind = new BuildingKindModel { Id = 1 },
-                BuildingStructuralType = new BuildingStructuralTypeModel { Id = 1 },
-                BuildingClass = new BuildingClassModel { Id = 1 },
-                MinimumUnitValue = 1000m,
-                MaximumUnitValue = 2000m,
-                GRYear = TestYear
-            };
-            Assert.Equal(0, Convert.ToInt32(repo.GetRecordByKindAndTypeAndClass(model)["id"]));
-
-            Assert.True(repo.Insert(model));
-            int id = FindId(repo.GetRecordsPerBuildingType(1, TestYear), r => Convert.ToInt32(r["building_class_id"]) == 1);
+            short savedYear = Helper.grYear;
+            Helper.grYear = TestYear;
+            int id = 0;
             try
             {
-                // The same type of building, structural type and class is found again, so the form refuses it.
-                Assert.Equal(id, Convert.ToInt32(repo.GetRecordByKindAndTypeAndClass(model)["id"]));
+                using var list = new RPMS.Views.Manage.SMV.Building.BuildingSMV.frmBuildingSMV();
+                list.Show();
+                list.cmbKindOfBuilding.SelectedValue = (sbyte)3;
+                using var add = new frmBuildingUnitValuesAdd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucBuildingUnitValues>(add);
+                Assert.Equal("Warehouse", uc.cmbKindOfBuilding.Text);
+                uc.cmbStructuralType.SelectedValue = (sbyte)1;
+                uc.cmbClass.SelectedValue = (sbyte)1;
+                uc.nudMinUnitValue.Value = 1000m;
+                uc.nudMaxUnitValue.Value = 2000m;
+                Assert.Equal("Building unit value has been saved.", FormDriver.Save(add));
+                id = FindId(repo.GetRecordsPerBuildingType(3, TestYear), r => Convert.ToInt32(r["building_class_id"]) == 1);
 
-                model.Id = id;
-                model.BuildingClass = new BuildingClassModel { Id = 2 };
-                model.MaximumUnitValue = 2500.5m;
-                Assert.True(repo.Update(model));
+                // The same type of building, structural type and class is refused.
+                uc.nudMaxUnitValue.Value = 2000m;
+                Assert.Contains("Unit value already exist", FormDriver.Save(add));
 
+                using var edit = new frmBuildingUnitValuesEdit(list, id);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucBuildingUnitValues>(edit);
+                Assert.Equal("I-A", editUc.cmbStructuralType.Text);
+                Assert.Equal("A", editUc.cmbClass.Text);
+                Assert.Equal(2000m, editUc.nudMaxUnitValue.Value);
+                editUc.cmbClass.SelectedValue = (sbyte)2;
+                editUc.nudMaxUnitValue.Value = 2500.5m;
+                Assert.Equal("Building unit value has been updated.", FormDriver.Save(edit));
                 var record = repo.GetRecordByID(id);
                 Assert.Equal("2", record["building_class_id"]);
                 Assert.Equal(2500.5m, Convert.ToDecimal(record["max_unit_value"]));
             }
             finally
             {
+                Helper.grYear = savedYear;
                 repo.Delete(new List<BuildingUnitValuesModel> { new() { Id = id } });
             }
         }
@@ -91,30 +142,40 @@ namespace RPMS.Tests
         public void BuildingDepreciation_AddedAndEdited_DuplicateRefused()
         {
             var repo = Factory.BuildingDepreciationRepository();
-            // The form stores the percentage it shows divided by 100.
-            var model = new BuildingDepreciationModel
-            {
-                BuildingStructuralTypeModel = new BuildingStructuralTypeModel { Id = 2 },
-                Age = 50,
-                Percentage = 30m / 100,
-                GRYear = TestYear
-            };
-            Assert.Equal(0, Convert.ToInt32(repo.GetDepreciationRecord(2, 50, TestYear)["id"]));
-
-            Assert.True(repo.Insert(model));
-            int id = Convert.ToInt32(repo.GetDepreciationRecord(2, 50, TestYear)["id"]);
+            short savedYear = Helper.grYear;
+            Helper.grYear = TestYear;
+            int id = 0;
             try
             {
-                Assert.NotEqual(0, id);
-                Assert.Contains(repo.GetRecordsByStructuralType(model).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["id"]) == id);
+                using var list = new frmBuildingDepreciation();
+                list.Show();
+                using var add = new frmBuildingDepreciationAdd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucBuildingDepreciation>(add);
+                uc.cmbStructuralType.SelectedValue = (sbyte)2;
+                uc.nudAge.Value = 50;
+                uc.nudPercentage.Value = 30;
+                Assert.Equal("Depreciation has been saved.", FormDriver.Save(add));
+                id = Convert.ToInt32(repo.GetDepreciationRecord(2, 50, TestYear)["id"]);
+                Assert.Equal(0.3m, Convert.ToDecimal(repo.GetRecordByID(id)["percentage"]));
 
-                model.Id = id;
-                model.Percentage = 25m / 100;
-                Assert.True(repo.Update(model));
+                uc.nudAge.Value = 50;
+                Assert.Contains("Depreciation for this age already exist", FormDriver.Save(add));
+
+                // The stored fraction is shown as a whole percentage.
+                using var edit = new frmBuildingDepreciationEdit(list, id);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucBuildingDepreciation>(edit);
+                Assert.Equal("II-A", editUc.cmbStructuralType.Text);
+                Assert.Equal(50m, editUc.nudAge.Value);
+                Assert.Equal(30m, editUc.nudPercentage.Value);
+                editUc.nudPercentage.Value = 25;
+                Assert.Equal("Depreciation has been updated.", FormDriver.Save(edit));
                 Assert.Equal(0.25m, Convert.ToDecimal(repo.GetRecordByID(id)["percentage"]));
             }
             finally
             {
+                Helper.grYear = savedYear;
                 repo.Delete(new List<BuildingDepreciationModel> { new() { Id = id } });
             }
         }
@@ -123,35 +184,41 @@ namespace RPMS.Tests
         public void BuildingAssessmentLevel_AddedAndEdited()
         {
             var repo = Factory.BuildingAssessmentLevelRepository();
-            var model = new BuildingAssessmentLevelModel
-            {
-                ActualUseModel = new ActualUseModel { Id = 1 },
-                MinMarketValue = 0m,
-                MaxMarketValue = 100000m,
-                Percentage = 15m / 100,
-                GRYear = TestYear
-            };
-
-            Assert.True(repo.Insert(model));
-            DataTable brackets = repo.GetRecordsPerActualUse(model);
-            int id = FindId(brackets, r => Convert.ToDecimal(r["max_market_value"]) == 100000m);
+            short savedYear = Helper.grYear;
+            Helper.grYear = TestYear;
+            int id = 0;
             try
             {
-                // The list shows the stored fraction as a whole percentage.
-                Assert.Equal(15m, Convert.ToDecimal(brackets.Rows[0]["percentage"]));
-                Assert.Contains(repo.GetViewRecords(TestYear).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["actual_use_codes_id"]) == 1);
+                // No actual use has brackets for the year, so the list's dropdown is empty.
+                using var list = new frmBuildingAssessmentLevel();
+                list.Show();
+                using var add = new frmBuildingAssessmentLevelAdd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucBuildingAssessmentLevel>(add);
+                uc.cmbActualUse.SelectedValue = (sbyte)1;
+                uc.nudMaxMarketValue.Value = 100000m;
+                uc.nudPercentage.Value = 15;
+                Assert.Equal("Assessment level has been saved.", FormDriver.Save(add));
+                var model = new BuildingAssessmentLevelModel { ActualUseModel = new ActualUseModel { Id = 1 }, GRYear = TestYear };
+                id = FindId(repo.GetRecordsPerActualUse(model), r => Convert.ToDecimal(r["max_market_value"]) == 100000m);
+                Assert.Equal(0.15m, Convert.ToDecimal(repo.GetRecordByID(id)["percentage"]));
 
-                model.Id = id;
-                model.MaxMarketValue = 150000m;
-                model.Percentage = 20m / 100;
-                Assert.True(repo.Update(model));
-
+                using var edit = new frmBuildingAssessmentLevelEdit(list, id);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucBuildingAssessmentLevel>(edit);
+                Assert.Equal("Residential", editUc.cmbActualUse.Text);
+                Assert.Equal(100000m, editUc.nudMaxMarketValue.Value);
+                Assert.Equal(15m, editUc.nudPercentage.Value);
+                editUc.nudMaxMarketValue.Value = 150000m;
+                editUc.nudPercentage.Value = 20;
+                Assert.Equal("Assessment level has been updated.", FormDriver.Save(edit));
                 var record = repo.GetRecordByID(id);
                 Assert.Equal(150000m, Convert.ToDecimal(record["max_market_value"]));
                 Assert.Equal(0.2m, Convert.ToDecimal(record["percentage"]));
             }
             finally
             {
+                Helper.grYear = savedYear;
                 repo.Delete(new List<BuildingAssessmentLevelModel> { new() { Id = id } });
             }
         }
@@ -161,39 +228,53 @@ namespace RPMS.Tests
         {
             var categories = Factory.BuildingSupplementaryStructuresCategoriesRepository();
             var structures = Factory.BuildingSupplementaryStructuresRepository();
-            const string category = "Test Category h8";
-            Assert.False(categories.CategoryExist(category));
-
-            Assert.True(categories.Insert(new BuildingSupplementaryStructuresCategoriesModel { Category = category }));
+            string category = Unique("Test Category ");
+            using var list = new frmBuildingSupplementaryStructures();
+            list.Show();
+            using var addCategory = new frmCategoriesAdd(list);
+            addCategory.Show();
+            var categoryUc = FormDriver.Uc<UcCategories>(addCategory);
+            categoryUc.txtCategory.Text = "Flooring";
+            Assert.Contains("Category already exist", FormDriver.Save(addCategory));
+            categoryUc.txtCategory.Text = category;
+            Assert.Equal("Category has been saved.", FormDriver.Save(addCategory));
             sbyte categoryId = (sbyte)FindId(categories.GetRecords(), r => r["category"].ToString() == category);
             int structureId = 0;
+            short savedYear = Helper.grYear;
             try
             {
-                Assert.True(categories.CategoryExist(category));
-                Assert.False(categories.CategoryExist(category, categoryId));
-                Assert.True(categories.CategoryExist("Flooring", categoryId));
-                Assert.True(categories.Update(new BuildingSupplementaryStructuresCategoriesModel { Id = categoryId, Category = category + " 2" }));
+                Helper.grYear = TestYear;
+                using var editCategory = new frmCategoriesEdit(list, categoryId);
+                editCategory.Show();
+                var editCategoryUc = FormDriver.Uc<UcCategories>(editCategory);
+                Assert.Equal(category, editCategoryUc.txtCategory.Text);
+                editCategoryUc.txtCategory.Text = category + " 2";
+                Assert.Equal("Category has been saved.", FormDriver.Save(editCategory));
                 Assert.Equal(category + " 2", categories.GetRecordByID(categoryId)["category"]);
 
+                using var add = new frmSupplementaryStructuresAdd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucSupplementaryStructures>(add);
+                uc.cmbCategory.SelectedValue = categoryId;
+                uc.txtStructureName.Text = "Test Gate";
+                uc.nudMinMarketValue.Value = 500m;
+                uc.nudMaxMarketValue.Value = 700m;
+                Assert.Equal("Supplementary structure has been saved.", FormDriver.Save(add));
                 var categoryModel = new BuildingSupplementaryStructuresCategoriesModel { Id = categoryId };
-                var model = new BuildingSupplementaryStructuresUnitValuesModel
-                {
-                    BuildingSupplementaryStructuresCategoriesModel = categoryModel,
-                    StructureName = "Test Gate",
-                    MinMarketValue = 500m,
-                    MaxMarketValue = 700m,
-                    IsPercentage = 0,
-                    GRYear = TestYear
-                };
-                Assert.True(structures.Insert(model));
                 structureId = FindId(structures.GetRecordsByCategoryId(categoryModel), r => r["structure_name"].ToString() == "Test Gate");
 
-                model.Id = structureId;
-                model.StructureName = "Test Gate 2";
-                model.MaxMarketValue = 0.1m;
-                model.IsPercentage = 1;
-                Assert.True(structures.Update(model));
-
+                using var edit = new frmSupplementaryStructuresEdit(list, structureId);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucSupplementaryStructures>(edit);
+                Assert.Equal(category + " 2", editUc.cmbCategory.Text);
+                Assert.Equal("Test Gate", editUc.txtStructureName.Text);
+                Assert.Equal(700m, editUc.nudMaxMarketValue.Value);
+                Assert.False(editUc.chkIsPercentage.Checked);
+                editUc.txtStructureName.Text = "Test Gate 2";
+                editUc.nudMinMarketValue.Value = 0m;
+                editUc.nudMaxMarketValue.Value = 0.1m;
+                editUc.chkIsPercentage.Checked = true;
+                Assert.Equal("Supplementary structure has been updated.", FormDriver.Save(edit));
                 var record = structures.GetRecordByID(structureId);
                 Assert.Equal("Test Gate 2", record["structure_name"]);
                 Assert.Equal(0.1m, Convert.ToDecimal(record["max_market_value"]));
@@ -201,29 +282,10 @@ namespace RPMS.Tests
             }
             finally
             {
-                if (structureId != 0)
-                {
-                    structures.Delete(new List<BuildingSupplementaryStructuresUnitValuesModel> { new() { Id = structureId } });
-                }
+                Helper.grYear = savedYear;
+                structures.Delete(new List<BuildingSupplementaryStructuresUnitValuesModel> { new() { Id = structureId } });
                 categories.Delete(new List<BuildingSupplementaryStructuresCategoriesModel> { new() { Id = categoryId } });
             }
-        }
-
-        [Fact]
-        public void SupplementaryCategoryAddForm_RefusesExistingCategory()
-        {
-            using var parent = new RPMS.Views.Manage.SMV.Building.SupplementaryStructuresSMV.frmBuildingSupplementaryStructures();
-            using var form = new RPMS.Views.Manage.SMV.Building.SupplementaryStructuresSMV.Categories.frmCategoriesAdd(parent);
-            form.Show();
-
-            // The category control's own check runs before anything is saved; no message box is raised here.
-            form.ucCategories1.txtCategory.Text = "Flooring";
-            Assert.False(form.ucCategories1.ValidateChildren());
-            Assert.Contains("Category already exist", form.ucCategories1.GetFormErrors());
-
-            form.ucCategories1.txtCategory.Text = "Not Yet A Category h8";
-            Assert.True(form.ucCategories1.ValidateChildren());
-            form.Close();
         }
 
         [Fact]
@@ -231,42 +293,58 @@ namespace RPMS.Tests
         {
             var categories = Factory.BuildingStructuralMaterialsCategories();
             var materials = Factory.BuildingStructuralMaterialsRepository();
-            const string category = "Test Materials h8";
-            Assert.False(categories.CategoryExist(category));
-
-            Assert.True(categories.Insert(new BuildingStructuralMaterialsCategoriesModel { Category = category, SortOrder = 9, HasFloors = false }));
+            string category = Unique("Test Materials ");
+            using var list = new frmStructuralMaterials();
+            list.Show();
+            using var addCategory = new frmStructuralMaterialsCategoriesAdd(list);
+            addCategory.Show();
+            var categoryUc = FormDriver.Uc<ucStructuralMaterialsCategories>(addCategory);
+            categoryUc.txtCategory.Text = "Roof";
+            Assert.Contains("Category already exist", FormDriver.Save(addCategory));
+            categoryUc.txtCategory.Text = category;
+            categoryUc.nudSortOrder.Value = 9;
+            Assert.Equal("Category has been saved.", FormDriver.Save(addCategory));
             sbyte categoryId = (sbyte)FindId(categories.GetRecords(), r => r["category"].ToString() == category);
             int materialId = 0;
             try
             {
-                Assert.True(categories.CategoryExist(category));
-                Assert.False(categories.CategoryExist(category, categoryId));
-                Assert.True(categories.CategoryExist("Roof", categoryId));
-                Assert.True(categories.Update(new BuildingStructuralMaterialsCategoriesModel { Id = categoryId, Category = category, SortOrder = 8, HasFloors = true }));
+                using var editCategory = new frmStructuralMaterialsCategoriesEdit(list, categoryId);
+                editCategory.Show();
+                var editCategoryUc = FormDriver.Uc<ucStructuralMaterialsCategories>(editCategory);
+                Assert.Equal(category, editCategoryUc.txtCategory.Text);
+                Assert.Equal(9m, editCategoryUc.nudSortOrder.Value);
+                Assert.False(editCategoryUc.chkHasFloors.Checked);
+                editCategoryUc.nudSortOrder.Value = 8;
+                editCategoryUc.chkHasFloors.Checked = true;
+                Assert.Equal("Category has been updated.", FormDriver.Save(editCategory));
                 var categoryRecord = categories.GetRecordByID(categoryId);
                 Assert.Equal("8", categoryRecord["sort_order"]);
                 Assert.True(Convert.ToBoolean(categoryRecord["has_floors"]));
 
+                using var add = new frmStructuralMaterialsAdd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucStructuralMaterials>(add);
+                uc.cmbCategory.SelectedValue = categoryId;
+                uc.txtMaterialName.Text = "Test Bamboo";
+                Assert.Equal("Structural material has been saved.", FormDriver.Save(add));
                 var categoryModel = new BuildingStructuralMaterialsCategoriesModel { Id = categoryId };
-                var model = new BuildingStructuralMaterialsModel { MaterialName = "Test Bamboo", BuildingStructuralMaterialsCategoriesModel = categoryModel };
-                Assert.True(materials.Insert(model));
                 materialId = FindId(materials.GetViewRecordsPerCategoryId(categoryModel), r => r["material_name"].ToString() == "Test Bamboo");
 
-                model.Id = materialId;
-                model.MaterialName = "Test Cogon";
-                model.BuildingStructuralMaterialsCategoriesModel = new BuildingStructuralMaterialsCategoriesModel { Id = 3 };
-                Assert.True(materials.Update(model));
-
+                using var edit = new frmStructuralMaterialsEdit(list, materialId);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucStructuralMaterials>(edit);
+                Assert.Equal(category, editUc.cmbCategory.Text);
+                Assert.Equal("Test Bamboo", editUc.txtMaterialName.Text);
+                editUc.txtMaterialName.Text = "Test Cogon";
+                editUc.cmbCategory.SelectedValue = (sbyte)3;
+                Assert.Equal("Structural material has been updated.", FormDriver.Save(edit));
                 var record = materials.GetRecordByID(materialId);
                 Assert.Equal("Test Cogon", record["material_name"]);
                 Assert.Equal("3", record["building_structural_materials_categories_id"]);
             }
             finally
             {
-                if (materialId != 0)
-                {
-                    materials.Delete(new List<BuildingStructuralMaterialsModel> { new() { Id = materialId } });
-                }
+                materials.Delete(new List<BuildingStructuralMaterialsModel> { new() { Id = materialId } });
                 categories.Delete(new List<BuildingStructuralMaterialsCategoriesModel> { new() { Id = categoryId } });
             }
         }

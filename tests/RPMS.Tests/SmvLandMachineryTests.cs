@@ -3,9 +3,13 @@ using System.Reflection;
 using System.Windows.Forms;
 using RPMS.Data;
 using RPMS.Domain.Models;
+using RPMS.Views.Manage.Road;
 using RPMS.Views.Manage.SMV;
+using RPMS.Views.Manage.SMV.AgriculturaLandMarketValues;
+using RPMS.Views.Manage.SMV.AgriculturalImprovementMarketValue;
 using RPMS.Views.Manage.SMV.AdjustmentFactorForAgriculturalLand;
 using RPMS.Views.Manage.SMV.Location;
+using RPMS.Views.Manage.SMV.LandAssessmentLevel;
 using RPMS.Views.Manage.SMV.Machinery;
 using RPMS.Views.Manage.SMV.Machinery.KindsOfMachinery;
 using RPMS.Views.Manage.SMV.Machinery.MachineryAssesmentLevel;
@@ -59,26 +63,40 @@ namespace RPMS.Tests
         public void AgriculturalLandUnitValue_AddedAndEdited()
         {
             var repo = Factory.AgriculturalLandMarketValueRepository();
-            var model = new AgriculturalLandMarketValueModel
-            {
-                TypesOfLand = new TypesOfLandModel { Id = 1 },
-                PropertyClass = new PropertyClassModel { Id = 1 },
-                UnitValue = 1234.5m,
-                GRYear = TestYear
-            };
-            Assert.True(repo.Insert(model));
-            int id = FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 1234.5m);
+            short savedYear = Helper.grYear;
+            Helper.grYear = TestYear;
+            int id = 0;
             try
             {
-                Assert.Equal(1234.5m, repo.GetUnitValue(model));
+                using var list = new frmAgriculturalLandMarketValue();
+                list.Show();
+                using var add = new frmAgriculturalLandMarketValuedd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucAgriculturalLandMarketValue>(add);
+                uc.cbTypeOfLand.SelectedValue = (sbyte)1;
+                uc.cbPropertyClass.SelectedValue = (sbyte)1;
+                uc.txtUnitValue.Value = 1234.5m;
+                Assert.Equal("Argriculture land market values has been saved.", FormDriver.Save(add));
+                var lookup = new AgriculturalLandMarketValueModel { TypesOfLand = new TypesOfLandModel { Id = 1 }, PropertyClass = new PropertyClassModel { Id = 1 }, GRYear = TestYear };
+                Assert.Equal(1234.5m, repo.GetUnitValue(lookup));
+                id = FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 1234.5m);
 
-                model.Id = (sbyte)id;
-                model.UnitValue = 1500.25m;
-                Assert.True(repo.Update(model));
-                Assert.Equal(1500.25m, Convert.ToDecimal(repo.GetRecordByID(id)["unit_value"]));
+                using var edit = new frmAgriculturalLandMarketValueEdit(list, id);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucAgriculturalLandMarketValue>(edit);
+                Assert.Equal("Riceland Irrigated", editUc.cbTypeOfLand.Text);
+                Assert.Equal("First", editUc.cbPropertyClass.Text);
+                Assert.Equal(1234.5m, editUc.txtUnitValue.Value);
+                editUc.cbPropertyClass.SelectedValue = (sbyte)2;
+                editUc.txtUnitValue.Value = 1500.25m;
+                Assert.Equal("Record has been updated.", FormDriver.Save(edit));
+                var record = repo.GetRecordByID(id);
+                Assert.Equal("2", record["property_class_id"]);
+                Assert.Equal(1500.25m, Convert.ToDecimal(record["unit_value"]));
             }
             finally
             {
+                Helper.grYear = savedYear;
                 repo.Delete(new List<AgriculturalLandMarketValueModel> { new() { Id = (sbyte)id } });
             }
         }
@@ -87,24 +105,36 @@ namespace RPMS.Tests
         public void TreeUnitValue_AddedAndEdited()
         {
             var repo = Factory.AgriculturalImprovementMarketValueRepository();
-            var model = new AgriculturalImprovementMarketValueModel
-            {
-                TypeofTree = new TypesOfTreeModel { Id = 2 },
-                PropertyClass = new PropertyClassModel { Id = 3 },
-                UnitValue = 321.5m,
-                GRYear = TestYear
-            };
-            Assert.True(repo.Insert(model));
-            int id = FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 321.5m);
+            short savedYear = Helper.grYear;
+            Helper.grYear = TestYear;
+            int id = 0;
             try
             {
-                model.Id = (sbyte)id;
-                model.UnitValue = 300.25m;
-                Assert.True(repo.Update(model));
-                Assert.Equal(300.25m, repo.GetUnitValue(model));
+                using var list = new frmAgriculturaImprovementMarketValue();
+                list.Show();
+                using var add = new frmAgriculturaImprovementMarketValueAdd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucAgriculturaImprovementMarketValue>(add);
+                uc.cbTypeOfTrees.SelectedValue = (sbyte)2;
+                uc.cbPropertyClass.SelectedValue = (sbyte)3;
+                uc.txtUnitValue.Value = 321.5m;
+                Assert.Equal("Agriculture improvements market values has been saved.", FormDriver.Save(add));
+                id = FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 321.5m);
+
+                using var edit = new frmAgriculturaImprovementMarketValueEdit(list, id);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucAgriculturaImprovementMarketValue>(edit);
+                Assert.Equal("Mango", editUc.cbTypeOfTrees.Text);
+                Assert.Equal("Third", editUc.cbPropertyClass.Text);
+                Assert.Equal(321.5m, editUc.txtUnitValue.Value);
+                editUc.txtUnitValue.Value = 300.25m;
+                Assert.Equal("Record has been updated.", FormDriver.Save(edit));
+                var lookup = new AgriculturalImprovementMarketValueModel { TypeofTree = new TypesOfTreeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 3 }, GRYear = TestYear };
+                Assert.Equal(300.25m, repo.GetUnitValue(lookup));
             }
             finally
             {
+                Helper.grYear = savedYear;
                 repo.Delete(new List<AgriculturalImprovementMarketValueModel> { new() { Id = (sbyte)id } });
             }
         }
@@ -113,25 +143,35 @@ namespace RPMS.Tests
         public void LandAssessmentLevel_AddedAndEdited()
         {
             var repo = Factory.LandAssessmentLevelRepository();
-            var model = new LandAssesmentLevelModel
-            {
-                ActualUseCode = new ActualUseModel { Id = 11 },
-                AssessementmentLevelPercentage = 0.2m,
-                GrYear = TestYear
-            };
-            Assert.True(repo.Insert(model));
-            int id = Convert.ToInt32(repo.GetRecordByActualUseID(11, TestYear)["id"]);
+            short savedYear = Helper.grYear;
+            Helper.grYear = TestYear;
+            int id = 0;
             try
             {
-                model.Id = (sbyte)id;
-                model.AssessementmentLevelPercentage = 0.25m;
-                Assert.True(repo.Update(model));
+                using var list = new frmLandAssessmentLevel();
+                list.Show();
+                using var add = new frmLandAssessmentLevelAdd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucLandAssessmentLevel>(add);
+                uc.cbActualUseCodes.SelectedValue = (sbyte)11;
+                uc.txtPercentage.Value = 0.2m;
+                Assert.Equal("Land Assessment level has been saved.", FormDriver.Save(add));
+                id = Convert.ToInt32(repo.GetRecordByActualUseID(11, TestYear)["id"]);
+
+                using var edit = new frmLandAssessmentLevelEdit(list, id);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucLandAssessmentLevel>(edit);
+                Assert.Equal("Others", editUc.cbActualUseCodes.Text);
+                Assert.Equal(0.2m, editUc.txtPercentage.Value);
+                editUc.txtPercentage.Value = 0.25m;
+                Assert.Equal("Land Assessment Level has been updated.", FormDriver.Save(edit));
                 var record = repo.GetRecordByID(id);
                 Assert.Equal("11", record["actual_use_codes_id"]);
                 Assert.Equal(0.25m, Convert.ToDecimal(record["assessment_level_percentage"]));
             }
             finally
             {
+                Helper.grYear = savedYear;
                 repo.Delete(new List<LandAssesmentLevelModel> { new() { Id = (sbyte)id } });
             }
         }
@@ -140,15 +180,34 @@ namespace RPMS.Tests
         public void RoadAdjustmentFactor_AddedAndEdited()
         {
             var repo = Factory.RoadAdjustmentRepository();
-            Assert.True(repo.Insert(new TypesOfRoadAdjustmentModel { TypesOfRoad = 3, Percentage = -0.12m, GrYear = TestYear }));
-            int id = FindId(repo.GetRecords(), r => r[2].ToString() == "-12%");
+            short savedYear = Helper.grYear;
+            Helper.grYear = TestYear;
+            int id = 0;
             try
             {
-                Assert.True(repo.Update(new TypesOfRoadAdjustmentModel { Id = id, TypesOfRoad = 3, Percentage = -0.15m }));
+                using var list = new frmAdjustmentFactorForAgriculturalLand();
+                list.Show();
+                using var add = new frmRoadAdjustmentFactorAdd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucRoadAdjustmentFactor>(add);
+                uc.cbTypesOfRoads.SelectedValue = (sbyte)3;
+                uc.txtPercentage.Value = -0.12m;
+                // This form's Save handler is named btnSave_Click_1.
+                Assert.Equal("Types of road adjustment factor has been saved.", FormDriver.Save(add, "btnSave_Click_1"));
+                id = FindId(repo.GetRecords(), r => r[2].ToString() == "-12%");
+
+                using var edit = new frmRoadAdjustmentFactorEdit(list, id);
+                edit.Show();
+                var editUc = FormDriver.Uc<ucRoadAdjustmentFactor>(edit);
+                Assert.Equal("No Road Outlet", editUc.cbTypesOfRoads.Text);
+                Assert.Equal(-0.12m, editUc.txtPercentage.Value);
+                editUc.txtPercentage.Value = -0.15m;
+                Assert.Equal("Record has been updated.", FormDriver.Save(edit));
                 Assert.Equal(-0.15m, Convert.ToDecimal(repo.GetRecordByID(id)["percentage"]));
             }
             finally
             {
+                Helper.grYear = savedYear;
                 repo.Delete(new List<TypesOfRoadAdjustmentModel> { new() { Id = id } });
             }
         }
@@ -164,27 +223,38 @@ namespace RPMS.Tests
             Func<DataRow, bool> pair = r => r[1].ToString() == "Local Trading Center" && r[2].ToString() == "Over 6 km";
             decimal seeded = repo.GetPercentageByLocationAndDistance(2, 4);
             repo.Delete(new List<TypesOfLocationAdjustmentFactorModel> { new() { Id = (sbyte)FindId(repo.GetRecords(), pair) } });
+            try
+            {
+                using var list = new frmAdjustmentFactorForAgriculturalLand();
+                list.Show();
+                using var add = new frmLocationAdjustmentFactorAdd(list);
+                add.Show();
+                var uc = FormDriver.Uc<ucLocationAdjustmentFactor>(add);
+                uc.cbTypesOfLocation.SelectedValue = (sbyte)2;
+                uc.cbDistance.SelectedValue = (sbyte)4;
+                uc.txtPercentage.Value = -0.07m;
+                Assert.Equal("Location adjustment factor has been saved.", FormDriver.Save(add));
+                Assert.Equal(-0.07m, repo.GetPercentageByLocationAndDistance(2, 4));
 
-            using var list = new frmAdjustmentFactorForAgriculturalLand();
-            list.Show();
-            using var add = new frmLocationAdjustmentFactorAdd(list);
-            add.Show();
-            var uc = FormDriver.Uc<ucLocationAdjustmentFactor>(add);
-            uc.cbTypesOfLocation.SelectedValue = (sbyte)2;
-            uc.cbDistance.SelectedValue = (sbyte)4;
-            uc.txtPercentage.Value = -0.07m;
-            Assert.Equal("Location adjustment factor has been saved.", FormDriver.Save(add));
-            Assert.Equal(-0.07m, repo.GetPercentageByLocationAndDistance(2, 4));
-
-            using var edit = new frmLocationAdjustmentFactorEdit(list, FindId(repo.GetRecords(), pair));
-            edit.Show();
-            var editUc = FormDriver.Uc<ucLocationAdjustmentFactor>(edit);
-            Assert.Equal("Local Trading Center", editUc.cbTypesOfLocation.Text);
-            Assert.Equal("Over 6 km", editUc.cbDistance.Text);
-            Assert.Equal(-0.07m, editUc.txtPercentage.Value);
-            editUc.txtPercentage.Value = seeded;
-            Assert.Equal("Record has been updated.", FormDriver.Save(edit));
-            Assert.Equal(seeded, repo.GetPercentageByLocationAndDistance(2, 4));
+                using var edit = new frmLocationAdjustmentFactorEdit(list, FindId(repo.GetRecords(), pair));
+                edit.Show();
+                var editUc = FormDriver.Uc<ucLocationAdjustmentFactor>(edit);
+                Assert.Equal("Local Trading Center", editUc.cbTypesOfLocation.Text);
+                Assert.Equal("Over 6 km", editUc.cbDistance.Text);
+                Assert.Equal(-0.07m, editUc.txtPercentage.Value);
+                editUc.txtPercentage.Value = seeded;
+                Assert.Equal("Record has been updated.", FormDriver.Save(edit));
+                Assert.Equal(seeded, repo.GetPercentageByLocationAndDistance(2, 4));
+            }
+            finally
+            {
+                // Puts the seeded pair back when the test stopped midway.
+                if (repo.GetPercentageByLocationAndDistance(2, 4) != seeded)
+                {
+                    repo.Delete(repo.GetRecords().Rows.Cast<DataRow>().Where(pair).Select(r => new TypesOfLocationAdjustmentFactorModel { Id = Convert.ToSByte(r[0]) }).ToList());
+                    repo.Insert(new TypesOfLocationAdjustmentFactorModel { TypeOfLocation = new() { Id = 2 }, LocationDistance = new() { Id = 4 }, Percentage = seeded });
+                }
+            }
         }
 
         [Fact]
@@ -276,6 +346,7 @@ namespace RPMS.Tests
             var repo = Factory.MachineryAssessmentLevelRepository();
             short savedYear = Helper.grYear;
             Helper.grYear = 2024;
+            var seeded = repo.GetRecordByActualUseID(11, 2024);
             try
             {
                 using var list = new frmSMVMachinery();
@@ -286,7 +357,6 @@ namespace RPMS.Tests
                 add.txtPercentage.Value = 0.15m;
                 Assert.False(add.ValidateChildren());
 
-                var seeded = repo.GetRecordByActualUseID(11, 2024);
                 repo.Delete(new List<MachineryAssessmentLevelModel> { new() { Id = Convert.ToByte(seeded["id"]) } });
                 Assert.Equal("Machinery assessment level has been saved.", FormDriver.Save(add));
                 int id = Convert.ToInt32(repo.GetRecordByActualUseID(11, 2024)["id"]);
@@ -304,6 +374,16 @@ namespace RPMS.Tests
             finally
             {
                 Helper.grYear = savedYear;
+                // Puts the seeded level back when the test stopped midway.
+                var left = repo.GetRecordByActualUseID(11, 2024);
+                if (left["id"] == null || Convert.ToDecimal(left["assessment_level_percentage"]) != Convert.ToDecimal(seeded["assessment_level_percentage"]))
+                {
+                    if (left["id"] != null)
+                    {
+                        repo.Delete(new List<MachineryAssessmentLevelModel> { new() { Id = Convert.ToByte(left["id"]) } });
+                    }
+                    repo.Insert(new MachineryAssessmentLevelModel { actualUseCodeId = 11, assesmentLevelPercentage = Convert.ToDecimal(seeded["assessment_level_percentage"]), grYear = 2024 });
+                }
             }
         }
     }
