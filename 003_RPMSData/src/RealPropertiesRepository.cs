@@ -572,7 +572,6 @@ namespace RPMS.Data
         {
             using (TransactionScope transactionScope = new TransactionScope())
             {
-                SetPreviousRealProperty(realPropertiesId, previousAssessmentModel);
                 InsertWithLandProperty(realPropertiesModel, landPropertiesModel, landAppraisalModelList, landOtherImprovementsModelList, landAdjustmentFactorModelList, landPropertyAssessmentModelList, previousAssessmentModel);
                 CancelPropertyByRPTId(realPropertiesId);
 
@@ -585,7 +584,6 @@ namespace RPMS.Data
         {
             using (TransactionScope transactionScope = new TransactionScope())
             {
-                SetPreviousRealProperty(realPropertiesId, previousAssessmentModel);
                 InsertWithBuildingProperty(realPropertiesModel, buildingPropertiesModel, buildingDetailsModelList, buildingStructuralMaterialsChecklists, buildingAdditionalItemsModelList, buildingPropertyAssessmentModelList, previousAssessmentModel);
                 CancelPropertyByRPTId(realPropertiesId);
 
@@ -598,26 +596,11 @@ namespace RPMS.Data
         {
             using (TransactionScope transactionScope = new TransactionScope())
             {
-                SetPreviousRealProperty(realPropertiesId, previousAssessmentModel);
                 InsertWithMachineryProperty(realPropertiesModel, machineryPropertiesModel, previousAssessmentModel, machineryAppraisalModelList, machineryPropertyAssesmentModelList);
                 CancelPropertyByRPTId(realPropertiesId);
 
                 transactionScope.Complete();
                 return true;
-            }
-        }
-
-        /// <summary>
-        /// Previous assessments that name no earlier record are tied to the superseded one.
-        /// </summary>
-        private static void SetPreviousRealProperty(int realPropertiesId, List<PreviousAssessmentModel> previousAssessmentModel)
-        {
-            foreach (var previousAssessment in previousAssessmentModel)
-            {
-                if (previousAssessment.PrevRealPropertiesId == 0)
-                {
-                    previousAssessment.PrevRealPropertiesId = realPropertiesId;
-                }
             }
         }
 

@@ -55,6 +55,11 @@ namespace RPMS.Tests
         }
 
         /// <summary>
+        /// A name or code of the test's own, so runs don't collide with seeded or earlier rows.
+        /// </summary>
+        internal static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        /// <summary>
         /// The field control a host form keeps in a private field.
         /// </summary>
         internal static T Uc<T>(Form form) =>

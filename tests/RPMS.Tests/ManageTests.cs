@@ -32,12 +32,10 @@ namespace RPMS.Tests
             Factory.ServerRepository().ApplyConnection("Local");
         }
 
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
-
         [Fact]
         public void Owner_AddedFoundEditedDeleted()
         {
-            string name = Unique("H6 Owner ");
+            string name = FormDriver.Unique("H6 Owner ");
             UserHelper.loggedUser = new User { Id = 1 };
             using var list = new frmOwners();
             list.Show();
@@ -89,8 +87,8 @@ namespace RPMS.Tests
         [Fact]
         public void User_AddedSignsInWithNewPassword()
         {
-            string username = Unique("h6u");
-            string roleName = Unique("H6 Role ");
+            string username = FormDriver.Unique("h6u");
+            string roleName = FormDriver.Unique("H6 Role ");
             Factory.RolesRepository().Insert(new RolesModel { RoleName = roleName, UsersModel = new UsersModel { Id = 1 } });
             sbyte roleId = Convert.ToSByte(Factory.RolesRepository().GetLastInsertedId(1));
             using var list = new frmUsers();
@@ -134,8 +132,8 @@ namespace RPMS.Tests
         {
             // A role granted Manage Owners in frmRolesAdd, read the way sign-in fills the user's
             // privileges.
-            string roleName = Unique("H6 Role ");
-            string username = Unique("h6r");
+            string roleName = FormDriver.Unique("H6 Role ");
+            string username = FormDriver.Unique("h6r");
             UserHelper.loggedUser = new User { Id = 1 };
             using var list = new frmRoles();
             list.Show();
@@ -172,12 +170,12 @@ namespace RPMS.Tests
         [Fact]
         public void OwnerType_AddedAndEdited()
         {
-            string name = Unique("H6 Type ");
+            string name = FormDriver.Unique("H6 Type ");
             using var list = new frmOwnerTypes();
             list.Show();
             using var add = new frmOwnerTypesAdd(list);
             var uc = FormDriver.Uc<ucOwnerTypes>(add);
-            uc.txtCode.Text = Unique("").Substring(0, 5);
+            uc.txtCode.Text = FormDriver.Unique("").Substring(0, 5);
             uc.txtOwnerType.Text = name;
 
             Assert.Equal("Owner type has been saved.", FormDriver.Save(add));
@@ -207,7 +205,7 @@ namespace RPMS.Tests
             using var add = new frmOwnerTypesAdd(list);
             var uc = FormDriver.Uc<ucOwnerTypes>(add);
             uc.txtCode.Text = "IND";
-            uc.txtOwnerType.Text = Unique("H6 Type ");
+            uc.txtOwnerType.Text = FormDriver.Unique("H6 Type ");
 
             string message = FormDriver.Save(add);
 
@@ -218,12 +216,12 @@ namespace RPMS.Tests
         [Fact]
         public void Barangay_AddedAndEdited()
         {
-            string name = Unique("H6 Brgy ");
+            string name = FormDriver.Unique("H6 Brgy ");
             using var list = new frmBarangay();
             list.Show();
             using var add = new frmBarangayAdd(list);
             var uc = FormDriver.Uc<ucBarangay>(add);
-            uc.txtCode.Text = Unique("").Substring(0, 5);
+            uc.txtCode.Text = FormDriver.Unique("").Substring(0, 5);
             uc.txtName.Text = name;
             uc.CbPoblacion.Checked = true;
 
@@ -249,12 +247,12 @@ namespace RPMS.Tests
         [Fact]
         public void ActualUseCode_AddedAndEdited()
         {
-            string name = Unique("H6 Use ");
+            string name = FormDriver.Unique("H6 Use ");
             using var list = new ActualUseCodes();
             list.Show();
             using var add = new ActualUseCodesAdd(list);
             var uc = FormDriver.Uc<ucActualUseCodes>(add);
-            uc.txtCode.Text = Unique("").Substring(0, 5);
+            uc.txtCode.Text = FormDriver.Unique("").Substring(0, 5);
             uc.txtActualUse.Text = name;
 
             Assert.Equal("Actual use code has been saved.", FormDriver.Save(add));
@@ -279,12 +277,12 @@ namespace RPMS.Tests
         [Fact]
         public void ClassificationCode_AddedAndEdited()
         {
-            string name = Unique("H6 Class ");
+            string name = FormDriver.Unique("H6 Class ");
             using var list = new frmClassificationCode();
             list.Show();
             using var add = new frmClassificationCodeAdd(list);
             var uc = FormDriver.Uc<ucClassificationCode>(add);
-            uc.txtCode.Text = Unique("Z").Substring(0, 6);
+            uc.txtCode.Text = FormDriver.Unique("Z").Substring(0, 6);
             uc.txtClassification.Text = name;
 
             Assert.Equal("Classification Code has been saved.", FormDriver.Save(add));
@@ -309,12 +307,12 @@ namespace RPMS.Tests
         [Fact]
         public void TransactionCode_AddedAndEdited()
         {
-            string name = Unique("H6 Trans ");
+            string name = FormDriver.Unique("H6 Trans ");
             using var list = new frmTransactionCodes();
             list.Show();
             using var add = new frmTransactionCodesAdd(list);
             var uc = FormDriver.Uc<ucTransactionCodes>(add);
-            uc.txtCode.Text = Unique("Z").Substring(0, 6);
+            uc.txtCode.Text = FormDriver.Unique("Z").Substring(0, 6);
             uc.txtTransaction.Text = name;
 
             Assert.Equal("Transaction code has been saved.", FormDriver.Save(add));
@@ -339,7 +337,7 @@ namespace RPMS.Tests
         [Fact]
         public void Signatory_AddedAndEdited()
         {
-            string lastName = Unique("H6 Signer ");
+            string lastName = FormDriver.Unique("H6 Signer ");
             using var list = new frmSignatories();
             list.Show();
             using var add = new frmSignatoriesAdd(list);
@@ -380,7 +378,7 @@ namespace RPMS.Tests
         public void Signatory_WithoutReportsEdited()
         {
             // view_signatories still gives such a signatory one row, with no report in it.
-            string lastName = Unique("H6 Signer ");
+            string lastName = FormDriver.Unique("H6 Signer ");
             Factory.SignatoriesRepository().Insert(new SignatoriesModel { FirstName = "Ben", LastName = lastName, SignatoryReportsModelList = new List<SignatoryReportsModel>() });
             sbyte id = Convert.ToSByte(Factory.SignatoriesRepository().GetViewRecords(50, lastName).Rows[0]["id"]);
             try

@@ -36,8 +36,6 @@ namespace RPMS.Tests
             return Convert.ToInt32(table.Rows.Cast<DataRow>().Single(match)["id"]);
         }
 
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
-
         [Fact]
         public void BuildingSmvHost_OpensEachScreen()
         {
@@ -63,7 +61,7 @@ namespace RPMS.Tests
         public void KindOfBuilding_AddedAndEdited_DuplicateNameRefused()
         {
             var repo = Factory.BuildingKindRepository();
-            string name = Unique("Test Kind ");
+            string name = FormDriver.Unique("Test Kind ");
             using var list = new frmKindOfBuilding();
             list.Show();
             using var add = new frmKindOfBuildingAdd(list);
@@ -228,7 +226,7 @@ namespace RPMS.Tests
         {
             var categories = Factory.BuildingSupplementaryStructuresCategoriesRepository();
             var structures = Factory.BuildingSupplementaryStructuresRepository();
-            string category = Unique("Test Category ");
+            string category = FormDriver.Unique("Test Category ");
             using var list = new frmBuildingSupplementaryStructures();
             list.Show();
             using var addCategory = new frmCategoriesAdd(list);
@@ -293,7 +291,7 @@ namespace RPMS.Tests
         {
             var categories = Factory.BuildingStructuralMaterialsCategories();
             var materials = Factory.BuildingStructuralMaterialsRepository();
-            string category = Unique("Test Materials ");
+            string category = FormDriver.Unique("Test Materials ");
             using var list = new frmStructuralMaterials();
             list.Show();
             using var addCategory = new frmStructuralMaterialsCategoriesAdd(list);
