@@ -57,6 +57,15 @@ namespace RPMS.Views.Reports
         }
     }
 }
+namespace RPMS.Views.Reports
+{
+    public class frmTDandFAAS : Form
+    {
+        public frmTDandFAAS(int rptId, int propertyId, char propertyKind)
+        {
+        }
+    }
+}
 #endregion
 
 #region Transactions: land, building and machinery records (no issue yet)
