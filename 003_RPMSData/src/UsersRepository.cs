@@ -54,7 +54,7 @@ namespace RPMS.Data
             object[][] parameters = {
                     new object[] { "@id", DbType.Int32, Id }
             };
-            string query = $"SELECT roles_id, role_name, first_name, mid_initial, last_name, job_title, username, created_at, updated_at FROM view_users WHERE id = @id";
+            string query = $"SELECT roles_id, role_name, prefix, first_name, mid_initial, last_name, suffix, job_title, username, created_at, updated_at FROM view_users WHERE id = @id";
 
             using var dt = mySqlGenericCommands.ExecuteReader(query, parameters);
 
@@ -65,9 +65,11 @@ namespace RPMS.Data
 
             returnDictionary.Add("roles_id", dt.Rows[0]["roles_id"].ToString());
             returnDictionary.Add("role_name", dt.Rows[0]["role_name"].ToString());
+            returnDictionary.Add("prefix", dt.Rows[0]["prefix"].ToString());
             returnDictionary.Add("first_name", dt.Rows[0]["first_name"].ToString());
             returnDictionary.Add("mid_initial", dt.Rows[0]["mid_initial"].ToString());
             returnDictionary.Add("last_name", dt.Rows[0]["last_name"].ToString());
+            returnDictionary.Add("suffix", dt.Rows[0]["suffix"].ToString());
             returnDictionary.Add("job_title", dt.Rows[0]["job_title"].ToString());
             returnDictionary.Add("username", dt.Rows[0]["username"].ToString());
             returnDictionary.Add("created_at", dt.Rows[0]["created_at"].ToString());

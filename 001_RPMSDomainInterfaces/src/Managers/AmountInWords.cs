@@ -19,9 +19,9 @@ namespace RPMS.Domain.Managers
         /// <summary>
         /// The amount is rounded to centavos; centavos are left out when there are none.
         /// </summary>
-        public static string Convert(double amount)
+        public static string Convert(decimal amount)
         {
-            long totalCentavos = (long)Math.Round((decimal)Math.Abs(amount) * 100, MidpointRounding.AwayFromZero);
+            long totalCentavos = (long)Math.Round(Math.Abs(amount) * 100, MidpointRounding.AwayFromZero);
             long pesos = totalCentavos / 100;
             int centavos = (int)(totalCentavos % 100);
 

@@ -906,7 +906,7 @@ namespace RPMS.Views.Reports
         /// For land, the value is read per land property id. Building and machinery values are sums
         /// over their assessment rows.
         /// </summary>
-        private double GetPropertyAssessedValue()
+        private decimal GetPropertyAssessedValue()
         {
             switch (propertyKind)
             {

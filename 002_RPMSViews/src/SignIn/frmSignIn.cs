@@ -125,7 +125,8 @@ namespace RPMS.Views.SignIn
                 MunicipalityName = municipality["name"].ToString(),
                 MunicipalityCode = municipality["code"].ToString(),
                 ProvinceName = province["name"].ToString(),
-                ProvinceCode = province["code"].ToString()
+                ProvinceCode = province["code"].ToString(),
+                Emblem = Properties.Resources.emblem
             };
 
             ServerHelper.selectedServer = server;
