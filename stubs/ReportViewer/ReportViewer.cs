@@ -1,0 +1,74 @@
+// A stand-in for the report renderer (Microsoft.Reporting.WinForms), which can't be had here. It
+// renders no .rdlc: RefreshReport shows the report's parameters and each data source's rows as plain
+// grids, so a person sees what the report was given.
+namespace Microsoft.Reporting.WinForms
+{
+    public class ReportViewer : Control
+    {
+        private readonly Panel pages = new() { Dock = DockStyle.Fill, AutoScroll = true };
+
+        public ReportViewer()
+        {
+            Controls.Add(pages);
+        }
+
+        public LocalReport LocalReport { get; } = new();
+        public DisplayMode DisplayMode { get; private set; }
+        public ZoomMode ZoomMode { get; set; }
+        public int ZoomPercent { get; set; } = 100;
+
+        public void SetDisplayMode(DisplayMode mode)
+        {
+            DisplayMode = mode;
+        }
+
+        public void RefreshReport()
+        {
+            var path = LocalReport.ReportPath ?? string.Empty;
+            var parameters = new System.Data.DataTable("Parameters");
+            parameters.Columns.Add("Parameter");
+            parameters.Columns.Add("Value");
+            LocalReport.Parameters.ForEach(p => parameters.Rows.Add(p.Name, p.Value));
+
+            var blocks = new List<Control>
+            {
+                Caption($"Report: {path.Substring(path.LastIndexOfAny(new[] { '\\', '/' }) + 1)} (not rendered; the stand-in shows what the report was given)"),
+                Grid(parameters),
+            };
+            foreach (var source in LocalReport.DataSources)
+            {
+                blocks.Add(Caption($"Data source: {source.Name} ({source.Value.Rows.Count} rows)"));
+                blocks.Add(Grid(source.Value));
+            }
+
+            pages.SuspendLayout();
+            pages.Controls.Clear();
+            // Controls docked to the top stack with the last added uppermost.
+            for (int i = blocks.Count - 1; i >= 0; i--)
+            {
+                pages.Controls.Add(blocks[i]);
+            }
+            pages.ResumeLayout();
+        }
+
+        private static Label Caption(string text)
+        {
+            return new Label { Text = text, Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.BottomLeft, Font = new Font(FontFamily.GenericSansSerif, 9F, FontStyle.Bold) };
+        }
+
+        private static DataGridView Grid(System.Data.DataTable table)
+        {
+            var grid = new DataGridView
+            {
+                Dock = DockStyle.Top,
+                ReadOnly = true,
+                AllowUserToAddRows = false,
+                RowHeadersVisible = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells,
+                DataSource = table,
+            };
+            grid.Height = grid.ColumnHeadersHeight + Math.Min(Math.Max(table.Rows.Count, 1), 12) * grid.RowTemplate.Height + 20;
+            return grid;
+        }
+    }
+}
