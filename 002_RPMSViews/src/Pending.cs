@@ -5,15 +5,6 @@
 #region Reports (no issue yet)
 namespace RPMS.Views.Reports
 {
-    public class frmOwnershipRecordCardSearchOwner : Form
-    {
-        public frmOwnershipRecordCardSearchOwner(string menuSource)
-        {
-        }
-    }
-}
-namespace RPMS.Views.Reports
-{
     public class frmTaxMapControlRoll : Form
     {
         public frmTaxMapControlRoll()
@@ -53,15 +44,6 @@ namespace RPMS.Views.Reports
     public class frmQrrpa : Form
     {
         public frmQrrpa()
-        {
-        }
-    }
-}
-namespace RPMS.Views.Reports
-{
-    public class frmTDandFAAS : Form
-    {
-        public frmTDandFAAS(int rptId, int propertyId, char propertyKind)
         {
         }
     }

@@ -1,6 +1,5 @@
 using System.Data;
 using Microsoft.Reporting.WinForms;
-using RPMS.Controllers;
 using RPMS.Data;
 using RPMS.Domain.Interfaces;
 using RPMS.Domain.Models;
