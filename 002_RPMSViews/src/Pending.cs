@@ -14,51 +14,6 @@ namespace RPMS.Views.Reports
 }
 namespace RPMS.Views.Reports
 {
-    public class frmTaxMapControlRoll : Form
-    {
-        public frmTaxMapControlRoll()
-        {
-        }
-    }
-}
-namespace RPMS.Views.Reports
-{
-    public class frmAssessmentRoll : Form
-    {
-        public frmAssessmentRoll()
-        {
-        }
-    }
-}
-namespace RPMS.Views.Reports
-{
-    public class frmRecordOfAssessment : Form
-    {
-        public frmRecordOfAssessment()
-        {
-        }
-    }
-}
-namespace RPMS.Views.Reports
-{
-    public class frmMrrpa : Form
-    {
-        public frmMrrpa()
-        {
-        }
-    }
-}
-namespace RPMS.Views.Reports
-{
-    public class frmQrrpa : Form
-    {
-        public frmQrrpa()
-        {
-        }
-    }
-}
-namespace RPMS.Views.Reports
-{
     public class frmTDandFAAS : Form
     {
         public frmTDandFAAS(int rptId, int propertyId, char propertyKind)
