@@ -1,0 +1,191 @@
+using System.ComponentModel;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+using RPMS.Data;
+using RPMS.Domain.Models;
+using RPMS.Views.Reports;
+using Xunit;
+
+namespace RPMS.Tests
+{
+    /// <summary>
+    /// The Reports page's rolls, each built through its form's own worker on land records saved as
+    /// frmLand saves them, in a revision year of the test's own in barangay 2 (San Isidro):
+    /// B (lot 003, January), C (lot 006, March, exempt), A (lot 009, March) and D (lot 012, March,
+    /// cancelled), all of 2025.
+    /// </summary>
+    [Collection("Database")]
+    public class ReportRollTests : IDisposable
+    {
+        private const short TestYear = 2087;
+        private readonly short grYear = Helper.grYear;
+        private readonly int ownerId;
+        private readonly List<int> rptIds = new List<int>();
+
+        public ReportRollTests()
+        {
+            Factory.ServerRepository().ApplyConnection("Local");
+            string ownerName = FormDriver.Unique("Roll Owner ");
+            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = ownerName, Users = new UsersModel { Id = 1 } });
+            ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+            Helper.grYear = TestYear;
+
+            InsertLand("T87-A", "009", new DateTime(2025, 3, 10), 2, 500m, 5000m);
+            InsertLand("T87-B", "003", new DateTime(2025, 1, 15), 2, 1000m, 10000m);
+            InsertLand("T87-C", "006", new DateTime(2025, 3, 12), 12, 300m, 3000m, taxable: false);
+            Factory.RealPropertiesRepository().CancelPropertyByRPTId(InsertLand("T87-D", "012", new DateTime(2025, 3, 20), 2, 700m, 7000m));
+        }
+
+        public void Dispose()
+        {
+            Helper.grYear = grYear;
+            rptIds.ForEach(id => Factory.RealPropertiesRepository().Delete(id));
+            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+        }
+
+        /// <summary>
+        /// Saves a land record of one appraisal and one assessment line at the seed's level for
+        /// the actual use (Agricultural 40%, Government 15%).
+        /// </summary>
+        private int InsertLand(string arpNo, string pinLot, DateTime entered, sbyte actualUseId, decimal area, decimal marketValue, bool taxable = true)
+        {
+            var level = Factory.LandAssessmentLevelRepository().GetRecordByActualUseID(actualUseId, 2024);
+            var realProperty = new RealPropertiesModel
+            {
+                TransactionCode = new TransactionCodeModel { Id = 3 },
+                Owner = new OwnersModel { Id = ownerId },
+                Barangay = new BarangayModel { Id = 2 },
+                PropertyKind = "L",
+                ARPNo = arpNo,
+                PINSection = "087",
+                PINLot = pinLot,
+                OwnerName = "Owner " + arpNo,
+                IsTaxable = taxable,
+                EffectivityQuarter = 1,
+                EffectivityYear = 2025,
+                DateOfEntry = entered,
+                GRYear = TestYear,
+                AppraisedBy = new SignatoriesModel { Id = 2 },
+                RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
+                ApprovedBy = new SignatoriesModel { Id = 1 },
+                User = new UsersModel { Id = 1 }
+            };
+            var appraisal = new LandAppraisalModel
+            {
+                ActualUse = new ActualUseModel { Id = actualUseId },
+                ClassificationCode = new ClassificationCodeModel { Id = 2 },
+                PropertyClass = new PropertyClassModel { Id = 1 },
+                TypesOfLandID = 1,
+                Area = area,
+                UnitValue = 10m,
+                MarketValue = marketValue
+            };
+            var assessment = new LandPropertyAssessmentModel
+            {
+                LandAssesmentLevel = new LandAssesmentLevelModel { Id = Convert.ToSByte(level["id"]) },
+                ClassificationCode = new ClassificationCodeModel { Id = 2 },
+                MarketValue = marketValue,
+                AssessedValue = marketValue * Convert.ToDecimal(level["assessment_level_percentage"])
+            };
+            Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(realProperty, new LandPropertiesModel { LotNo = "Lot " + pinLot },
+                new List<LandAppraisalModel> { appraisal }, new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
+                new List<LandPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel>()));
+            rptIds.Add(Factory.RealPropertiesRepository().GetLastInsertedID(1));
+            return rptIds.Last();
+        }
+
+        /// <summary>
+        /// Shows the form and runs its worker's DoWork with the argument its Run button packs;
+        /// fails on an error box. Returns the worker's result.
+        /// </summary>
+        private static object Run(Form form, object argument)
+        {
+            form.Show();
+            var e = new DoWorkEventArgs(argument);
+            string box = FormDriver.CloseMessageBox(() => form.GetType().GetMethod("backgroundWorker1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { form, e }));
+            Assert.Null(box);
+            return e.Result;
+        }
+
+        private static DataRow Row(DataTable table, string column, string value) => table.Rows.Cast<DataRow>().Single(r => r[column].ToString() == value);
+
+        [Fact]
+        public void AssessmentRoll_ListsTheTaxableRecordsOfTheBarangay()
+        {
+            using var form = new frmAssessmentRoll();
+            var data = (DataTable)Run(form, ((short)2, true, TestYear));
+
+            Assert.Equal(new[] { "02-002-T87-A", "02-002-T87-B" }, data.Rows.Cast<DataRow>().Select(r => r["arp_no"].ToString()));
+            var a = Row(data, "arp_no", "02-002-T87-A");
+            Assert.Equal("01-02-002-087-009", a["pin"]);
+            Assert.Equal("Lot 009", a["lot_block_no"]);
+            Assert.Equal("AGR", a["classification"]);
+            Assert.Equal(2000m, a["assessed_value"]);
+        }
+
+        [Fact]
+        public void RecordOfAssessment_HoldsEachAgriculturalRecordsTaxableFigures()
+        {
+            using var form = new frmRecordOfAssessment();
+            var data = (DataTable)Run(form, ((short)2, (sbyte)2, "Agricultural"));
+
+            Assert.DoesNotContain(data.Rows.Cast<DataRow>(), r => r["arp_no"].ToString() == "02-002-T87-C");
+            var b = Row(data, "arp_no", "02-002-T87-B");
+            Assert.Equal(1000m, b["taxable_land_area"]);
+            Assert.Equal(10000m, b["taxable_land_mv"]);
+            Assert.Equal(4000m, b["taxable_land_av"]);
+            Assert.Equal(0m, b["taxable_bldg_mv"]);
+            Assert.Equal(DBNull.Value, b["exempt_land_mv"]);
+            Assert.Equal("DC", b["trans_code"]);
+        }
+
+        [Fact]
+        public void Mrrpa_CountsMarchEntriesTheCancelledAndThePrecedingOnes()
+        {
+            using var form = new frmMrrpa();
+            form.Show();
+            ((NumericUpDown)form.Controls.Find("nudYear", true)[0]).Value = 2025;
+            ((RadioButton)form.Controls.Find("radMarch", true)[0]).Checked = true;
+            var data = (DataTable)Run(form, null);
+
+            var land = data.Rows.Cast<DataRow>().Single(r => r["barangay_name"].ToString() == "San Isidro" && r["prpty_kind"].ToString() == "LAND");
+            Assert.Equal(new object[] { 1, 10000m, 4000m }, new[] { land["preceding_txbl_rpu"], land["preceding_txbl_mv"], land["preceding_txbl_av"] });
+            Assert.Equal(new object[] { 1, 5000m, 2000m }, new[] { land["during_txbl_rpu"], land["during_txbl_mv"], land["during_txbl_av"] });
+            Assert.Equal(new object[] { 1, 7000m, 2800m }, new[] { land["cancelled_txbl_rpu"], land["cancelled_txbl_mv"], land["cancelled_txbl_av"] });
+            Assert.Equal(new object[] { 2, 15000m, 6000m }, new[] { land["end_txbl_rpu"], land["end_txbl_mv"], land["end_txbl_av"] });
+            Assert.Equal(new object[] { 1, 3000m, 450m }, new[] { land["during_exmpt_rpu"], land["during_exmpt_mv"], land["during_exmpt_av"] });
+            Assert.Equal(12, data.Rows.Count);
+        }
+
+        [Fact]
+        public void Qrrpa_SumsTheQuartersActiveRecordsByClass()
+        {
+            using var form = new frmQrrpa();
+            form.Show();
+            ((NumericUpDown)form.Controls.Find("nudYear", true)[0]).Value = 2025;
+            var result = (ValueTuple<List<ReportParameter>, ValueTuple<DataTable, DataTable>>)Run(form, (2025, "1st Quarter, 2025", "LGU"));
+
+            var agricultural = Row(result.Item2.Item1, "actual_use_name", "Agricultural");
+            Assert.Equal(new object[] { 2, 1500m, 15000m, 6000m, 6000m, 60m, 120m },
+                new[] { agricultural["rpu_count"], agricultural["land_area"], agricultural["land_mv"], agricultural["land_av"], agricultural["total_av"], agricultural["basic_collectible"], agricultural["total_collectible"] });
+            var government = Row(result.Item2.Item2, "actual_use_name", "Government");
+            Assert.Equal(new object[] { 1, 300m, 3000m, 450m }, new[] { government["rpu_count"], government["land_area"], government["land_mv"], government["land_av"] });
+        }
+
+        [Fact]
+        public void TaxMapControlRoll_ListsTaxableAndExemptInPinOrder()
+        {
+            using var form = new frmTaxMapControlRoll();
+            var data = (DataTable)Run(form, ((short)2, TestYear));
+
+            Assert.Equal(new[] { "01-02-002-087-003", "01-02-002-087-006", "01-02-002-087-009" }, data.Rows.Cast<DataRow>().Select(r => r["pin"].ToString()));
+            var c = Row(data, "arp_no", "02-002-T87-C");
+            Assert.Equal(300m, c["area"]);
+            Assert.Equal(450m, c["assessed_value"]);
+            Assert.Equal("GOV", c["classification"]);
+        }
+    }
+}
