@@ -87,15 +87,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         }
     }
 }
-namespace RPMS.Views.Transactions.RealProperties.Machinery
-{
-    public class frmMachinery : Form
-    {
-        public frmMachinery()
-        {
-        }
-    }
-}
 namespace RPMS.Views.Transactions.Consolidation
 {
     public class frmConsolidation : Form

@@ -1,7 +1,6 @@
 namespace RPMS.Views.Transactions.RealProperties.Machinery
 {
     using RPMS.Data;
-    using RPMS.Domain.Exceptions;
     public partial class frmMachSearchBldgPrprty : Form
     {
         ucMachinery uc;

@@ -1,4 +1,3 @@
-using RPMS.Domain.Exceptions;
 
 namespace RPMS.Views.Transactions.RealProperties.Machinery
 {

@@ -1,5 +1,4 @@
 using RPMS.Data;
-using RPMS.Domain.Exceptions;
 namespace RPMS.Views.Transactions.RealProperties.Machinery
 {
     public partial class frmMachinerySearchOwner : Form
