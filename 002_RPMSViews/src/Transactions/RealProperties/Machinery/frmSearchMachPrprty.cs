@@ -24,7 +24,7 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
         {
             HelperLoadRecords.SearchMachineryDatagridView(Factory.MachineryPropertiesRepository().GetViewRecordsBySearch(tlStrpTxtSearch.Text.Trim()), dgMachinery);
             // A current cell lets Select or Enter work without a click, since LoadSelected reads it.
-            dgMachinery.CurrentCell = dgMachinery.FirstDisplayedCell;
+            dgMachinery.CurrentCell = dgMachinery.Rows.Count > 0 ? dgMachinery.Rows[0].Cells["complete_arp_no"] : null;
         }
 
         /// <summary>

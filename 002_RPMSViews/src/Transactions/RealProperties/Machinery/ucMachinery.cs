@@ -592,8 +592,10 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
             txtARPNoSeries.Text = arpNo[0];
             txtArpNoExtension.Text = arpNo.Length <= 1 ? string.Empty : arpNo[1];
             GeneratePin();
-            txtPINSection.Text = data["pin_section"];
-            txtPINLot.Text = data["pin_lot"];
+            // The PIN reads province-municipality-barangay-section-lot, then the machinery's own part.
+            string[] pin = data["pin"].Split('-');
+            txtPINSection.Text = pin.Length > 3 ? pin[3] : string.Empty;
+            txtPINLot.Text = pin.Length > 4 ? pin[4] : string.Empty;
             txtMachineryPin.Text = data["machinery_pin"];
             txtStreet.Text = data["street"];
             dtpDateOfEntry.Value = Convert.ToDateTime(data["date_of_entry"]);
