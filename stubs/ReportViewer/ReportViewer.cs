@@ -43,28 +43,34 @@ namespace Microsoft.Reporting.WinForms
 
             pages.SuspendLayout();
             pages.Controls.Clear();
-            // Controls docked to the top stack with the last added uppermost.
-            for (int i = blocks.Count - 1; i >= 0; i--)
+            // Placed one under another (not docked), so the panel scrolls when they run long.
+            int top = 0;
+            foreach (var block in blocks)
             {
-                pages.Controls.Add(blocks[i]);
+                block.SetBounds(0, top, pages.ClientSize.Width, block.Height);
+                block.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+                pages.Controls.Add(block);
+                top += block.Height;
             }
             pages.ResumeLayout();
+            foreach (var grid in blocks.OfType<DataGridView>())
+            {
+                grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            }
         }
 
         private static Label Caption(string text)
         {
-            return new Label { Text = text, Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.BottomLeft, Font = new Font(FontFamily.GenericSansSerif, 9F, FontStyle.Bold) };
+            return new Label { Text = text, Height = 24, TextAlign = ContentAlignment.BottomLeft, Font = new Font(FontFamily.GenericSansSerif, 9F, FontStyle.Bold) };
         }
 
         private static DataGridView Grid(System.Data.DataTable table)
         {
             var grid = new DataGridView
             {
-                Dock = DockStyle.Top,
                 ReadOnly = true,
                 AllowUserToAddRows = false,
                 RowHeadersVisible = false,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells,
                 DataSource = table,
             };
             grid.Height = grid.ColumnHeadersHeight + Math.Min(Math.Max(table.Rows.Count, 1), 12) * grid.RowTemplate.Height + 20;
