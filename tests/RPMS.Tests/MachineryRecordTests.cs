@@ -106,7 +106,7 @@ namespace RPMS.Tests
             Click(search, "btnLandOwnerOK_Click");
         }
 
-        private void AddLine(int kindId, sbyte classificationId, sbyte actualUseId, int yearsUsed, string originalCost)
+        private void AddLine(int kindId, sbyte classificationId, sbyte actualUseId, int yearsUsed, int quantity, string originalCost)
         {
             using var add = new frmMachineryAppraisalAdd(uc);
             add.Show();
@@ -115,6 +115,7 @@ namespace RPMS.Tests
             line.cmbClassification.SelectedValue = classificationId;
             line.cmbActualUse.SelectedValue = actualUseId;
             line.txtBrand.Text = "Brand " + kindId;
+            line.nudQuantity.Value = quantity;
             line.nudEstimatedYears.Value = 15;
             line.nudYearInitialOperation.Value = DateTime.Today.Year - yearsUsed;
             line.txtOriginalCost.Text = originalCost;
@@ -122,13 +123,13 @@ namespace RPMS.Tests
         }
 
         /// <summary>
-        /// A generator set in commercial use, 4 years old (850,000 less 20%), and a water pump in
-        /// agricultural use, 6 years old (120,000 less 30%).
+        /// A generator set in commercial use, 4 years old (850,000 less 20%), and two water pumps in
+        /// agricultural use, 6 years old (2 x 60,000 less 30%).
         /// </summary>
         private void EnterTwoLines()
         {
-            AddLine(1, 3, 4, 4, "850000");
-            AddLine(3, 2, 2, 6, "120000");
+            AddLine(1, 3, 4, 4, 1, "850000");
+            AddLine(3, 2, 2, 6, 2, "60000");
         }
 
         private void LoadThroughSearch()

@@ -280,6 +280,7 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
             nudQuantity.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             nudQuantity.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             nudQuantity.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            nudQuantity.ValueChanged += Inputs_Changed;
             // 
             // label9
             // 

@@ -11,12 +11,6 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
     public partial class ucMachineryPropertyAppraisal : UserControl
     {
         /// <summary>
-        /// The remaining value of a machine is kept at no less than 20% of its cost, so the total
-        /// depreciation stops at 80%.
-        /// </summary>
-        private const decimal MaxTotalDepreciation = 0.80m;
-
-        /// <summary>
         /// The yearly rate is a fraction (0.05 is 5% a year); a revision year with no rate reads as
         /// zero depreciation and a null id.
         /// </summary>
@@ -75,8 +69,9 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
 
         /// <summary>
         /// Years used run from the year of initial operation to this year. The replacement cost new
-        /// is the original cost (of the whole quantity) times the conversion factor, and the
-        /// depreciated value is what is left of it after the yearly rate for the years used.
+        /// is the original cost of one unit times the quantity and the conversion factor, as the
+        /// FAAS reads it, and the depreciated value is what is left of it after the yearly rate for
+        /// the years used; a machine fully depreciated is worth nothing, not less.
         /// </summary>
         private void ComputeDepreciation()
         {
@@ -85,8 +80,8 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
 
             int yearsUsed = Math.Max(DateTime.Today.Year - (int)nudYearInitialOperation.Value, 0);
             int remainingYears = Math.Max((int)nudEstimatedYears.Value - yearsUsed, 0);
-            decimal rcn = originalCost * conversionFactor;
-            decimal totalDepreciation = Math.Min(depreciationRate * yearsUsed, MaxTotalDepreciation);
+            decimal rcn = originalCost * nudQuantity.Value * conversionFactor;
+            decimal totalDepreciation = Math.Min(depreciationRate * yearsUsed, 1);
             decimal totalDepreciationValue = rcn * totalDepreciation;
 
             txtYearsUsed.Text = yearsUsed.ToString();
