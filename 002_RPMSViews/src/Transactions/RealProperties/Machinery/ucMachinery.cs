@@ -667,7 +667,7 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
                     row["conversion_factor"].ToString(),
                     rcn,
                     Convert.ToInt32(row["years_used"]),
-                    Convert.ToDecimal(row["depreciation_percentage"] == DBNull.Value ? 0 : row["depreciation_percentage"]) * 100,
+                    Convert.ToDecimal(row["depreciation_percentage"]) * 100,
                     rcn == 0 ? 0 : totalDepreciationValue / rcn * 100,
                     totalDepreciationValue,
                     depreciatedValue);
