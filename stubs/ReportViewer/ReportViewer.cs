@@ -13,13 +13,12 @@ namespace Microsoft.Reporting.WinForms
         }
 
         public LocalReport LocalReport { get; } = new();
-        public DisplayMode DisplayMode { get; private set; }
         public ZoomMode ZoomMode { get; set; }
         public int ZoomPercent { get; set; } = 100;
 
+        /// <summary>The stand-in has one layout, whatever the mode.</summary>
         public void SetDisplayMode(DisplayMode mode)
         {
-            DisplayMode = mode;
         }
 
         public void RefreshReport()
