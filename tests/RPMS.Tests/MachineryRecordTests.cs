@@ -32,8 +32,7 @@ namespace RPMS.Tests
             UserHelper.loggedUser = new User { Id = 1 };
             ServerHelper.selectedServer = new Server { MunicipalityName = "Sample Municipality", MunicipalityCode = "02", ProvinceCode = "01" };
 
-            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = ownerName, Users = new UsersModel { Id = 1 } });
-            ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+            ownerId = Records.InsertOwner(ownerName);
 
             // Land and building as RealPropertiesTests records them, in a year of their own.
             var repo = Factory.RealPropertiesRepository();
@@ -62,28 +61,11 @@ namespace RPMS.Tests
             }
             Factory.RealPropertiesRepository().Delete(buildingRptId);
             Factory.RealPropertiesRepository().Delete(landRptId);
-            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+            Records.DeleteOwner(ownerId);
             Helper.grYear = savedYear;
         }
 
-        private RealPropertiesModel RealProperty(string kind)
-        {
-            return new RealPropertiesModel
-            {
-                TransactionCode = new TransactionCodeModel { Id = 3 },
-                Owner = new OwnersModel { Id = ownerId },
-                Barangay = new BarangayModel { Id = 3 },
-                PropertyKind = kind,
-                ARPNo = FormDriver.Unique("M"),
-                OwnerName = ownerName,
-                DateOfEntry = DateTime.Today,
-                GRYear = 1997,
-                AppraisedBy = new SignatoriesModel { Id = 2 },
-                RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
-                ApprovedBy = new SignatoriesModel { Id = 1 },
-                User = new UsersModel { Id = 1 }
-            };
-        }
+        private RealPropertiesModel RealProperty(string kind) => Records.RealProperty(ownerId, ownerName, kind, FormDriver.Unique("M"), 3, 1997);
 
         /// <summary>
         /// Invokes a form's or control's own handler and returns the text of a message box it raised.

@@ -32,8 +32,7 @@ namespace RPMS.Tests
             Factory.ServerRepository().ApplyConnection("Local");
             // The server as frmSignIn sets it at sign-in, emblem included.
             typeof(frmSignIn).GetMethod("LoadSelectedServer", Private).Invoke(new frmSignIn(), null);
-            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = ownerName, Users = new UsersModel { Id = 1 } });
-            ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+            ownerId = Records.InsertOwner(ownerName);
         }
 
         public void Dispose()
@@ -42,34 +41,10 @@ namespace RPMS.Tests
             {
                 Factory.RealPropertiesRepository().Delete(id);
             }
-            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+            Records.DeleteOwner(ownerId);
         }
 
-        private RealPropertiesModel RealProperty(string arpNo, string kind)
-        {
-            return new RealPropertiesModel
-            {
-                TransactionCode = new TransactionCodeModel { Id = 3 },
-                Owner = new OwnersModel { Id = ownerId },
-                Barangay = new BarangayModel { Id = 1 },
-                PropertyKind = kind,
-                ARPNo = arpNo,
-                PINSection = "095",
-                PINLot = "001",
-                OwnerName = ownerName,
-                IsTaxable = true,
-                EffectivityQuarter = 1,
-                EffectivityYear = 2025,
-                DateOfEntry = DateTime.Today,
-                GRYear = TestYear,
-                AppraisedBy = new SignatoriesModel { Id = 2 },
-                AppraisedDate = DateTime.Today,
-                RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
-                RecommendingApprovalDate = DateTime.Today,
-                ApprovedBy = new SignatoriesModel { Id = 1 },
-                User = new UsersModel { Id = 1 }
-            };
-        }
+        private RealPropertiesModel RealProperty(string arpNo, string kind) => Records.RealProperty(ownerId, ownerName, kind, arpNo, 1, TestYear);
 
         private int LastRptId()
         {

@@ -28,8 +28,7 @@ namespace RPMS.Tests
         {
             Factory.ServerRepository().ApplyConnection("Local");
             string ownerName = FormDriver.Unique("Roll Owner ");
-            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = ownerName, Users = new UsersModel { Id = 1 } });
-            ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+            ownerId = Records.InsertOwner(ownerName);
             Helper.grYear = TestYear;
 
             InsertLand("T87-A", "009", new DateTime(2025, 3, 10), 2, 500m, 5000m);
@@ -42,7 +41,7 @@ namespace RPMS.Tests
         {
             Helper.grYear = grYear;
             rptIds.ForEach(id => Factory.RealPropertiesRepository().Delete(id));
-            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+            Records.DeleteOwner(ownerId);
         }
 
         /// <summary>
@@ -52,26 +51,11 @@ namespace RPMS.Tests
         private int InsertLand(string arpNo, string pinLot, DateTime entered, sbyte actualUseId, decimal area, decimal marketValue, bool taxable = true)
         {
             var level = Factory.LandAssessmentLevelRepository().GetRecordByActualUseID(actualUseId, 2024);
-            var realProperty = new RealPropertiesModel
-            {
-                TransactionCode = new TransactionCodeModel { Id = 3 },
-                Owner = new OwnersModel { Id = ownerId },
-                Barangay = new BarangayModel { Id = 2 },
-                PropertyKind = "L",
-                ARPNo = arpNo,
-                PINSection = "087",
-                PINLot = pinLot,
-                OwnerName = "Owner " + arpNo,
-                IsTaxable = taxable,
-                EffectivityQuarter = 1,
-                EffectivityYear = 2025,
-                DateOfEntry = entered,
-                GRYear = TestYear,
-                AppraisedBy = new SignatoriesModel { Id = 2 },
-                RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
-                ApprovedBy = new SignatoriesModel { Id = 1 },
-                User = new UsersModel { Id = 1 }
-            };
+            var realProperty = Records.RealProperty(ownerId, "Owner " + arpNo, "L", arpNo, 2, TestYear);
+            realProperty.PINSection = "087";
+            realProperty.PINLot = pinLot;
+            realProperty.IsTaxable = taxable;
+            realProperty.DateOfEntry = entered;
             var appraisal = new LandAppraisalModel
             {
                 ActualUse = new ActualUseModel { Id = actualUseId },

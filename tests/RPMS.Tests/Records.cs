@@ -1,0 +1,47 @@
+using RPMS.Data;
+using RPMS.Domain.Models;
+
+namespace RPMS.Tests
+{
+    /// <summary>
+    /// Rows the record and report tests make for themselves: an owner, and a real property of
+    /// that owner shaped as the record forms' RealPropertiesModel builds it.
+    /// </summary>
+    internal static class Records
+    {
+        internal static int InsertOwner(string name)
+        {
+            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = name, Users = new UsersModel { Id = 1 } });
+            return Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(name).Rows[0]["id"]);
+        }
+
+        internal static void DeleteOwner(int id) => Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = id } });
+
+        /// <summary>
+        /// A taxable record entered and appraised today, effective from the 1st quarter of 2025.
+        /// </summary>
+        internal static RealPropertiesModel RealProperty(int ownerId, string ownerName, string kind, string arpNo, short barangayId, short grYear)
+        {
+            return new RealPropertiesModel
+            {
+                TransactionCode = new TransactionCodeModel { Id = 3 },
+                Owner = new OwnersModel { Id = ownerId },
+                Barangay = new BarangayModel { Id = barangayId },
+                PropertyKind = kind,
+                ARPNo = arpNo,
+                OwnerName = ownerName,
+                IsTaxable = true,
+                EffectivityQuarter = 1,
+                EffectivityYear = 2025,
+                DateOfEntry = DateTime.Today,
+                GRYear = grYear,
+                AppraisedBy = new SignatoriesModel { Id = 2 },
+                AppraisedDate = DateTime.Today,
+                RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
+                RecommendingApprovalDate = DateTime.Today,
+                ApprovedBy = new SignatoriesModel { Id = 1 },
+                User = new UsersModel { Id = 1 }
+            };
+        }
+    }
+}
