@@ -7,7 +7,7 @@ namespace RPMS
     /// </summary>
     public class BuildingDataSet : DataSet
     {
-        public class BuildingDetailsDataTable : TypedTableBase<BuildingDetailsRow>
+        public class BuildingDetailsDataTable : TypedTableBase<DataRow>
         {
             public BuildingDetailsDataTable()
             {
@@ -19,16 +19,9 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(string), null, "percentage_completion");
                 TypedTables.AddColumns(this, typeof(decimal), null, "unit_value", "depreciation_value", "market_value");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new BuildingDetailsRow(builder);
-            protected override Type GetRowType() => typeof(BuildingDetailsRow);
         }
 
-        public class BuildingDetailsRow : DataRow
-        {
-            internal BuildingDetailsRow(DataRowBuilder builder) : base(builder) { }
-        }
-
-        public class AdditionalItemsDataTable : TypedTableBase<AdditionalItemsRow>
+        public class AdditionalItemsDataTable : TypedTableBase<DataRow>
         {
             public AdditionalItemsDataTable()
             {
@@ -39,13 +32,6 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(string), null, "percentage_completion");
                 TypedTables.AddColumns(this, typeof(decimal), null, "unit_value", "depreciation_value", "market_value");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new AdditionalItemsRow(builder);
-            protected override Type GetRowType() => typeof(AdditionalItemsRow);
-        }
-
-        public class AdditionalItemsRow : DataRow
-        {
-            internal AdditionalItemsRow(DataRowBuilder builder) : base(builder) { }
         }
     }
 }

@@ -8,7 +8,7 @@ namespace RPMS
     /// </summary>
     public class DSRPT : DataSet
     {
-        public class NoticeOfAssessmentDataTable : TypedTableBase<NoticeOfAssessmentRow>
+        public class NoticeOfAssessmentDataTable : TypedTableBase<DataRow>
         {
             public NoticeOfAssessmentDataTable()
             {
@@ -16,16 +16,9 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(string), null, "arp_no", "pin", "location", "classification");
                 TypedTables.AddColumns(this, typeof(decimal), null, "market_value", "assessed_value");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new NoticeOfAssessmentRow(builder);
-            protected override Type GetRowType() => typeof(NoticeOfAssessmentRow);
         }
 
-        public class NoticeOfAssessmentRow : DataRow
-        {
-            internal NoticeOfAssessmentRow(DataRowBuilder builder) : base(builder) { }
-        }
-
-        public class OwnershipRecordCardDataTable : TypedTableBase<OwnershipRecordCardRow>
+        public class OwnershipRecordCardDataTable : TypedTableBase<DataRow>
         {
             public OwnershipRecordCardDataTable()
             {
@@ -35,33 +28,19 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(decimal), null, "area", "market_value", "assessed_value");
                 TypedTables.AddColumns(this, typeof(string), null, "previous_owner");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new OwnershipRecordCardRow(builder);
-            protected override Type GetRowType() => typeof(OwnershipRecordCardRow);
-        }
-
-        public class OwnershipRecordCardRow : DataRow
-        {
-            internal OwnershipRecordCardRow(DataRowBuilder builder) : base(builder) { }
         }
 
         /// <summary>The values arrive already formatted as text.</summary>
-        public class MarketValuesDataTable : TypedTableBase<MarketValuesRow>
+        public class MarketValuesDataTable : TypedTableBase<DataRow>
         {
             public MarketValuesDataTable()
             {
                 TableName = "MarketValues";
                 TypedTables.AddColumns(this, typeof(string), null, "base_market_value", "adjustment_factor", "adjustment", "value_adjustment", "market_value");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new MarketValuesRow(builder);
-            protected override Type GetRowType() => typeof(MarketValuesRow);
         }
 
-        public class MarketValuesRow : DataRow
-        {
-            internal MarketValuesRow(DataRowBuilder builder) : base(builder) { }
-        }
-
-        public class OtherImprovementsDataTable : TypedTableBase<OtherImprovementsRow>
+        public class OtherImprovementsDataTable : TypedTableBase<DataRow>
         {
             public OtherImprovementsDataTable()
             {
@@ -70,16 +49,9 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(decimal), null, "total_number", "unit_value", "base_market_value");
                 TypedTables.AddColumns(this, typeof(bool), null, "non_baring");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new OtherImprovementsRow(builder);
-            protected override Type GetRowType() => typeof(OtherImprovementsRow);
         }
 
-        public class OtherImprovementsRow : DataRow
-        {
-            internal OtherImprovementsRow(DataRowBuilder builder) : base(builder) { }
-        }
-
-        public class LandAppraisalDataTable : TypedTableBase<LandAppraisalRow>
+        public class LandAppraisalDataTable : TypedTableBase<DataRow>
         {
             public LandAppraisalDataTable()
             {
@@ -87,20 +59,13 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(string), null, "classification", "sub_classification");
                 TypedTables.AddColumns(this, typeof(decimal), null, "area", "unit_value", "base_market_value");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new LandAppraisalRow(builder);
-            protected override Type GetRowType() => typeof(LandAppraisalRow);
-        }
-
-        public class LandAppraisalRow : DataRow
-        {
-            internal LandAppraisalRow(DataRowBuilder builder) : base(builder) { }
         }
 
         /// <summary>
         /// Serves both the FAAS and the tax declaration. Area and assessed value are text, because
         /// some callers hand them over formatted.
         /// </summary>
-        public class PropertyAssessmentDataTable : TypedTableBase<PropertyAssessmentRow>
+        public class PropertyAssessmentDataTable : TypedTableBase<DataRow>
         {
             public PropertyAssessmentDataTable()
             {
@@ -111,16 +76,9 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(decimal), null, "assessment_level");
                 TypedTables.AddColumns(this, typeof(string), null, "assessed_value");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new PropertyAssessmentRow(builder);
-            protected override Type GetRowType() => typeof(PropertyAssessmentRow);
         }
 
-        public class PropertyAssessmentRow : DataRow
-        {
-            internal PropertyAssessmentRow(DataRowBuilder builder) : base(builder) { }
-        }
-
-        public class dtPrevAssessmentsDataTable : TypedTableBase<dtPrevAssessmentsRow>
+        public class dtPrevAssessmentsDataTable : TypedTableBase<DataRow>
         {
             public dtPrevAssessmentsDataTable()
             {
@@ -128,16 +86,9 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(string), null, "pin", "complete_arp_no", "total_assessed_value", "owner_name", "effectivity");
                 TypedTables.AddColumns(this, typeof(DateTime), null, "date_entry");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new dtPrevAssessmentsRow(builder);
-            protected override Type GetRowType() => typeof(dtPrevAssessmentsRow);
         }
 
-        public class dtPrevAssessmentsRow : DataRow
-        {
-            internal dtPrevAssessmentsRow(DataRowBuilder builder) : base(builder) { }
-        }
-
-        public class MachineryAppraisalDataTable : TypedTableBase<MachineryAppraisalRow>
+        public class MachineryAppraisalDataTable : TypedTableBase<DataRow>
         {
             public MachineryAppraisalDataTable()
             {
@@ -155,13 +106,6 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(decimal), null, "total_depreciation_value");
                 TypedTables.AddColumns(this, typeof(string), null, "depreciation_percentage");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new MachineryAppraisalRow(builder);
-            protected override Type GetRowType() => typeof(MachineryAppraisalRow);
-        }
-
-        public class MachineryAppraisalRow : DataRow
-        {
-            internal MachineryAppraisalRow(DataRowBuilder builder) : base(builder) { }
         }
     }
 }

@@ -7,7 +7,7 @@ namespace RPMS
     /// </summary>
     public class ReportsDataSet : DataSet
     {
-        public class AssessmentRollDataTable : TypedTableBase<AssessmentRollRow>
+        public class AssessmentRollDataTable : TypedTableBase<DataRow>
         {
             public AssessmentRollDataTable()
             {
@@ -16,16 +16,9 @@ namespace RPMS
                 TypedTables.AddColumns(this, typeof(decimal), null, "assessed_value");
                 TypedTables.AddColumns(this, typeof(string), null, "previous_arp_no", "effectivity", "remarks");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new AssessmentRollRow(builder);
-            protected override Type GetRowType() => typeof(AssessmentRollRow);
         }
 
-        public class AssessmentRollRow : DataRow
-        {
-            internal AssessmentRollRow(DataRowBuilder builder) : base(builder) { }
-        }
-
-        public class RecordOfAssessmentDataTable : TypedTableBase<RecordOfAssessmentRow>
+        public class RecordOfAssessmentDataTable : TypedTableBase<DataRow>
         {
             public RecordOfAssessmentDataTable()
             {
@@ -36,20 +29,13 @@ namespace RPMS
                     "exempt_land_area", "exempt_land_mv", "exempt_bldg_mv", "exempt_mach_mv", "exempt_land_av", "exempt_bldg_av", "exempt_mach_av");
                 TypedTables.AddColumns(this, typeof(string), null, "trans_code");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new RecordOfAssessmentRow(builder);
-            protected override Type GetRowType() => typeof(RecordOfAssessmentRow);
-        }
-
-        public class RecordOfAssessmentRow : DataRow
-        {
-            internal RecordOfAssessmentRow(DataRowBuilder builder) : base(builder) { }
         }
 
         /// <summary>
         /// The counts and values start at 0, because frmMrrpa sums every column of rows that set
         /// only their taxable or only their exempt half.
         /// </summary>
-        public class dtMrrpaDataTable : TypedTableBase<dtMrrpaRow>
+        public class dtMrrpaDataTable : TypedTableBase<DataRow>
         {
             public dtMrrpaDataTable()
             {
@@ -64,20 +50,13 @@ namespace RPMS
                     }
                 }
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new dtMrrpaRow(builder);
-            protected override Type GetRowType() => typeof(dtMrrpaRow);
-        }
-
-        public class dtMrrpaRow : DataRow
-        {
-            internal dtMrrpaRow(DataRowBuilder builder) : base(builder) { }
         }
 
         /// <summary>
         /// The counts and values start at 0, because frmQrrpa sums land, building and machinery
         /// columns over rows that each set only their own kind.
         /// </summary>
-        public class dtQrrpaDataTable : TypedTableBase<dtQrrpaRow>
+        public class dtQrrpaDataTable : TypedTableBase<DataRow>
         {
             public dtQrrpaDataTable()
             {
@@ -91,13 +70,6 @@ namespace RPMS
                     "rate_levy", "basic_collectible", "sef_collectible", "total_collectible");
                 TypedTables.AddColumns(this, typeof(int), 0, "no_under_carp", "no_under_litigation", "no_other_restr");
             }
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new dtQrrpaRow(builder);
-            protected override Type GetRowType() => typeof(dtQrrpaRow);
-        }
-
-        public class dtQrrpaRow : DataRow
-        {
-            internal dtQrrpaRow(DataRowBuilder builder) : base(builder) { }
         }
     }
 }
