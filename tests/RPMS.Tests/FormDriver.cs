@@ -50,8 +50,16 @@ namespace RPMS.Tests
         internal static string Save(Form form, string handler = "btnSave_Click")
         {
             form.Show();
-            return CloseMessageBox(() => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { form, EventArgs.Empty }));
+            return Click(form, handler);
+        }
+
+        /// <summary>
+        /// Invokes a form's or control's own handler and returns the text of a message box it raised.
+        /// </summary>
+        internal static string Click(object target, string handler)
+        {
+            return CloseMessageBox(() => target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(target, new object[] { target, EventArgs.Empty }));
         }
 
         /// <summary>

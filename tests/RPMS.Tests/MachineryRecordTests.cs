@@ -1,5 +1,4 @@
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using RPMS.Data;
 using RPMS.Domain.Models;
@@ -67,25 +66,16 @@ namespace RPMS.Tests
 
         private RealPropertiesModel RealProperty(string kind) => Records.RealProperty(ownerId, ownerName, kind, FormDriver.Unique("M"), 3, 1997);
 
-        /// <summary>
-        /// Invokes a form's or control's own handler and returns the text of a message box it raised.
-        /// </summary>
-        private static string Click(object target, string handler)
-        {
-            return FormDriver.CloseMessageBox(() => target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(target, new object[] { target, EventArgs.Empty }));
-        }
-
         private void PickBuilding()
         {
             using var search = new frmMachSearchBldgPrprty(uc);
             search.Show();
             FormDriver.Uc<ToolStripTextBox>(search).Text = ownerName;
-            Click(search, "btnLandOwnerSearch_Click");
+            FormDriver.Click(search, "btnLandOwnerSearch_Click");
             // The row clicked, as the person does: Mono has no first displayed cell before painting.
             var grid = FormDriver.Uc<DataGridView>(search);
             grid.CurrentCell = grid.Rows[0].Cells["owner_name"];
-            Click(search, "btnLandOwnerOK_Click");
+            FormDriver.Click(search, "btnLandOwnerOK_Click");
         }
 
         private void AddLine(int kindId, sbyte classificationId, sbyte actualUseId, int yearsUsed, int quantity, string originalCost)
@@ -101,7 +91,7 @@ namespace RPMS.Tests
             line.nudEstimatedYears.Value = 15;
             line.nudYearInitialOperation.Value = DateTime.Today.Year - yearsUsed;
             line.txtOriginalCost.Text = originalCost;
-            Click(add, "btnOK_Click");
+            FormDriver.Click(add, "btnOK_Click");
         }
 
         /// <summary>
@@ -119,8 +109,8 @@ namespace RPMS.Tests
             using var search = new frmSearchMachPrprty(frm);
             search.Show();
             FormDriver.Uc<ToolStripTextBox>(search).Text = ownerName;
-            Click(search, "tlStrpBtnSearch_Click");
-            Click(search, "btnSelect_Click");
+            FormDriver.Click(search, "tlStrpBtnSearch_Click");
+            FormDriver.Click(search, "btnSelect_Click");
         }
 
         private void PickOwner()
@@ -128,16 +118,16 @@ namespace RPMS.Tests
             using var search = new frmMachinerySearchOwner(uc);
             search.Show();
             FormDriver.Uc<TextBox>(search).Text = ownerName;
-            Click(search, "btnSearch_Click");
+            FormDriver.Click(search, "btnSearch_Click");
             var grid = FormDriver.Uc<DataGridView>(search);
             grid.CurrentCell = grid.Rows[0].Cells["owner_name"];
-            Click(search, "btnOK_Click");
+            FormDriver.Click(search, "btnOK_Click");
         }
 
         [Fact]
         public void TwoLinesInABuilding_ComputedSavedAndLoadedBack()
         {
-            Click(frm, "btnNew_Click");
+            FormDriver.Click(frm, "btnNew_Click");
             PickOwner();
             PickBuilding();
             EnterTwoLines();
@@ -161,23 +151,23 @@ namespace RPMS.Tests
         [Fact]
         public void Edit_ReplacesTheLines()
         {
-            Click(frm, "btnNew_Click");
+            FormDriver.Click(frm, "btnNew_Click");
             PickOwner();
             EnterTwoLines();
             Assert.Equal("Property has been saved.", FormDriver.Save(frm, "btnSavePropery_Click"));
             LoadThroughSearch();
 
             // The pump's line is deleted and the generator's cost raised to 1,000,000 in the edit dialog.
-            Click(frm, "btnEdit_Click");
+            FormDriver.Click(frm, "btnEdit_Click");
             uc.dgPropertyAppraisal.CurrentCell = uc.dgPropertyAppraisal.Rows[1].Cells["brand"];
-            Click(uc, "btnAppraisalDelete_Click");
+            FormDriver.Click(uc, "btnAppraisalDelete_Click");
             uc.dgPropertyAppraisal.CurrentCell = uc.dgPropertyAppraisal.Rows[0].Cells["brand"];
             using (var edit = new frmMachineryAppraisalEdit(uc))
             {
                 edit.Show();
                 Assert.Equal("850000.00", edit.ucMachineryPropertyAppraisal1.txtOriginalCost.Text);
                 edit.ucMachineryPropertyAppraisal1.txtOriginalCost.Text = "1000000";
-                Click(edit, "btnOK_Click");
+                FormDriver.Click(edit, "btnOK_Click");
             }
             Assert.Equal("Property has been updated.", FormDriver.Save(frm, "btnSavePropery_Click"));
 
@@ -190,7 +180,7 @@ namespace RPMS.Tests
         [Fact]
         public void MissingOwner_Refused()
         {
-            Click(frm, "btnNew_Click");
+            FormDriver.Click(frm, "btnNew_Click");
             PickBuilding();
             EnterTwoLines();
 

@@ -104,7 +104,7 @@ namespace RPMS.Tests
             search.Show();
             var uc = FormDriver.Uc<UcOwnerSearch>(search);
             uc.txtSearch.Text = ownerName;
-            uc.GetType().GetMethod("btnSearch_Click", Private).Invoke(uc, new object[] { uc, EventArgs.Empty });
+            FormDriver.Click(uc, "btnSearch_Click");
             var grid = Field<DataGridView>(uc, "dgOwners");
             grid.CurrentCell = grid.Rows[0].Cells["owner_name"];
 
