@@ -594,8 +594,8 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
             GeneratePin();
             // The PIN reads province-municipality-barangay-section-lot, then the machinery's own part.
             string[] pin = data["pin"].Split('-');
-            txtPINSection.Text = pin.Length > 3 ? pin[3] : string.Empty;
-            txtPINLot.Text = pin.Length > 4 ? pin[4] : string.Empty;
+            txtPINSection.Text = pin[3];
+            txtPINLot.Text = pin[4];
             txtMachineryPin.Text = data["machinery_pin"];
             txtStreet.Text = data["street"];
             dtpDateOfEntry.Value = Convert.ToDateTime(data["date_of_entry"]);
