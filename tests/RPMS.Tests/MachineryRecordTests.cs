@@ -181,7 +181,6 @@ namespace RPMS.Tests
         public void MissingOwner_Refused()
         {
             FormDriver.Click(frm, "btnNew_Click");
-            PickBuilding();
             EnterTwoLines();
 
             Assert.Contains("Please select an owner.", FormDriver.Save(frm, "btnSavePropery_Click"));
