@@ -78,15 +78,6 @@ namespace RPMS.Views.Transactions.RealProperties.Land
         }
     }
 }
-namespace RPMS.Views.Transactions.RealProperties.Building
-{
-    public class frmBuilding : Form
-    {
-        public frmBuilding()
-        {
-        }
-    }
-}
 namespace RPMS.Views.Transactions.RealProperties.Machinery
 {
     public class frmMachinery : Form

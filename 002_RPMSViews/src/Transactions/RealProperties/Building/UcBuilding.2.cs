@@ -6,10 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RPMS.Data;
-using RPMS.Domain.Classes;
 using RPMS.Domain.Models;
-using RPMS.Views.Manage.AdditionalItems;
-using RPMS.Views.Manage.Buildings;
 using RPMS.Views.Manage.Owners;
 
 namespace RPMS.Views.Transactions.RealProperties.Building

@@ -2,7 +2,6 @@ using RPMS.Data;
 using RPMS.Domain.Interfaces;
 using RPMS.Domain.Models;
 using RPMS.Helpers;
-using RPMS.Views.Dialog;
 using System.ComponentModel;
 using System.Data;
 

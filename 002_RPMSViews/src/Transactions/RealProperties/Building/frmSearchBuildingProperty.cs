@@ -1,0 +1,123 @@
+using RPMS.Data;
+
+namespace RPMS.Views.Transactions.RealProperties.Building
+{
+    public partial class frmSearchBuildingProperty : Form
+    {
+        private readonly frmBuilding _frmBuilding;
+
+        public frmSearchBuildingProperty(frmBuilding frmBuilding)
+        {
+            InitializeComponent();
+
+            _frmBuilding = frmBuilding;
+            Helper.DatagridDefaultStyle(dgBuildingProperties, false);
+
+            // The starting limit is 10 rows, so GetRowLimit does not fall through to 0 on load.
+            tlStrpCmbxRowFilter.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Loads the chosen building into the host's control, read-only, with Edit, Delete and
+        /// Print available.
+        /// </summary>
+        void LoadSelected()
+        {
+            int curr = dgBuildingProperties.CurrentCell.RowIndex;
+            UcBuilding uc = _frmBuilding.ucBuilding1;
+
+            uc.isEdit = true;
+            uc.rptId = Convert.ToInt32(dgBuildingProperties.Rows[curr].Cells["real_properties_id"].Value);
+            uc.buildingPropertiesId = Convert.ToInt32(dgBuildingProperties.Rows[curr].Cells["building_properties_id"].Value);
+
+            uc.ResetForm();
+            uc.LoadSelectedBuildingProperty();
+            uc.SetEnableTab(true);
+            uc.SetReadonlyControls(true);
+            uc.hasActiveProcess = false;
+
+            _frmBuilding.btnNew.Enabled = true;
+            _frmBuilding.btnEdit.Enabled = true;
+            _frmBuilding.btnDelete.Enabled = true;
+            _frmBuilding.btnPrint.Enabled = true;
+        }
+
+        void LoadBuildingProperties(string searchText, int rowLimit)
+        {
+            HelperLoadRecords.BuildingPropertiesSearchDatagridView(Factory.BuildingPropertiesRepository().GetViewRecordsBySearch(searchText, rowLimit), dgBuildingProperties);
+            // Making a cell current lets Select or Enter work without a click, since LoadSelected
+            // reads CurrentCell.
+            dgBuildingProperties.CurrentCell = dgBuildingProperties.FirstDisplayedCell;
+        }
+
+        private int GetRowLimit()
+        {
+            switch (tlStrpCmbxRowFilter.Text)
+            {
+                case "Limit to 10 rows":
+                    return 10;
+                case "Limit to 50 rows":
+                    return 50;
+                case "Limit to 100 rows":
+                    return 100;
+                default:
+                    return 0;
+            }
+        }
+
+        private void frmSearchBuildingProperty_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                LoadBuildingProperties(tlStrpTxtSearch.Text, GetRowLimit());
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                LoadBuildingProperties(tlStrpTxtSearch.Text, GetRowLimit());
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+
+        private void btnSelect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                LoadSelected();
+                Close();
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+
+        private void dgBuildingProperties_SelectionChanged(object sender, EventArgs e)
+        {
+            btnSelect.Enabled = dgBuildingProperties.SelectedRows.Count <= 1;
+        }
+
+        private void dgBuildingProperties_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            try
+            {
+                LoadSelected();
+                Close();
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+    }
+}
