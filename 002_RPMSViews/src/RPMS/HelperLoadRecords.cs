@@ -740,7 +740,8 @@ namespace RPMS
             dataGridView.Columns["condo_cert_title"].Visible = false;
             dataGridView.Columns["certificate_completion_date"].Visible = false;
             dataGridView.Columns["certificate_occupancy_date"].Visible = false;
-            dataGridView.Columns["floor_plan"].Visible = false;
+            // Mono makes no column for a byte[] field, so the floor plan column may be missing.
+            if (dataGridView.Columns.Contains("floor_plan")) dataGridView.Columns["floor_plan"].Visible = false;
         }
         #endregion
 

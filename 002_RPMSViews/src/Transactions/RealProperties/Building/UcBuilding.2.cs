@@ -534,7 +534,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // Any value other than "1" or "0" leaves both radio buttons unticked.
             radCancelledYes.Checked = data["is_cancelled"] == "1";
             radCancelledNo.Checked = data["is_cancelled"] == "0";
-            cmbTransactionCode.SelectedValue = data["transaction_codes_id"];
+            cmbTransactionCode.SelectedValue = Convert.ToSByte(data["transaction_codes_id"]);
             txtARPNo1st.Text = data["complete_arp_no"];
             txtARPNoSeries.Text = data["arp_no"];
             // The extension is the part after the first dash of the ARP number, or empty when
@@ -545,13 +545,13 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             radTaxable.Checked = data["is_taxable"] == "1";
             radExempt.Checked = data["is_taxable"] == "0";
             txtStreet.Text = data["street"];
-            cmbBarangay.SelectedValue = data["barangays_id"];
+            cmbBarangay.SelectedValue = Convert.ToInt16(data["barangays_id"]);
             txtMemoranda.Text = data["memoranda"];
-            cmbAppraisedBy.SelectedValue = data["appraised_by"];
+            cmbAppraisedBy.SelectedValue = Convert.ToSByte(data["appraised_by"]);
             dtpAppraisedBy.Value = Convert.ToDateTime(data["appraised_date"]);
-            cmbRecommendingApproval.SelectedValue = data["recom_approval_by"];
+            cmbRecommendingApproval.SelectedValue = Convert.ToSByte(data["recom_approval_by"]);
             dtpRecomApprovalBy.Value = Convert.ToDateTime(data["recom_approval_date"]);
-            cmbApprovedBy.SelectedValue = data["approved_by"];
+            cmbApprovedBy.SelectedValue = Convert.ToSByte(data["approved_by"]);
             dtpApprovedBy.Value = Convert.ToDateTime(data["approved_date"]);
             // The PIN is regenerated after the barangay is set, since
             // cmbBarangay_SelectionChangeCommitted only runs on user changes and not on this

@@ -38,7 +38,9 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         void LoadLandProperties(string searchText, int rowLimit)
         {
             HelperLoadRecords.LandPropertiesSearchDatagridView(Factory.LandPropertiesRepository().GetViewRecordsBySearch(searchText, rowLimit), dgLandProperties);
-            dgLandProperties.CurrentCell = dgLandProperties.FirstDisplayedCell;
+            // Making a cell current lets Select work without a click. Under Mono FirstDisplayedCell
+            // is null until the grid is shown, so the first row's owner cell is used.
+            dgLandProperties.CurrentCell = dgLandProperties.Rows.Count > 0 ? dgLandProperties.Rows[0].Cells["owner_name"] : null;
         }
 
         private int GetRowLimit()

@@ -46,8 +46,9 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             HelperLoadRecords.BuildingPropertiesSearchDatagridView(Factory.BuildingPropertiesRepository().GetViewRecordsBySearch(searchText, rowLimit), dgBuildingProperties);
             // Making a cell current lets Select or Enter work without a click, since LoadSelected
-            // reads CurrentCell.
-            dgBuildingProperties.CurrentCell = dgBuildingProperties.FirstDisplayedCell;
+            // reads CurrentCell. Under Mono FirstDisplayedCell is null until the grid is shown, so
+            // the first row's owner cell is used.
+            dgBuildingProperties.CurrentCell = dgBuildingProperties.Rows.Count > 0 ? dgBuildingProperties.Rows[0].Cells["owner_name"] : null;
         }
 
         private int GetRowLimit()

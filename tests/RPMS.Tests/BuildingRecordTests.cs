@@ -1,0 +1,204 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using RPMS.Data;
+using RPMS.Domain.Models;
+using RPMS.Helpers;
+using RPMS.Views.Transactions.RealProperties.Building;
+using Xunit;
+
+namespace RPMS.Tests
+{
+    /// <summary>
+    /// A building property recorded through frmBuilding and UcBuilding's own dialogs (owner and
+    /// land reference search, building details and additional item add and edit, structural
+    /// material checklist), valued from the seeded GR 2024 building schedules, saved, searched,
+    /// loaded back and edited. The land, the owner and the building are the test's own and are
+    /// removed afterwards.
+    /// </summary>
+    [Collection("Database")]
+    public class BuildingRecordTests : IDisposable
+    {
+        private readonly string ownerName = FormDriver.Unique("Bldg Owner ");
+        private readonly string landArpNo = new Random().Next(80000, 89999).ToString();
+        private readonly int ownerId;
+        private readonly int landRptId;
+        private readonly short savedYear = Helper.grYear;
+
+        public BuildingRecordTests()
+        {
+            Factory.ServerRepository().ApplyConnection("Local");
+            UserHelper.loggedUser = new User { Id = 1, FullName = "Test Clerk" };
+            ServerHelper.selectedServer = new Server { MunicipalityName = "Sample Municipality", MunicipalityCode = "02", ProvinceCode = "01" };
+            Helper.grYear = 2024;
+
+            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = ownerName, Users = new UsersModel { Id = 1 } });
+            ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+
+            // The land the building stands on, recorded as RealPropertiesTests records one.
+            Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(
+                new RealPropertiesModel
+                {
+                    TransactionCode = new TransactionCodeModel { Id = 3 }, Owner = new OwnersModel { Id = ownerId }, Barangay = new BarangayModel { Id = 3 },
+                    PropertyKind = "L", ARPNo = landArpNo, PINSection = "012", PINLot = "034", OwnerName = ownerName, IsTaxable = true,
+                    EffectivityQuarter = 1, EffectivityYear = 2025, DateOfEntry = DateTime.Today, GRYear = 1998,
+                    AppraisedBy = new SignatoriesModel { Id = 2 }, AppraisedDate = DateTime.Today, RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
+                    RecommendingApprovalDate = DateTime.Today, ApprovedBy = new SignatoriesModel { Id = 1 }, User = new UsersModel { Id = 1 }
+                },
+                new LandPropertiesModel { RestrictionId = 1, TitleCertificate = "TCT-77", LotNo = "7", BlockNo = "2" },
+                new List<LandAppraisalModel> { new() { ActualUse = new ActualUseModel { Id = 1 }, ClassificationCode = new ClassificationCodeModel { Id = 1 },
+                    PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = 300m, UnitValue = 10m, MarketValue = 3000m } },
+                new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(), new List<LandPropertyAssessmentModel>(), new List<PreviousAssessmentModel>()));
+            landRptId = Factory.RealPropertiesRepository().GetLastInsertedID(1);
+        }
+
+        public void Dispose()
+        {
+            foreach (DataRow row in Factory.BuildingPropertiesRepository().GetViewRecordsBySearch(ownerName, 10).Rows)
+            {
+                Factory.RealPropertiesRepository().Delete(Convert.ToInt32(row["real_properties_id"]));
+            }
+            Factory.RealPropertiesRepository().Delete(landRptId);
+            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+            Helper.grYear = savedYear;
+            UserHelper.loggedUser = null;
+        }
+
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private static string Click(Form form, string handler) => FormDriver.Save(form, handler);
+
+        /// <summary>
+        /// Shows a form, failing on any message box its Load raises.
+        /// </summary>
+        private static void Open(Form form)
+        {
+            string message = FormDriver.CloseMessageBox(form.Show);
+            Assert.True(message == null, form.Name + ": " + message);
+        }
+
+        private static void Pick(ComboBox comboBox, string text) => comboBox.SelectedIndex = comboBox.FindStringExact(text);
+
+        /// <summary>
+        /// One floor through the details Add dialog (or Edit, on the current row): residential
+        /// house, II-A, class B, age 2, at the unit value the schedule gives.
+        /// </summary>
+        private static void Floor(Form dialog, int floor, decimal area)
+        {
+            Open(dialog);
+            var details = FormDriver.Uc<UcBuildingDetails>(dialog);
+            Pick(details.cmbClassification, "Residential");
+            Pick(details.cmbActualUse, "Residential");
+            Pick(details.cmbBuildingKind, "Residential House");
+            Pick(details.cmbStructuralType, "II-A");
+            Pick(details.cmbClass, "B");
+            details.nudFloorNo.Value = floor;
+            details.nudAge.Value = 2;
+            details.nudFloorArea.Value = area;
+            details.nudPercentageCompletion.Value = 100;
+            Assert.Null(Click(dialog, "btnOK_Click"));
+        }
+
+        private frmBuilding NewBuilding()
+        {
+            var form = new frmBuilding();
+            Open(form);
+            Click(form, "btnNew_Click");
+            return form;
+        }
+
+        [Fact]
+        public void Building_OnRecordedLand_ValuedSavedLoadedAndEdited()
+        {
+            using var form = NewBuilding();
+            var uc = form.ucBuilding1;
+
+            var owner = new frmBuildingSearchOwner(uc);
+            Open(owner);
+            Field<TextBox>(owner, "txtSearch").Text = ownerName;
+            Click(owner, "btnSearch_Click");
+            Click(owner, "btnOK_Click");
+            Assert.Equal(ownerId, uc.ownerId);
+
+            var land = new frmBuildingLandReference(uc);
+            Field<ToolStripTextBox>(land, "tlStrpTxtSearch").Text = ownerName;
+            Open(land);
+            Assert.Null(Click(land, "btnSelect_Click"));
+            Assert.Equal("02-003-" + landArpNo, uc.txtLandReferenceARP.Text);
+            Assert.Equal("300.00", uc.txtLandReferenceArea.Text);
+
+            uc.txtARPNoSeries.Text = new Random().Next(80000, 89999).ToString();
+            uc.txtBuildingPin.Text = "1001";
+            // Floor 1: 100 sqm x 6,000 (II-A, B) less 4% for 2 years = 576,000; floor 2: 80 sqm = 460,800.
+            Floor(new frmBuildingDetailsAdd(uc), 1, 100m);
+            Floor(new frmBuildingDetailsAdd(uc), 2, 80m);
+
+            var item = new frmBuildingAdditionalItemsAdd(uc);
+            Open(item);
+            var items = FormDriver.Uc<UcBuildingAdditionalItems>(item);
+            Pick(items.cmbClassification, "Residential");
+            Pick(items.cmbActualUse, "Residential");
+            Pick(items.cmbStructureCategory, "Additional Items");
+            Pick(items.cmbSupplementaryStructure, "Carport");
+            Pick(items.cmbStructureType, "II-A");
+            items.nudAge.Value = 2;
+            items.nudArea.Value = 20;
+            items.nudPercentageCompletion.Value = 100;
+            Assert.Null(Click(item, "btnOK_Click"));
+
+            // Carport: 20 sqm x 2,500 less 4% = 48,000; 1,084,800 listed at the 35% residential level.
+            Assert.Equal("1,036,800.00", uc.txtBuildingDetailsTotalMV.Text);
+            Assert.Equal("180.00", uc.txtTotalAreaBuildingDetails.Text);
+            Assert.Equal("48,000.00", uc.txtAdditionalItemsTotalMV.Text);
+            Assert.Equal("379,680.00", uc.txtTotalAssessedValue.Text);
+
+            var flooringTiles = uc.StructuralMaterialsCheckBoxes().SelectMany(list => list).Single(c => c.Tag.ToString() == "12-2");
+            flooringTiles.Checked = true;
+            Assert.Equal("Property has been saved.", FormDriver.Save(form));
+
+            var search = new frmSearchBuildingProperty(form);
+            Field<ToolStripTextBox>(search, "tlStrpTxtSearch").Text = ownerName;
+            Open(search);
+            Assert.Null(Click(search, "btnSelect_Click"));
+            Assert.Equal(ownerName, uc.txtOwnerName.Text);
+            Assert.Equal("02-003-" + landArpNo, uc.txtLandReferenceARP.Text);
+            Assert.Equal(2, uc.dgBuildingDetails.Rows.Count);
+            Assert.Equal("1,036,800.00", uc.txtBuildingDetailsTotalMV.Text);
+            Assert.Equal("48,000.00", uc.txtAdditionalItemsTotalMV.Text);
+            Assert.Equal("379,680.00", uc.txtTotalAssessedValue.Text);
+            Assert.Equal(new[] { "12-2" }, uc.StructuralMaterialsCheckBoxes().SelectMany(list => list).Where(c => c.Checked).Select(c => c.Tag.ToString()));
+
+            // Floor 2 edited to 120 sqm (691,200); 1,315,200 in all at 35%.
+            Click(form, "btnEdit_Click");
+            uc.dgBuildingDetails.CurrentCell = uc.dgBuildingDetails.Rows[1].Cells["Floor"];
+            Floor(new frmBuildingDetailsEdit(uc), 2, 120m);
+            uc.dgAdditionalItems.CurrentCell = uc.dgAdditionalItems.Rows[0].Cells["Area"];
+            var itemEdit = new frmBuildingAdditionalItemsEdit(uc);
+            Open(itemEdit);
+            Assert.Equal("48,000.00", FormDriver.Uc<UcBuildingAdditionalItems>(itemEdit).nudMarketValue.Value.ToString("N2"));
+            Assert.Null(Click(itemEdit, "btnOK_Click"));
+            Assert.Equal("460,320.00", uc.txtTotalAssessedValue.Text);
+            Assert.Equal("Property has been updated.", FormDriver.Save(form));
+
+            var details = Factory.BuildingDetailsRepository().GetViewRecordsByBuildingPropertiesId(uc.buildingPropertiesId);
+            Assert.Equal(new[] { 100m, 120m }, details.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["area"])).OrderBy(a => a));
+            Assert.Single(Factory.BuildingAdditionalItemsRepository().GetViewRecordsByBuildingPropertiesId(uc.buildingPropertiesId).Rows);
+            var assessment = Factory.BuildingPropertyAssessmentRepository().GetViewRecordsByBuildingPropertiesId(uc.buildingPropertiesId);
+            Assert.Equal(460320m, Convert.ToDecimal(assessment.Rows.Cast<DataRow>().Single()["assessed_value"]));
+        }
+
+        [Fact]
+        public void Building_WithoutOwner_IsRefused()
+        {
+            using var form = NewBuilding();
+            var uc = form.ucBuilding1;
+            string arpNo = new Random().Next(80000, 89999).ToString();
+            uc.txtARPNoSeries.Text = arpNo;
+            Floor(new frmBuildingDetailsAdd(uc), 1, 50m);
+
+            Assert.Contains("Please select an owner.", FormDriver.Save(form));
+            Assert.False(Factory.RealPropertiesRepository().ARPNumberExist(arpNo, 1, 2024));
+        }
+    }
+}
