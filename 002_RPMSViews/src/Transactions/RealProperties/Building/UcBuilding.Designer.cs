@@ -302,6 +302,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnOwnerSearch.Name = "btnOwnerSearch";
             btnOwnerSearch.Size = new Size(28, 25);
             btnOwnerSearch.Image = Properties.Resources.find14;
+            btnOwnerSearch.Text = "...";
             btnOwnerSearch.TabIndex = 7;
             btnOwnerSearch.UseVisualStyleBackColor = true;
             btnOwnerSearch.Click += btnOwnerSearch_Click;
@@ -312,6 +313,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnOwnerAdd.Name = "btnOwnerAdd";
             btnOwnerAdd.Size = new Size(28, 25);
             btnOwnerAdd.Image = Properties.Resources.add24;
+            btnOwnerAdd.Text = "+";
             btnOwnerAdd.TabIndex = 8;
             btnOwnerAdd.UseVisualStyleBackColor = true;
             btnOwnerAdd.Click += btnOwnerAdd_Click;
@@ -1352,19 +1354,19 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             cmbEffectivityQuarter.FormattingEnabled = true;
             cmbEffectivityQuarter.Location = new Point(320, 4);
             cmbEffectivityQuarter.Name = "cmbEffectivityQuarter";
-            cmbEffectivityQuarter.Size = new Size(60, 23);
+            cmbEffectivityQuarter.Size = new Size(110, 23);
             cmbEffectivityQuarter.TabIndex = 85;
             // 
             // label15
             // 
             label15.AutoSize = true;
-            label15.Location = new Point(392, 8);
+            label15.Location = new Point(442, 8);
             label15.Name = "label15";
             label15.Text = "Year";
             // 
             // nudEffectivityYear
             // 
-            nudEffectivityYear.Location = new Point(426, 4);
+            nudEffectivityYear.Location = new Point(476, 4);
             nudEffectivityYear.Maximum = new decimal(new int[] { 2100, 0, 0, 0 });
             nudEffectivityYear.Minimum = new decimal(new int[] { 1900, 0, 0, 0 });
             nudEffectivityYear.Name = "nudEffectivityYear";

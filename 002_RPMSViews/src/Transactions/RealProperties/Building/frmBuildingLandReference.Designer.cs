@@ -86,7 +86,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // toolStrip1
             // 
             toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { tlStrpBtnSearch, tlStrpTxtSearch, tlStrpCmbxRowFilter });
+            toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { tlStrpTxtSearch, tlStrpBtnSearch, tlStrpCmbxRowFilter });
             toolStrip1.Location = new System.Drawing.Point(0, 0);
             toolStrip1.Name = "toolStrip1";
             toolStrip1.Padding = new System.Windows.Forms.Padding(4);
@@ -96,7 +96,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             // tlStrpBtnSearch
             // 
-            tlStrpBtnSearch.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             tlStrpBtnSearch.Image = RPMS.Properties.Resources.find_20px;
             tlStrpBtnSearch.ImageTransparentColor = System.Drawing.Color.Magenta;
             tlStrpBtnSearch.Name = "tlStrpBtnSearch";
@@ -106,7 +105,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             // tlStrpTxtSearch
             // 
-            tlStrpTxtSearch.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             tlStrpTxtSearch.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             tlStrpTxtSearch.Name = "tlStrpTxtSearch";
             tlStrpTxtSearch.Size = new System.Drawing.Size(200, 23);
