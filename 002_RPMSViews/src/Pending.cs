@@ -69,15 +69,6 @@ namespace RPMS.Views.Reports
 #endregion
 
 #region Transactions: land, building and machinery records (no issue yet)
-namespace RPMS.Views.Transactions.RealProperties.Land
-{
-    public class frmLand : Form
-    {
-        public frmLand()
-        {
-        }
-    }
-}
 namespace RPMS.Views.Transactions.RealProperties.Building
 {
     public class frmBuilding : Form

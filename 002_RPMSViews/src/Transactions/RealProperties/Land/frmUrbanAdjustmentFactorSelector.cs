@@ -1,6 +1,5 @@
 using RPMS.Data;
 using RPMS.Domain;
-using RPMS.Services;
 using System;
 using System.Windows.Forms;
 

@@ -1,0 +1,123 @@
+namespace RPMS.Views.Transactions.RealProperties.Land;
+
+partial class frmLandAppraisalEdit
+{
+    /// <summary>
+    /// Required designer variable.
+    /// </summary>
+    private System.ComponentModel.IContainer components = null;
+
+    /// <summary>
+    /// Clean up any resources being used.
+    /// </summary>
+    /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    #region Windows Form Designer generated code
+
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+        flowLayoutPanel1 = new FlowLayoutPanel();
+        btnCancel = new Button();
+        btnOK = new Button();
+        panel1 = new Panel();
+        ucLandAppraisal1 = new UcLandAppraisal();
+        flowLayoutPanel1.SuspendLayout();
+        panel1.SuspendLayout();
+        SuspendLayout();
+        // 
+        // flowLayoutPanel1
+        // 
+        flowLayoutPanel1.BackColor = Color.White;
+        flowLayoutPanel1.Controls.Add(btnCancel);
+        flowLayoutPanel1.Controls.Add(btnOK);
+        flowLayoutPanel1.Dock = DockStyle.Bottom;
+        flowLayoutPanel1.FlowDirection = FlowDirection.RightToLeft;
+        flowLayoutPanel1.Location = new Point(0, 207);
+        flowLayoutPanel1.Name = "flowLayoutPanel1";
+        flowLayoutPanel1.Size = new Size(502, 30);
+        flowLayoutPanel1.TabIndex = 5;
+        // 
+        // btnCancel
+        // 
+        btnCancel.Font = new Font("Segoe UI", 8F, FontStyle.Regular, GraphicsUnit.Point);
+        btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
+        btnCancel.Location = new Point(424, 3);
+        btnCancel.Name = "btnCancel";
+        btnCancel.Size = new Size(75, 23);
+        btnCancel.TabIndex = 1;
+        btnCancel.Text = "Cancel";
+        btnCancel.UseVisualStyleBackColor = true;
+        // 
+        // btnOK
+        // 
+        btnOK.BackgroundImageLayout = ImageLayout.Zoom;
+        btnOK.Font = new Font("Segoe UI", 8F, FontStyle.Regular, GraphicsUnit.Point);
+        btnOK.ImageAlign = ContentAlignment.MiddleLeft;
+        btnOK.Location = new Point(343, 3);
+        btnOK.Name = "btnOK";
+        btnOK.Size = new Size(75, 23);
+        btnOK.TabIndex = 0;
+        btnOK.Text = "OK";
+        btnOK.UseVisualStyleBackColor = true;
+        btnOK.Click += btnOK_Click;
+        // 
+        // panel1
+        // 
+        panel1.Controls.Add(ucLandAppraisal1);
+        panel1.Dock = DockStyle.Fill;
+        panel1.Location = new Point(0, 0);
+        panel1.Name = "panel1";
+        panel1.Padding = new Padding(4);
+        panel1.Size = new Size(502, 207);
+        panel1.TabIndex = 6;
+        // 
+        // ucLandAppraisal1
+        // 
+        ucLandAppraisal1.Dock = DockStyle.Fill;
+        ucLandAppraisal1.Location = new Point(4, 4);
+        ucLandAppraisal1.Name = "ucLandAppraisal1";
+        ucLandAppraisal1.Size = new Size(494, 199);
+        ucLandAppraisal1.TabIndex = 1;
+        // 
+        // frmLandAppraisalEdit
+        // 
+        AcceptButton = btnOK;
+        AutoScaleDimensions = new SizeF(7F, 15F);
+        AutoScaleMode = AutoScaleMode.Font;
+        AutoValidate = AutoValidate.EnableAllowFocusChange;
+        CancelButton = btnCancel;
+        ClientSize = new Size(502, 237);
+        Controls.Add(panel1);
+        Controls.Add(flowLayoutPanel1);
+        FormBorderStyle = FormBorderStyle.FixedToolWindow;
+        Name = "frmLandAppraisalEdit";
+        ShowInTaskbar = false;
+        StartPosition = FormStartPosition.CenterScreen;
+        Text = "Edit Land Appraisal";
+        Load += frmLandAppraisalEdit_Load;
+        flowLayoutPanel1.ResumeLayout(false);
+        panel1.ResumeLayout(false);
+        ResumeLayout(false);
+    }
+
+    #endregion
+
+    private FlowLayoutPanel flowLayoutPanel1;
+    private Button btnCancel;
+    private readonly UcLandAppraisal uc;
+    private Button btnOK;
+    private Panel panel1;
+    private UcLandAppraisal ucLandAppraisal1;
+}

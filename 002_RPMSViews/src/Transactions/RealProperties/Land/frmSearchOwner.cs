@@ -1,0 +1,88 @@
+using RPMS.Data;
+namespace RPMS.Views.Transactions.RealProperties.Land
+{
+    public partial class frmSearchOwner : Form
+    {
+        /// <summary>
+        /// The form or control that opened the search. LoadSelected hands the picked owner to it
+        /// according to its type.
+        /// </summary>
+        object _form;
+        public frmSearchOwner(object form)
+        {
+            InitializeComponent();
+            Helper.DatagridDefaultStyle(dgOwner, true);
+            _form = form;
+        }
+
+        private void LoadOwners()
+        {
+            HelperLoadRecords.OwnersDatagridView(Factory.OwnersRepository().GetRecordsBySearch(txtSearch.Text.Trim()), dgOwner);
+            // With no row preselected, SelectionChanged keeps OK disabled until the user picks a
+            // row.
+            dgOwner.ClearSelection();
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            // A search needs more than 2 characters, counted before trimming.
+            if (txtSearch.Text.Length > 2)
+            {
+                LoadOwners();
+            }
+        }
+
+        void LoadSelected()
+        {
+            // With nothing current, the owner fields are left untouched, but both callers still
+            // close the dialog.
+            if (dgOwner.CurrentCell == null)
+            {
+                return;
+            }
+
+            int curr = dgOwner.CurrentCell.RowIndex;
+            int id = Convert.ToInt32(dgOwner.Rows[curr].Cells["id"].Value);
+            string ownerName = dgOwner.Rows[curr].Cells["owner_name"].Value.ToString();
+            string street = dgOwner.Rows[curr].Cells["street"].Value.ToString();
+            string barangay = dgOwner.Rows[curr].Cells["barangay"].Value.ToString();
+            string cityOrMunicipality = dgOwner.Rows[curr].Cells["city_or_municipality"].Value.ToString();
+            string province = dgOwner.Rows[curr].Cells["province"].Value.ToString();
+            // Empty parts keep their commas. For example, an empty street gives ", b, c, p".
+            string ownerAddress = $"{street}, {barangay}, {cityOrMunicipality}, {province}";
+            string contactNo = dgOwner.Rows[curr].Cells["contact_no"].Value.ToString();
+            string tin = dgOwner.Rows[curr].Cells["tin"].Value.ToString();
+
+            // The one place the picked owner is handed on; each caller's type has its own case.
+            switch (_form)
+            {
+                case UcLand uc:
+                    uc.ownerID = id;
+                    uc.txtOwnerName.Text = ownerName;
+                    uc.txtOwnerAddress.Text = ownerAddress;
+                    uc.txtOwnerContact.Text = contactNo;
+                    uc.txtOwnerTIN.Text = tin;
+                    break;
+            }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            LoadSelected();
+            Close();
+        }
+
+        private void dgOwner_SelectionChanged(object sender, EventArgs e)
+        {
+            // OK is enabled only when exactly one row is selected. A double-click bypasses this
+            // check.
+            btnOK.Enabled = dgOwner.SelectedRows.Count == 1;
+        }
+
+        private void dgOwner_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            LoadSelected();
+            Close();
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using RPMS.Data;
+
+namespace RPMS.Views.Transactions.RealProperties.Land;
+
+public partial class frmUrbanAdjustmentFactorFrontage : Form
+{
+    /// <summary>
+    /// The parent land control whose adjustment factor grid receives the lot frontage rows.
+    /// </summary>
+    private readonly UcLand _ucLand;
+    /// <summary>
+    /// The adjustment factor type the percentages are looked up under, as the selector's two
+    /// buttons name it.
+    /// </summary>
+    private readonly string _adjustmentFactorType;
+
+    public frmUrbanAdjustmentFactorFrontage(UcLand ucLand, bool withFrontage)
+    {
+        InitializeComponent();
+        Helper.LoadFormIcon(this);
+
+        _ucLand = ucLand;
+        _adjustmentFactorType = withFrontage ? "Lots with road frontage" : "Lots without frontage or interior lots";
+        Text = _adjustmentFactorType;
+    }
+
+    private void frmUrbanAdjustmentFactorFrontage_Load(object sender, EventArgs e)
+    {
+        // The area still to be adjusted is offered first.
+        nudArea.Value = Math.Max(0, _ucLand.GetTotalAreaUrbanLandAppraisal() - _ucLand.GetTotalAreaLotFrontageAdjustmentFactor());
+    }
+
+    private bool AddAdjustmentFactor()
+    {
+        if (string.IsNullOrWhiteSpace(cmbAdjustmentFactor.Text) || nudArea.Value <= 0)
+        {
+            Helper.MessageBoxError("Please enter an adjustment factor and an area.");
+            return false;
+        }
+
+        string adjustmentFactor = cmbAdjustmentFactor.Text.Trim();
+        decimal percentage = Factory.UrbanAdjustmentFactorRepository().GetPercentageByAdjustmentFactor(_adjustmentFactorType, adjustmentFactor);
+        // Each row is valued by its own area at the highest urban unit value, as
+        // GenerateUrbanAdjustmentFactor recomputes it; only the first row shows the base value.
+        decimal baseMarketValue = _ucLand.GetMaximumUnitValueUrbanLand() * nudArea.Value;
+        decimal marketValue = baseMarketValue * (decimal.One + percentage);
+        string percentageDisplay = percentage == 0 ? $"{(1 + percentage) * 100:N0}%" : $"{percentage * 100:N0}%";
+
+        _ucLand.dgAdjustmentFactor.Rows.Add(
+            _ucLand.dgAdjustmentFactor.Rows.Count == 0 ? _ucLand.GetTotalMarketValueUrbanLandsLandAppraisal().ToString("N2") : string.Empty,
+            adjustmentFactor,
+            percentageDisplay,
+            nudArea.Value.ToString("N2"),
+            Helper.RoundToTens(marketValue - baseMarketValue).ToString("N2"),
+            Helper.RoundToTens(marketValue).ToString("N2"),
+            percentage.ToString());
+
+        _ucLand.btnAddAdjustmentFactor.Enabled = false;
+        _ucLand.btnDeleteAdjustmentFactor.Enabled = true;
+        _ucLand.isAgriculturalAdjustmentFactor = false;
+        _ucLand.isCornerInfluenceAdjustmentFactor = false;
+        _ucLand.isLotFrontageAdjustmentFactor = true;
+
+        _ucLand.SumAdjustedMarketValue();
+        _ucLand.GeneratePropertyAssessment();
+        return true;
+    }
+
+    private void btnAdd_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            if (AddAdjustmentFactor())
+            {
+                // The dialog stays open, so the lot can be split over several factors.
+                cmbAdjustmentFactor.Text = string.Empty;
+                nudArea.Value = Math.Max(0, _ucLand.GetTotalAreaUrbanLandAppraisal() - _ucLand.GetTotalAreaLotFrontageAdjustmentFactor());
+            }
+        }
+        catch (Exception ex)
+        {
+            Helper.MessageBoxError(ex.Message);
+        }
+    }
+}
