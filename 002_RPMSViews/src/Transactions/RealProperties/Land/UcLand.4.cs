@@ -39,7 +39,7 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // for is_taxable below.
             radCancelledYes.Checked = data["is_cancelled"] == "1";
             radCancelledNo.Checked = data["is_cancelled"] == "0";
-            cmbTransactionCode.SelectedValue = data["transaction_codes_id"];
+            cmbTransactionCode.SelectedValue = Convert.ToSByte(data["transaction_codes_id"]);
             txtARPNo1st.Text = data["complete_arp_no"];
             txtARPNoSeries.Text = data["arp_no"];
             // The extension is the text after the first dash. With no dash it is empty.
@@ -52,16 +52,16 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             radTaxable.Checked = data["is_taxable"] == "1";
             radExempt.Checked = data["is_taxable"] == "0";
             txtStreet.Text = data["street"];
-            cmbBarangay.SelectedValue = data["barangays_id"];
+            cmbBarangay.SelectedValue = Convert.ToInt16(data["barangays_id"]);
             txtMemoranda.Text = data["memoranda"];
 
-            cmbAppraisedBy.SelectedValue = data["appraised_by"];
+            cmbAppraisedBy.SelectedValue = Convert.ToSByte(data["appraised_by"]);
             // Convert.ToDateTime throws on an empty string, so these two dates must be stored.
             // Only the approved date may be blank.
             dtpAppraisedBy.Value = Convert.ToDateTime(data["appraised_date"]);
-            cmbRecommendingApproval.SelectedValue = data["recom_approval_by"];
+            cmbRecommendingApproval.SelectedValue = Convert.ToSByte(data["recom_approval_by"]);
             dtpRecomApprovalBy.Value = Convert.ToDateTime(data["recom_approval_date"]);
-            cmbApprovedBy.SelectedValue = data["approved_by"];
+            cmbApprovedBy.SelectedValue = Convert.ToSByte(data["approved_by"]);
             ParseDateTimePicker(data["approved_date"], dtpApprovedBy, chkApprovedBy);
 
             GeneratePin();
