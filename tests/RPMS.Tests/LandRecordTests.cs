@@ -52,15 +52,13 @@ namespace RPMS.Tests
 
         private static void Appraise(Form dialog, sbyte classification, sbyte? typeOfLand, sbyte actualUse, decimal area)
         {
-            dialog.Show();
             var a = FormDriver.Uc<UcLandAppraisal>(dialog);
             a.cmbClassification.SelectedValue = classification;
             if (typeOfLand != null) a.cmbSubClassification.SelectedValue = typeOfLand.Value;
             a.cmbClass.SelectedValue = (sbyte)1;
             a.cmbActualUse.SelectedValue = actualUse;
             a.nudArea.Value = area;
-            Click(dialog, "btnOK_Click");
-            dialog.Close();
+            Assert.Null(FormDriver.CloseMessageBox(() => Click(dialog, "btnOK_Click")));
         }
 
         /// <summary>
@@ -78,8 +76,13 @@ namespace RPMS.Tests
             owners.CurrentCell = owners.Rows[0].Cells[2];
             Click(search, "btnOK_Click");
 
-            Appraise(new frmLandAppraisalAdd(uc), 2, 1, 2, 1000);
-            Appraise(new frmLandAppraisalAdd(uc), 1, null, 1, 200);
+            // Both lines in one dialog, which stays open after each add.
+            using (var appraisal = new frmLandAppraisalAdd(uc))
+            {
+                appraisal.Show();
+                Appraise(appraisal, 2, 1, 2, 1000);
+                Appraise(appraisal, 1, null, 1, 200);
+            }
 
             using var improvement = new frmOtherImprovementsAdd(uc);
             improvement.Show();
@@ -134,6 +137,7 @@ namespace RPMS.Tests
             DataRow saved = Factory.LandPropertiesRepository().GetViewRecordsBySearch(ownerName).Rows.Cast<DataRow>().Single();
             int landId = Convert.ToInt32(saved["land_properties_id"]);
             Assert.Equal(ownerId, Convert.ToInt32(saved["owners_id"]));
+            Assert.Equal(string.Empty, saved["restriction"].ToString());
             Assert.Equal(2, Factory.LandAppraisalRepository().GetRecordsByLandPropertiesID(landId).Rows.Count);
             Assert.Equal(3, Factory.LandAdjustmentFactorRepository().GetRecordsByLandPropertiesID(landId).Rows.Count);
             Assert.Equal(104990m, Factory.LandPropertyAssessmentRepository().GetViewRecordsByLandPropertiesID(landId).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["assessed_value"])));
@@ -147,6 +151,7 @@ namespace RPMS.Tests
             LoadThroughSearch();
 
             Assert.Equal(ownerName, uc.txtOwnerName.Text);
+            Assert.Equal("02-001", uc.txtARPNo1st.Text);
             Assert.Equal(2, uc.dgLandAppraisal.Rows.Count);
             Assert.Equal(1, uc.dgOtherImprovements.Rows.Count);
             AssertFigures();
@@ -178,7 +183,9 @@ namespace RPMS.Tests
         [Fact]
         public void LandRecord_WithoutOwner_Refused()
         {
-            Appraise(new frmLandAppraisalAdd(uc), 1, null, 1, 200);
+            using var appraisal = new frmLandAppraisalAdd(uc);
+            appraisal.Show();
+            Appraise(appraisal, 1, null, 1, 200);
             Assert.Contains("Please select an owner.", FormDriver.Save(frm));
             Assert.Equal(0, Factory.LandPropertiesRepository().GetViewRecordsBySearch(ownerName).Rows.Count);
         }

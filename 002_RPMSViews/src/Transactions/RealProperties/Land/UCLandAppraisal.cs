@@ -240,6 +240,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
                 // bound.
                 cmbSubClassification.DataSource = null;
                 cmbSubClassification.Items.Clear();
+                // Under Mono clearing the list leaves the typed text, which validation would refuse.
+                cmbSubClassification.Text = string.Empty;
             }
         }
         private void OnLoad()

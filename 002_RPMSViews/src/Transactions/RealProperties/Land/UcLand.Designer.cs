@@ -230,13 +230,13 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // tabControl1
             // 
-            tabControl1.Controls.Add(tabPageMemorandaAndSignatories);
-            tabControl1.Controls.Add(tabPagePreviousAssessment);
-            tabControl1.Controls.Add(tabPage5);
-            tabControl1.Controls.Add(tabPageLandAppraisal);
-            tabControl1.Controls.Add(tabPageBoundaries);
-            tabControl1.Controls.Add(tabPagePropertyDetails);
             tabControl1.Controls.Add(tabPageOwner);
+            tabControl1.Controls.Add(tabPagePropertyDetails);
+            tabControl1.Controls.Add(tabPageBoundaries);
+            tabControl1.Controls.Add(tabPageLandAppraisal);
+            tabControl1.Controls.Add(tabPage5);
+            tabControl1.Controls.Add(tabPagePreviousAssessment);
+            tabControl1.Controls.Add(tabPageMemorandaAndSignatories);
             tabControl1.Dock = DockStyle.Fill;
             tabControl1.Location = new Point(0, 0);
             tabControl1.Name = "tabControl1";
@@ -343,16 +343,16 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel15
             // 
-            panel15.Controls.Add(txtOwnerTIN);
-            panel15.Controls.Add(label5);
-            panel15.Controls.Add(txtOwnerContact);
-            panel15.Controls.Add(label4);
-            panel15.Controls.Add(txtOwnerAddress);
-            panel15.Controls.Add(label3);
-            panel15.Controls.Add(btnOwnerAdd);
-            panel15.Controls.Add(btnOwnerSearch);
-            panel15.Controls.Add(txtOwnerName);
             panel15.Controls.Add(label1);
+            panel15.Controls.Add(txtOwnerName);
+            panel15.Controls.Add(btnOwnerSearch);
+            panel15.Controls.Add(btnOwnerAdd);
+            panel15.Controls.Add(label3);
+            panel15.Controls.Add(txtOwnerAddress);
+            panel15.Controls.Add(label4);
+            panel15.Controls.Add(txtOwnerContact);
+            panel15.Controls.Add(label5);
+            panel15.Controls.Add(txtOwnerTIN);
             panel15.Dock = DockStyle.Fill;
             panel15.Name = "panel15";
             panel15.TabIndex = 0;
@@ -367,14 +367,14 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel16
             // 
-            panel16.Controls.Add(txtAdminTIN);
-            panel16.Controls.Add(label6);
-            panel16.Controls.Add(txtAdminContact);
-            panel16.Controls.Add(label7);
-            panel16.Controls.Add(txtAdminAddress);
-            panel16.Controls.Add(label8);
-            panel16.Controls.Add(txtAdminName);
             panel16.Controls.Add(label9);
+            panel16.Controls.Add(txtAdminName);
+            panel16.Controls.Add(label8);
+            panel16.Controls.Add(txtAdminAddress);
+            panel16.Controls.Add(label7);
+            panel16.Controls.Add(txtAdminContact);
+            panel16.Controls.Add(label6);
+            panel16.Controls.Add(txtAdminTIN);
             panel16.Dock = DockStyle.Fill;
             panel16.Name = "panel16";
             panel16.TabIndex = 0;
@@ -532,46 +532,46 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel1
             // 
-            panel1.Controls.Add(panel7);
-            panel1.Controls.Add(label50);
-            panel1.Controls.Add(panel9);
-            panel1.Controls.Add(label2);
-            panel1.Controls.Add(dtpDateOfEntry);
-            panel1.Controls.Add(label49);
-            panel1.Controls.Add(nudEffectivityYear);
-            panel1.Controls.Add(label15);
-            panel1.Controls.Add(cmbEffectivityQuarter);
-            panel1.Controls.Add(label14);
-            panel1.Controls.Add(cmbRestriction);
-            panel1.Controls.Add(label22);
-            panel1.Controls.Add(txtBlockNo);
-            panel1.Controls.Add(label21);
-            panel1.Controls.Add(txtLotNo);
-            panel1.Controls.Add(label20);
-            panel1.Controls.Add(txtSurveyNo);
-            panel1.Controls.Add(label18);
-            panel1.Controls.Add(dtpTitleCertDate);
-            panel1.Controls.Add(chkTitleCertDate);
-            panel1.Controls.Add(label17);
-            panel1.Controls.Add(txtTitleCert);
-            panel1.Controls.Add(label13);
-            panel1.Controls.Add(txtStreet);
-            panel1.Controls.Add(label23);
-            panel1.Controls.Add(cmbBarangay);
-            panel1.Controls.Add(label24);
-            panel1.Controls.Add(txtPINLot);
-            panel1.Controls.Add(label16);
-            panel1.Controls.Add(txtPINSection);
-            panel1.Controls.Add(label25);
-            panel1.Controls.Add(txtPINGeneratedSeries);
-            panel1.Controls.Add(label12);
-            panel1.Controls.Add(txtArpNoExtension);
-            panel1.Controls.Add(label26);
-            panel1.Controls.Add(txtARPNoSeries);
-            panel1.Controls.Add(txtARPNo1st);
-            panel1.Controls.Add(label11);
-            panel1.Controls.Add(cmbTransactionCode);
             panel1.Controls.Add(lblTransactionCode);
+            panel1.Controls.Add(cmbTransactionCode);
+            panel1.Controls.Add(label11);
+            panel1.Controls.Add(txtARPNo1st);
+            panel1.Controls.Add(txtARPNoSeries);
+            panel1.Controls.Add(label26);
+            panel1.Controls.Add(txtArpNoExtension);
+            panel1.Controls.Add(label12);
+            panel1.Controls.Add(txtPINGeneratedSeries);
+            panel1.Controls.Add(label25);
+            panel1.Controls.Add(txtPINSection);
+            panel1.Controls.Add(label16);
+            panel1.Controls.Add(txtPINLot);
+            panel1.Controls.Add(label24);
+            panel1.Controls.Add(cmbBarangay);
+            panel1.Controls.Add(label23);
+            panel1.Controls.Add(txtStreet);
+            panel1.Controls.Add(label13);
+            panel1.Controls.Add(txtTitleCert);
+            panel1.Controls.Add(label17);
+            panel1.Controls.Add(chkTitleCertDate);
+            panel1.Controls.Add(dtpTitleCertDate);
+            panel1.Controls.Add(label18);
+            panel1.Controls.Add(txtSurveyNo);
+            panel1.Controls.Add(label20);
+            panel1.Controls.Add(txtLotNo);
+            panel1.Controls.Add(label21);
+            panel1.Controls.Add(txtBlockNo);
+            panel1.Controls.Add(label22);
+            panel1.Controls.Add(cmbRestriction);
+            panel1.Controls.Add(label14);
+            panel1.Controls.Add(cmbEffectivityQuarter);
+            panel1.Controls.Add(label15);
+            panel1.Controls.Add(nudEffectivityYear);
+            panel1.Controls.Add(label49);
+            panel1.Controls.Add(dtpDateOfEntry);
+            panel1.Controls.Add(label2);
+            panel1.Controls.Add(panel9);
+            panel1.Controls.Add(label50);
+            panel1.Controls.Add(panel7);
             panel1.Dock = DockStyle.Fill;
             panel1.Name = "panel1";
             panel1.TabIndex = 0;
@@ -604,6 +604,7 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // txtARPNo1st
             // 
             txtARPNo1st.Location = new Point(150, 42);
+            txtARPNo1st.Mask = "00-000";
             txtARPNo1st.Name = "txtARPNo1st";
             txtARPNo1st.TabIndex = 1;
             txtARPNo1st.ReadOnly = true;
@@ -882,8 +883,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel9
             // 
-            panel9.Controls.Add(radCancelledYes);
             panel9.Controls.Add(radCancelledNo);
+            panel9.Controls.Add(radCancelledYes);
             panel9.Location = new Point(640, 138);
             panel9.Name = "panel9";
             panel9.TabIndex = 19;
@@ -921,8 +922,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel7
             // 
-            panel7.Controls.Add(radExempt);
             panel7.Controls.Add(radTaxable);
+            panel7.Controls.Add(radExempt);
             panel7.Location = new Point(640, 170);
             panel7.Name = "panel7";
             panel7.TabIndex = 20;
@@ -971,14 +972,14 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel18
             // 
-            panel18.Controls.Add(txtWest);
-            panel18.Controls.Add(label35);
-            panel18.Controls.Add(txtSouth);
-            panel18.Controls.Add(label34);
-            panel18.Controls.Add(txtEast);
-            panel18.Controls.Add(label33);
-            panel18.Controls.Add(txtNorth);
             panel18.Controls.Add(label32);
+            panel18.Controls.Add(txtNorth);
+            panel18.Controls.Add(label33);
+            panel18.Controls.Add(txtEast);
+            panel18.Controls.Add(label34);
+            panel18.Controls.Add(txtSouth);
+            panel18.Controls.Add(label35);
+            panel18.Controls.Add(txtWest);
             panel18.Dock = DockStyle.Fill;
             panel18.Name = "panel18";
             panel18.TabIndex = 0;
@@ -1053,8 +1054,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel17
             // 
-            panel17.Controls.Add(flowLayoutPanel1);
             panel17.Controls.Add(pictureBox1);
+            panel17.Controls.Add(flowLayoutPanel1);
             panel17.Dock = DockStyle.Fill;
             panel17.Name = "panel17";
             panel17.TabIndex = 0;
@@ -1070,8 +1071,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // flowLayoutPanel1
             // 
-            flowLayoutPanel1.Controls.Add(linkClearSketch);
             flowLayoutPanel1.Controls.Add(btnBrowseSketch);
+            flowLayoutPanel1.Controls.Add(linkClearSketch);
             flowLayoutPanel1.Dock = DockStyle.Bottom;
             flowLayoutPanel1.Name = "flowLayoutPanel1";
             flowLayoutPanel1.TabIndex = 1;
@@ -1112,8 +1113,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // gbLandAppraisal
             // 
-            gbLandAppraisal.Controls.Add(panel2);
             gbLandAppraisal.Controls.Add(panel5);
+            gbLandAppraisal.Controls.Add(panel2);
             gbLandAppraisal.Dock = DockStyle.Fill;
             gbLandAppraisal.Name = "gbLandAppraisal";
             gbLandAppraisal.TabIndex = 0;
@@ -1128,13 +1129,13 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel2
             // 
-            panel2.Controls.Add(label37);
-            panel2.Controls.Add(txtTotalArea);
-            panel2.Controls.Add(label38);
-            panel2.Controls.Add(txtLandAppraisalTotalMV);
-            panel2.Controls.Add(btnLandAppraisalDelete);
-            panel2.Controls.Add(btnLandAppraisalEdit);
             panel2.Controls.Add(btnLandAppraisalAdd);
+            panel2.Controls.Add(btnLandAppraisalEdit);
+            panel2.Controls.Add(btnLandAppraisalDelete);
+            panel2.Controls.Add(txtLandAppraisalTotalMV);
+            panel2.Controls.Add(label38);
+            panel2.Controls.Add(txtTotalArea);
+            panel2.Controls.Add(label37);
             panel2.Dock = DockStyle.Bottom;
             panel2.Name = "panel2";
             panel2.TabIndex = 1;
@@ -1221,8 +1222,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // gbOtherImprovements
             // 
-            gbOtherImprovements.Controls.Add(panel10);
             gbOtherImprovements.Controls.Add(panel6);
+            gbOtherImprovements.Controls.Add(panel10);
             gbOtherImprovements.Dock = DockStyle.Fill;
             gbOtherImprovements.Name = "gbOtherImprovements";
             gbOtherImprovements.TabIndex = 0;
@@ -1237,11 +1238,11 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel10
             // 
-            panel10.Controls.Add(label39);
-            panel10.Controls.Add(txtOtherImprovementsTotalMV);
-            panel10.Controls.Add(btnOtherImprovementsDelete);
-            panel10.Controls.Add(btnOtherImprovementsEdit);
             panel10.Controls.Add(btnOtherImprovementsAdd);
+            panel10.Controls.Add(btnOtherImprovementsEdit);
+            panel10.Controls.Add(btnOtherImprovementsDelete);
+            panel10.Controls.Add(txtOtherImprovementsTotalMV);
+            panel10.Controls.Add(label39);
             panel10.Dock = DockStyle.Bottom;
             panel10.Name = "panel10";
             panel10.TabIndex = 1;
@@ -1320,8 +1321,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // gbAdjustmentFactor
             // 
-            gbAdjustmentFactor.Controls.Add(panel11);
             gbAdjustmentFactor.Controls.Add(panel12);
+            gbAdjustmentFactor.Controls.Add(panel11);
             gbAdjustmentFactor.Dock = DockStyle.Fill;
             gbAdjustmentFactor.Name = "gbAdjustmentFactor";
             gbAdjustmentFactor.TabIndex = 0;
@@ -1336,9 +1337,9 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel11
             // 
-            panel11.Controls.Add(panel8);
-            panel11.Controls.Add(btnDeleteAdjustmentFactor);
             panel11.Controls.Add(btnAddAdjustmentFactor);
+            panel11.Controls.Add(btnDeleteAdjustmentFactor);
+            panel11.Controls.Add(panel8);
             panel11.Dock = DockStyle.Bottom;
             panel11.Name = "panel11";
             panel11.TabIndex = 1;
@@ -1374,8 +1375,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel8
             // 
-            panel8.Controls.Add(txtAdjustedMV);
             panel8.Controls.Add(label40);
+            panel8.Controls.Add(txtAdjustedMV);
             panel8.Dock = DockStyle.Right;
             panel8.Name = "panel8";
             panel8.TabIndex = 2;
@@ -1401,8 +1402,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // gbPropertyAssessment
             // 
-            gbPropertyAssessment.Controls.Add(panel13);
             gbPropertyAssessment.Controls.Add(panel14);
+            gbPropertyAssessment.Controls.Add(panel13);
             gbPropertyAssessment.Dock = DockStyle.Fill;
             gbPropertyAssessment.Name = "gbPropertyAssessment";
             gbPropertyAssessment.TabIndex = 0;
@@ -1417,8 +1418,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel13
             // 
-            panel13.Controls.Add(label19);
             panel13.Controls.Add(txtTotalAssessedValue);
+            panel13.Controls.Add(label19);
             panel13.Dock = DockStyle.Bottom;
             panel13.Name = "panel13";
             panel13.TabIndex = 1;
@@ -1499,16 +1500,16 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             // 
             // panel4
             // 
-            panel4.Controls.Add(dtpApprovedBy);
-            panel4.Controls.Add(chkApprovedBy);
-            panel4.Controls.Add(cmbApprovedBy);
-            panel4.Controls.Add(label31);
-            panel4.Controls.Add(dtpRecomApprovalBy);
-            panel4.Controls.Add(cmbRecommendingApproval);
-            panel4.Controls.Add(label30);
-            panel4.Controls.Add(dtpAppraisedBy);
-            panel4.Controls.Add(cmbAppraisedBy);
             panel4.Controls.Add(label29);
+            panel4.Controls.Add(cmbAppraisedBy);
+            panel4.Controls.Add(dtpAppraisedBy);
+            panel4.Controls.Add(label30);
+            panel4.Controls.Add(cmbRecommendingApproval);
+            panel4.Controls.Add(dtpRecomApprovalBy);
+            panel4.Controls.Add(label31);
+            panel4.Controls.Add(cmbApprovedBy);
+            panel4.Controls.Add(chkApprovedBy);
+            panel4.Controls.Add(dtpApprovedBy);
             panel4.Dock = DockStyle.Fill;
             panel4.Name = "panel4";
             panel4.TabIndex = 0;

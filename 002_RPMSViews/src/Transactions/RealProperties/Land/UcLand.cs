@@ -247,6 +247,7 @@ public partial class UcLand : UserControl
         txtLotNo.Clear();
         txtBlockNo.Clear();
         cmbRestriction.Text = string.Empty;
+        cmbRestriction.SelectedIndex = -1; // Mono keeps the selection when the text is emptied
         // Index 0 assumes the quarter and barangay lists are already filled by OnLoad; with an
         // empty list, setting SelectedIndex to 0 throws.
         cmbEffectivityQuarter.SelectedIndex = 0;

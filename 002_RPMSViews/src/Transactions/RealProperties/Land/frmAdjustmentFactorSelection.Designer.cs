@@ -53,6 +53,7 @@ partial class frmAdjustmentFactorSelection
         // 
         // btnCancel
         // 
+        btnCancel.CausesValidation = false;
         btnCancel.Font = new Font("Segoe UI", 8F, FontStyle.Regular, GraphicsUnit.Point);
         btnCancel.Location = new Point(532, 3);
         btnCancel.Name = "btnCancel";
@@ -74,6 +75,7 @@ partial class frmAdjustmentFactorSelection
         // 
         // btnUrban
         // 
+        btnUrban.CausesValidation = false;
         btnUrban.Font = new Font("Segoe UI", 8F, FontStyle.Regular, GraphicsUnit.Point);
         btnUrban.Location = new Point(250, 3);
         btnUrban.Name = "btnUrban";
@@ -108,7 +110,7 @@ partial class frmAdjustmentFactorSelection
         AcceptButton = btnOK;
         AutoScaleDimensions = new SizeF(7F, 15F);
         AutoScaleMode = AutoScaleMode.Font;
-        AutoValidate = AutoValidate.EnableAllowFocusChange;
+        AutoValidate = AutoValidate.Disable;
         CancelButton = btnCancel;
         ClientSize = new Size(610, 301);
         Controls.Add(groupBox1);
