@@ -1,6 +1,6 @@
-namespace RPMS.Views.Transactions.RealProperties.Building
+namespace RPMS.Views.Transactions.RealProperties.Land
 {
-    partial class frmBuildingSearchOwner
+    partial class frmSearchLandProperty
     {
         /// <summary>
         ///  Required designer variable.
@@ -27,9 +27,9 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnSearch = new System.Windows.Forms.Button();
             label1 = new System.Windows.Forms.Label();
             btnOK = new System.Windows.Forms.Button();
-            dgOwner = new System.Windows.Forms.DataGridView();
+            dgLandProperties = new System.Windows.Forms.DataGridView();
             txtSearch = new System.Windows.Forms.TextBox();
-            ((System.ComponentModel.ISupportInitialize)dgOwner).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dgLandProperties).BeginInit();
             SuspendLayout();
             // 
             // btnSearch
@@ -47,9 +47,9 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             label1.AutoSize = true;
             label1.Location = new System.Drawing.Point(13, 15);
             label1.Name = "label1";
-            label1.Size = new System.Drawing.Size(67, 15);
+            label1.Size = new System.Drawing.Size(42, 15);
             label1.TabIndex = 15;
-            label1.Text = "Enter name";
+            label1.Text = "Search";
             // 
             // btnOK
             // 
@@ -64,16 +64,16 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnOK.UseVisualStyleBackColor = true;
             btnOK.Click += btnOK_Click;
             // 
-            // dgOwner
+            // dgLandProperties
             // 
-            dgOwner.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dgOwner.Location = new System.Drawing.Point(12, 41);
-            dgOwner.Name = "dgOwner";
-            dgOwner.RowTemplate.Height = 25;
-            dgOwner.Size = new System.Drawing.Size(926, 395);
-            dgOwner.TabIndex = 13;
-            dgOwner.CellMouseDoubleClick += dgOwner_CellMouseDoubleClick;
-            dgOwner.SelectionChanged += dgOwner_SelectionChanged;
+            dgLandProperties.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dgLandProperties.Location = new System.Drawing.Point(12, 41);
+            dgLandProperties.Name = "dgLandProperties";
+            dgLandProperties.RowTemplate.Height = 25;
+            dgLandProperties.Size = new System.Drawing.Size(926, 395);
+            dgLandProperties.TabIndex = 13;
+            dgLandProperties.CellMouseDoubleClick += dgLandProperties_CellMouseDoubleClick;
+            dgLandProperties.SelectionChanged += dgLandProperties_SelectionChanged;
             // 
             // txtSearch
             // 
@@ -82,7 +82,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             txtSearch.Size = new System.Drawing.Size(370, 23);
             txtSearch.TabIndex = 12;
             // 
-            // frmBuildingSearchOwner
+            // frmSearchLandProperty
             // 
             AcceptButton = btnSearch;
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
@@ -92,16 +92,16 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             Controls.Add(btnSearch);
             Controls.Add(label1);
             Controls.Add(btnOK);
-            Controls.Add(dgOwner);
+            Controls.Add(dgLandProperties);
             Controls.Add(txtSearch);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
-            Name = "frmBuildingSearchOwner";
+            Name = "frmSearchLandProperty";
             ShowInTaskbar = false;
             StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            Text = "Search Owner";
-            ((System.ComponentModel.ISupportInitialize)dgOwner).EndInit();
+            Text = "Search Land Property";
+            ((System.ComponentModel.ISupportInitialize)dgLandProperties).EndInit();
             ResumeLayout(false);
             PerformLayout();
 
@@ -112,7 +112,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnOK;
-        private System.Windows.Forms.DataGridView dgOwner;
+        private System.Windows.Forms.DataGridView dgLandProperties;
         private System.Windows.Forms.TextBox txtSearch;
     }
 }
