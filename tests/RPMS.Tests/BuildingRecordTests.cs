@@ -126,7 +126,7 @@ namespace RPMS.Tests
             Assert.Equal(ownerId, uc.ownerId);
 
             var land = new frmBuildingLandReference(uc);
-            Field<ToolStripTextBox>(land, "tlStrpTxtSearch").Text = ownerName;
+            Field<TextBox>(land, "txtSearch").Text = ownerName;
             Open(land);
             Assert.Null(Click(land, "btnSelect_Click"));
             Assert.Equal("02-003-" + landArpNo, uc.txtLandReferenceARP.Text);
@@ -162,7 +162,7 @@ namespace RPMS.Tests
             Assert.Equal("Property has been saved.", FormDriver.Save(form));
 
             var buildings = new frmSearchBuildingProperty(form);
-            Field<ToolStripTextBox>(buildings, "tlStrpTxtSearch").Text = ownerName;
+            Field<TextBox>(buildings, "txtSearch").Text = ownerName;
             Open(buildings);
             Assert.Null(Click(buildings, "btnSelect_Click"));
             Assert.Equal(ownerName, uc.txtOwnerName.Text);

@@ -28,14 +28,15 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             dgLandProperties = new System.Windows.Forms.DataGridView();
             flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             btnCancel = new System.Windows.Forms.Button();
-            toolStrip1 = new System.Windows.Forms.ToolStrip();
-            tlStrpBtnSearch = new System.Windows.Forms.ToolStripButton();
-            tlStrpTxtSearch = new System.Windows.Forms.ToolStripTextBox();
-            tlStrpCmbxRowFilter = new System.Windows.Forms.ToolStripComboBox();
+            panelSearch = new System.Windows.Forms.Panel();
+            label1 = new System.Windows.Forms.Label();
+            txtSearch = new System.Windows.Forms.TextBox();
+            btnSearch = new System.Windows.Forms.Button();
+            cmbRowFilter = new System.Windows.Forms.ComboBox();
             panel1 = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)dgLandProperties).BeginInit();
             flowLayoutPanel1.SuspendLayout();
-            toolStrip1.SuspendLayout();
+            panelSearch.SuspendLayout();
             panel1.SuspendLayout();
             SuspendLayout();
             // 
@@ -57,7 +58,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             dgLandProperties.Location = new System.Drawing.Point(4, 4);
             dgLandProperties.Name = "dgLandProperties";
             dgLandProperties.RowTemplate.Height = 25;
-            dgLandProperties.Size = new System.Drawing.Size(875, 392);
+            dgLandProperties.Size = new System.Drawing.Size(875, 387);
             dgLandProperties.TabIndex = 4;
             dgLandProperties.CellMouseDoubleClick += dgLandProperties_CellMouseDoubleClick;
             dgLandProperties.SelectionChanged += dgLandProperties_SelectionChanged;
@@ -83,60 +84,73 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnCancel.Text = "Cancel";
             btnCancel.UseVisualStyleBackColor = true;
             // 
-            // toolStrip1
+            // panelSearch
             // 
-            toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { tlStrpTxtSearch, tlStrpBtnSearch, tlStrpCmbxRowFilter });
-            toolStrip1.Location = new System.Drawing.Point(0, 0);
-            toolStrip1.Name = "toolStrip1";
-            toolStrip1.Padding = new System.Windows.Forms.Padding(4);
-            toolStrip1.Size = new System.Drawing.Size(883, 31);
-            toolStrip1.TabIndex = 9;
-            toolStrip1.Text = "toolStrip1";
+            panelSearch.Controls.Add(label1);
+            panelSearch.Controls.Add(txtSearch);
+            panelSearch.Controls.Add(btnSearch);
+            panelSearch.Controls.Add(cmbRowFilter);
+            panelSearch.Dock = System.Windows.Forms.DockStyle.Top;
+            panelSearch.Location = new System.Drawing.Point(0, 0);
+            panelSearch.Name = "panelSearch";
+            panelSearch.Size = new System.Drawing.Size(883, 36);
+            panelSearch.TabIndex = 9;
             // 
-            // tlStrpBtnSearch
+            // label1
             // 
-            tlStrpBtnSearch.Image = RPMS.Properties.Resources.find_20px;
-            tlStrpBtnSearch.ImageTransparentColor = System.Drawing.Color.Magenta;
-            tlStrpBtnSearch.Name = "tlStrpBtnSearch";
-            tlStrpBtnSearch.Size = new System.Drawing.Size(62, 20);
-            tlStrpBtnSearch.Text = "Search";
-            tlStrpBtnSearch.Click += btnSearch_Click;
+            label1.AutoSize = true;
+            label1.Location = new System.Drawing.Point(8, 11);
+            label1.Name = "label1";
+            label1.Size = new System.Drawing.Size(42, 15);
+            label1.TabIndex = 0;
+            label1.Text = "Search";
             // 
-            // tlStrpTxtSearch
+            // txtSearch
             // 
-            tlStrpTxtSearch.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            tlStrpTxtSearch.Name = "tlStrpTxtSearch";
-            tlStrpTxtSearch.Size = new System.Drawing.Size(200, 23);
+            txtSearch.Location = new System.Drawing.Point(60, 7);
+            txtSearch.Name = "txtSearch";
+            txtSearch.Size = new System.Drawing.Size(370, 23);
+            txtSearch.TabIndex = 1;
             // 
-            // tlStrpCmbxRowFilter
+            // btnSearch
             // 
-            tlStrpCmbxRowFilter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            tlStrpCmbxRowFilter.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            tlStrpCmbxRowFilter.Items.AddRange(new object[] { "Limit to 10 rows", "Limit to 50 rows", "Limit to 100 rows" });
-            tlStrpCmbxRowFilter.Name = "tlStrpCmbxRowFilter";
-            tlStrpCmbxRowFilter.Size = new System.Drawing.Size(121, 23);
+            btnSearch.Location = new System.Drawing.Point(436, 6);
+            btnSearch.Name = "btnSearch";
+            btnSearch.Size = new System.Drawing.Size(75, 25);
+            btnSearch.TabIndex = 2;
+            btnSearch.Text = "Search";
+            btnSearch.UseVisualStyleBackColor = true;
+            btnSearch.Click += btnSearch_Click;
+            // 
+            // cmbRowFilter
+            // 
+            cmbRowFilter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cmbRowFilter.Items.AddRange(new object[] { "Limit to 10 rows", "Limit to 50 rows", "Limit to 100 rows" });
+            cmbRowFilter.Location = new System.Drawing.Point(517, 7);
+            cmbRowFilter.Name = "cmbRowFilter";
+            cmbRowFilter.Size = new System.Drawing.Size(140, 23);
+            cmbRowFilter.TabIndex = 3;
             // 
             // panel1
             // 
             panel1.Controls.Add(dgLandProperties);
             panel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            panel1.Location = new System.Drawing.Point(0, 31);
+            panel1.Location = new System.Drawing.Point(0, 36);
             panel1.Name = "panel1";
             panel1.Padding = new System.Windows.Forms.Padding(4);
-            panel1.Size = new System.Drawing.Size(883, 400);
+            panel1.Size = new System.Drawing.Size(883, 395);
             panel1.TabIndex = 10;
             // 
             // frmBuildingLandReference
             // 
-            AcceptButton = btnSelect;
+            AcceptButton = btnSearch;
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             AutoValidate = System.Windows.Forms.AutoValidate.EnablePreventFocusChange;
             CancelButton = btnCancel;
             ClientSize = new System.Drawing.Size(883, 460);
             Controls.Add(panel1);
-            Controls.Add(toolStrip1);
+            Controls.Add(panelSearch);
             Controls.Add(flowLayoutPanel1);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             MaximizeBox = false;
@@ -148,8 +162,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             Load += frmBuildingLandReference_Load;
             ((System.ComponentModel.ISupportInitialize)dgLandProperties).EndInit();
             flowLayoutPanel1.ResumeLayout(false);
-            toolStrip1.ResumeLayout(false);
-            toolStrip1.PerformLayout();
+            panelSearch.ResumeLayout(false);
+            panelSearch.PerformLayout();
             panel1.ResumeLayout(false);
             ResumeLayout(false);
             PerformLayout();
@@ -160,10 +174,11 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         private System.Windows.Forms.DataGridView dgLandProperties;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton tlStrpBtnSearch;
-        private System.Windows.Forms.ToolStripTextBox tlStrpTxtSearch;
-        private System.Windows.Forms.ToolStripComboBox tlStrpCmbxRowFilter;
+        private System.Windows.Forms.Panel panelSearch;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txtSearch;
+        private System.Windows.Forms.Button btnSearch;
+        private System.Windows.Forms.ComboBox cmbRowFilter;
         private System.Windows.Forms.Panel panel1;
     }
 }

@@ -12,7 +12,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             uc = ucBuilding;
 
             // The starting limit is 10 rows, so GetRowLimit does not fall through to 0 on load.
-            tlStrpCmbxRowFilter.SelectedIndex = 0;
+            cmbRowFilter.SelectedIndex = 0;
         }
 
         void LoadSelected()
@@ -45,7 +45,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 
         private int GetRowLimit()
         {
-            switch (tlStrpCmbxRowFilter.Text)
+            switch (cmbRowFilter.Text)
             {
                 case "Limit to 10 rows":
                     return 10;
@@ -62,7 +62,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadLandProperties(tlStrpTxtSearch.Text, GetRowLimit());
+                LoadLandProperties(txtSearch.Text, GetRowLimit());
             }
             catch (Exception ex)
             {
@@ -74,7 +74,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadLandProperties(tlStrpTxtSearch.Text, GetRowLimit());
+                LoadLandProperties(txtSearch.Text, GetRowLimit());
             }
             catch (Exception ex)
             {

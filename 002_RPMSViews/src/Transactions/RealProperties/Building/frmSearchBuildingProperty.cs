@@ -14,7 +14,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             Helper.DatagridDefaultStyle(dgBuildingProperties, false);
 
             // The starting limit is 10 rows, so GetRowLimit does not fall through to 0 on load.
-            tlStrpCmbxRowFilter.SelectedIndex = 0;
+            cmbRowFilter.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 
         private int GetRowLimit()
         {
-            switch (tlStrpCmbxRowFilter.Text)
+            switch (cmbRowFilter.Text)
             {
                 case "Limit to 10 rows":
                     return 10;
@@ -70,7 +70,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadBuildingProperties(tlStrpTxtSearch.Text, GetRowLimit());
+                LoadBuildingProperties(txtSearch.Text, GetRowLimit());
             }
             catch (Exception ex)
             {
@@ -82,7 +82,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadBuildingProperties(tlStrpTxtSearch.Text, GetRowLimit());
+                LoadBuildingProperties(txtSearch.Text, GetRowLimit());
             }
             catch (Exception ex)
             {
