@@ -241,11 +241,11 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             // splitContainer3
             // 
+            splitContainer3.Panel1.Controls.Add(groupBox2);
+            splitContainer3.Panel2.Controls.Add(groupBox1);
             splitContainer3.Dock = DockStyle.Fill;
             splitContainer3.Location = new Point(4, 4);
             splitContainer3.Name = "splitContainer3";
-            splitContainer3.Panel1.Controls.Add(groupBox2);
-            splitContainer3.Panel2.Controls.Add(groupBox1);
             splitContainer3.Size = new Size(1167, 564);
             splitContainer3.SplitterDistance = 583;
             splitContainer3.TabIndex = 3;
@@ -274,8 +274,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             panel15.Controls.Add(label5);
             panel15.Controls.Add(txtOwnerTIN);
             panel15.Dock = DockStyle.Fill;
-            panel15.Name = "panel15";
             panel15.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel15.Name = "panel15";
             panel15.TabIndex = 5;
             // 
             // label1
@@ -289,32 +289,32 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtOwnerName.Location = new Point(110, 10);
             txtOwnerName.Name = "txtOwnerName";
-            txtOwnerName.Size = new Size(360, 23);
             txtOwnerName.ReadOnly = true;
+            txtOwnerName.Size = new Size(360, 23);
+            txtOwnerName.TabIndex = 6;
             txtOwnerName.Tag = "";
             txtOwnerName.Validating += txtOwnerName_Validating;
             txtOwnerName.Validated += txtOwnerName_Validated;
-            txtOwnerName.TabIndex = 6;
             // 
             // btnOwnerSearch
             // 
+            btnOwnerSearch.Image = Properties.Resources.find14;
             btnOwnerSearch.Location = new Point(474, 9);
             btnOwnerSearch.Name = "btnOwnerSearch";
             btnOwnerSearch.Size = new Size(28, 25);
-            btnOwnerSearch.Image = Properties.Resources.find14;
-            btnOwnerSearch.Text = "...";
             btnOwnerSearch.TabIndex = 7;
+            btnOwnerSearch.Text = "...";
             btnOwnerSearch.UseVisualStyleBackColor = true;
             btnOwnerSearch.Click += btnOwnerSearch_Click;
             // 
             // btnOwnerAdd
             // 
+            btnOwnerAdd.Image = Properties.Resources.add24;
             btnOwnerAdd.Location = new Point(506, 9);
             btnOwnerAdd.Name = "btnOwnerAdd";
             btnOwnerAdd.Size = new Size(28, 25);
-            btnOwnerAdd.Image = Properties.Resources.add24;
-            btnOwnerAdd.Text = "+";
             btnOwnerAdd.TabIndex = 8;
+            btnOwnerAdd.Text = "+";
             btnOwnerAdd.UseVisualStyleBackColor = true;
             btnOwnerAdd.Click += btnOwnerAdd_Click;
             // 
@@ -329,8 +329,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtOwnerAddress.Location = new Point(110, 44);
             txtOwnerAddress.Name = "txtOwnerAddress";
-            txtOwnerAddress.Size = new Size(424, 23);
             txtOwnerAddress.ReadOnly = true;
+            txtOwnerAddress.Size = new Size(424, 23);
             txtOwnerAddress.TabIndex = 9;
             // 
             // label4
@@ -344,8 +344,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtOwnerContact.Location = new Point(110, 78);
             txtOwnerContact.Name = "txtOwnerContact";
-            txtOwnerContact.Size = new Size(424, 23);
             txtOwnerContact.ReadOnly = true;
+            txtOwnerContact.Size = new Size(424, 23);
             txtOwnerContact.TabIndex = 10;
             // 
             // label5
@@ -359,8 +359,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtOwnerTIN.Location = new Point(110, 112);
             txtOwnerTIN.Name = "txtOwnerTIN";
-            txtOwnerTIN.Size = new Size(424, 23);
             txtOwnerTIN.ReadOnly = true;
+            txtOwnerTIN.Size = new Size(424, 23);
             txtOwnerTIN.TabIndex = 11;
             // 
             // groupBox1
@@ -385,8 +385,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             panel16.Controls.Add(label6);
             panel16.Controls.Add(txtAdminTIN);
             panel16.Dock = DockStyle.Fill;
-            panel16.Name = "panel16";
             panel16.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel16.Name = "panel16";
             panel16.TabIndex = 13;
             // 
             // label9
@@ -458,11 +458,11 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             // splitContainer1
             // 
+            splitContainer1.Panel1.Controls.Add(groupBoxPropertyDetails);
+            splitContainer1.Panel2.Controls.Add(groupBox5);
             splitContainer1.Dock = DockStyle.Fill;
             splitContainer1.Location = new Point(4, 4);
             splitContainer1.Name = "splitContainer1";
-            splitContainer1.Panel1.Controls.Add(groupBoxPropertyDetails);
-            splitContainer1.Panel2.Controls.Add(groupBox5);
             splitContainer1.Size = new Size(1167, 564);
             splitContainer1.SplitterDistance = 700;
             splitContainer1.TabIndex = 19;
@@ -518,8 +518,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             panel1.Controls.Add(chkDateOccupancy);
             panel1.Controls.Add(dtpCertOccupancy);
             panel1.Dock = DockStyle.Fill;
-            panel1.Name = "panel1";
             panel1.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel1.Name = "panel1";
             panel1.TabIndex = 21;
             // 
             // lblTransactionCode
@@ -575,9 +575,9 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             txtArpNoExtension.Location = new Point(320, 44);
             txtArpNoExtension.Name = "txtArpNoExtension";
             txtArpNoExtension.Size = new Size(50, 23);
+            txtArpNoExtension.TabIndex = 25;
             txtArpNoExtension.Validating += txtArpNoExtension_Validating;
             txtArpNoExtension.Validated += txtArpNoExtension_Validated;
-            txtArpNoExtension.TabIndex = 25;
             // 
             // label17
             // 
@@ -590,8 +590,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtPINGeneratedSeries.Location = new Point(160, 78);
             txtPINGeneratedSeries.Name = "txtPINGeneratedSeries";
-            txtPINGeneratedSeries.Size = new Size(80, 23);
             txtPINGeneratedSeries.ReadOnly = true;
+            txtPINGeneratedSeries.Size = new Size(80, 23);
             txtPINGeneratedSeries.TabIndex = 26;
             // 
             // label25
@@ -604,9 +604,9 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // txtPINSection
             // 
             txtPINSection.Location = new Point(256, 78);
+            txtPINSection.MaxLength = 3;
             txtPINSection.Name = "txtPINSection";
             txtPINSection.Size = new Size(45, 23);
-            txtPINSection.MaxLength = 3;
             txtPINSection.TabIndex = 27;
             // 
             // label16
@@ -619,9 +619,9 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // txtPINLot
             // 
             txtPINLot.Location = new Point(317, 78);
+            txtPINLot.MaxLength = 3;
             txtPINLot.Name = "txtPINLot";
             txtPINLot.Size = new Size(45, 23);
-            txtPINLot.MaxLength = 3;
             txtPINLot.TabIndex = 28;
             // 
             // label26
@@ -634,9 +634,9 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // txtBuildingPin
             // 
             txtBuildingPin.Location = new Point(378, 78);
+            txtBuildingPin.MaxLength = 4;
             txtBuildingPin.Name = "txtBuildingPin";
             txtBuildingPin.Size = new Size(60, 23);
-            txtBuildingPin.MaxLength = 4;
             txtBuildingPin.TabIndex = 29;
             // 
             // label36
@@ -672,14 +672,15 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             panel9.Controls.Add(radCancelledNo);
             panel9.Controls.Add(radCancelledYes);
-            panel9.Name = "panel9";
             panel9.Location = new Point(160, 144);
+            panel9.Name = "panel9";
             panel9.Size = new Size(200, 28);
             panel9.TabIndex = 31;
             // 
             // radCancelledNo
             // 
             radCancelledNo.AutoSize = true;
+            radCancelledNo.Checked = true;
             radCancelledNo.Location = new Point(0, 4);
             radCancelledNo.Name = "radCancelledNo";
             radCancelledNo.Size = new Size(60, 19);
@@ -687,7 +688,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             radCancelledNo.TabStop = true;
             radCancelledNo.Text = "No";
             radCancelledNo.UseVisualStyleBackColor = true;
-            radCancelledNo.Checked = true;
             // 
             // radCancelledYes
             // 
@@ -764,12 +764,12 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             // dtpPermitIssuedDate
             // 
+            dtpPermitIssuedDate.Enabled = false;
             dtpPermitIssuedDate.Format = DateTimePickerFormat.Short;
             dtpPermitIssuedDate.Location = new Point(182, 282);
             dtpPermitIssuedDate.Name = "dtpPermitIssuedDate";
             dtpPermitIssuedDate.Size = new Size(178, 23);
             dtpPermitIssuedDate.TabIndex = 38;
-            dtpPermitIssuedDate.Enabled = false;
             // 
             // label56
             // 
@@ -804,12 +804,12 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             // dtpCertCompletion
             // 
+            dtpCertCompletion.Enabled = false;
             dtpCertCompletion.Format = DateTimePickerFormat.Short;
             dtpCertCompletion.Location = new Point(182, 350);
             dtpCertCompletion.Name = "dtpCertCompletion";
             dtpCertCompletion.Size = new Size(178, 23);
             dtpCertCompletion.TabIndex = 41;
-            dtpCertCompletion.Enabled = false;
             // 
             // label54
             // 
@@ -830,12 +830,12 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             // dtpCertOccupancy
             // 
+            dtpCertOccupancy.Enabled = false;
             dtpCertOccupancy.Format = DateTimePickerFormat.Short;
             dtpCertOccupancy.Location = new Point(182, 384);
             dtpCertOccupancy.Name = "dtpCertOccupancy";
             dtpCertOccupancy.Size = new Size(178, 23);
             dtpCertOccupancy.TabIndex = 43;
-            dtpCertOccupancy.Enabled = false;
             // 
             // groupBox5
             // 
@@ -853,8 +853,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             panel8.Controls.Add(pictureBox1);
             panel8.Controls.Add(flowLayoutPanel2);
             panel8.Dock = DockStyle.Fill;
-            panel8.Name = "panel8";
             panel8.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel8.Name = "panel8";
             panel8.TabIndex = 45;
             // 
             // pictureBox1
@@ -880,8 +880,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnBrowseFloorPlan.Location = new Point(3, 3);
             btnBrowseFloorPlan.Name = "btnBrowseFloorPlan";
             btnBrowseFloorPlan.Size = new Size(90, 25);
-            btnBrowseFloorPlan.Text = "Browse...";
             btnBrowseFloorPlan.TabIndex = 48;
+            btnBrowseFloorPlan.Text = "Browse...";
             btnBrowseFloorPlan.UseVisualStyleBackColor = true;
             btnBrowseFloorPlan.Click += btnBrowseFloorPlan_Click;
             // 
@@ -935,8 +935,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             panel2.Controls.Add(label13);
             panel2.Controls.Add(txtLandReferenceArea);
             panel2.Dock = DockStyle.Fill;
-            panel2.Name = "panel2";
             panel2.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel2.Name = "panel2";
             panel2.TabIndex = 52;
             // 
             // label18
@@ -950,16 +950,16 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtLandReferenceOwner.Location = new Point(130, 10);
             txtLandReferenceOwner.Name = "txtLandReferenceOwner";
-            txtLandReferenceOwner.Size = new Size(360, 23);
             txtLandReferenceOwner.ReadOnly = true;
+            txtLandReferenceOwner.Size = new Size(360, 23);
             txtLandReferenceOwner.TabIndex = 53;
             // 
             // btnLandReference
             // 
+            btnLandReference.Image = Properties.Resources.find14;
             btnLandReference.Location = new Point(494, 9);
             btnLandReference.Name = "btnLandReference";
             btnLandReference.Size = new Size(28, 25);
-            btnLandReference.Image = Properties.Resources.find14;
             btnLandReference.TabIndex = 54;
             btnLandReference.UseVisualStyleBackColor = true;
             btnLandReference.Click += btnLandReference_Click;
@@ -975,8 +975,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtLandReferenceARP.Location = new Point(130, 44);
             txtLandReferenceARP.Name = "txtLandReferenceARP";
-            txtLandReferenceARP.Size = new Size(200, 23);
             txtLandReferenceARP.ReadOnly = true;
+            txtLandReferenceARP.Size = new Size(200, 23);
             txtLandReferenceARP.TabIndex = 55;
             // 
             // label20
@@ -990,8 +990,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtLandReferenceTitle.Location = new Point(130, 78);
             txtLandReferenceTitle.Name = "txtLandReferenceTitle";
-            txtLandReferenceTitle.Size = new Size(200, 23);
             txtLandReferenceTitle.ReadOnly = true;
+            txtLandReferenceTitle.Size = new Size(200, 23);
             txtLandReferenceTitle.TabIndex = 56;
             // 
             // label21
@@ -1005,8 +1005,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtLandReferenceSurvey.Location = new Point(130, 112);
             txtLandReferenceSurvey.Name = "txtLandReferenceSurvey";
-            txtLandReferenceSurvey.Size = new Size(200, 23);
             txtLandReferenceSurvey.ReadOnly = true;
+            txtLandReferenceSurvey.Size = new Size(200, 23);
             txtLandReferenceSurvey.TabIndex = 57;
             // 
             // label22
@@ -1020,8 +1020,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtLandReferenceLot.Location = new Point(130, 146);
             txtLandReferenceLot.Name = "txtLandReferenceLot";
-            txtLandReferenceLot.Size = new Size(200, 23);
             txtLandReferenceLot.ReadOnly = true;
+            txtLandReferenceLot.Size = new Size(200, 23);
             txtLandReferenceLot.TabIndex = 58;
             // 
             // label12
@@ -1035,8 +1035,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtLandReferenceBlock.Location = new Point(130, 180);
             txtLandReferenceBlock.Name = "txtLandReferenceBlock";
-            txtLandReferenceBlock.Size = new Size(200, 23);
             txtLandReferenceBlock.ReadOnly = true;
+            txtLandReferenceBlock.Size = new Size(200, 23);
             txtLandReferenceBlock.TabIndex = 59;
             // 
             // label13
@@ -1050,8 +1050,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtLandReferenceArea.Location = new Point(130, 214);
             txtLandReferenceArea.Name = "txtLandReferenceArea";
-            txtLandReferenceArea.Size = new Size(200, 23);
             txtLandReferenceArea.ReadOnly = true;
+            txtLandReferenceArea.Size = new Size(200, 23);
             txtLandReferenceArea.TabIndex = 60;
             // 
             // tabPageBuildingDetails
@@ -1067,7 +1067,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             // tableLayoutPanel1
             // 
-            tableLayoutPanel1.ColumnCount = 1;
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             tableLayoutPanel1.Controls.Add(gbBuildingDetails, 0, 0);
             tableLayoutPanel1.Controls.Add(gbAdditionalItems, 0, 1);
@@ -1075,6 +1074,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 36F));
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 32F));
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 32F));
+            tableLayoutPanel1.ColumnCount = 1;
             tableLayoutPanel1.Dock = DockStyle.Fill;
             tableLayoutPanel1.Location = new Point(4, 4);
             tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -1104,8 +1104,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             panel5.Controls.Add(label38);
             panel5.Controls.Add(txtBuildingDetailsTotalMV);
             panel5.Dock = DockStyle.Top;
-            panel5.Name = "panel5";
             panel5.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel5.Name = "panel5";
             panel5.Size = new Size(1149, 32);
             panel5.TabIndex = 64;
             // 
@@ -1114,8 +1114,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnBuildingDetailsAdd.Location = new Point(0, 3);
             btnBuildingDetailsAdd.Name = "btnBuildingDetailsAdd";
             btnBuildingDetailsAdd.Size = new Size(75, 25);
-            btnBuildingDetailsAdd.Text = "Add...";
             btnBuildingDetailsAdd.TabIndex = 65;
+            btnBuildingDetailsAdd.Text = "Add...";
             btnBuildingDetailsAdd.UseVisualStyleBackColor = true;
             btnBuildingDetailsAdd.Click += btnBuildingDetailsAdd_Click;
             // 
@@ -1124,8 +1124,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnBuildingDetailsEdit.Location = new Point(79, 3);
             btnBuildingDetailsEdit.Name = "btnBuildingDetailsEdit";
             btnBuildingDetailsEdit.Size = new Size(75, 25);
-            btnBuildingDetailsEdit.Text = "Edit...";
             btnBuildingDetailsEdit.TabIndex = 66;
+            btnBuildingDetailsEdit.Text = "Edit...";
             btnBuildingDetailsEdit.UseVisualStyleBackColor = true;
             btnBuildingDetailsEdit.Click += btnBuildingDetailsEdit_Click;
             // 
@@ -1134,8 +1134,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnBuildingDetailsDelete.Location = new Point(158, 3);
             btnBuildingDetailsDelete.Name = "btnBuildingDetailsDelete";
             btnBuildingDetailsDelete.Size = new Size(75, 25);
-            btnBuildingDetailsDelete.Text = "Delete";
             btnBuildingDetailsDelete.TabIndex = 67;
+            btnBuildingDetailsDelete.Text = "Delete";
             btnBuildingDetailsDelete.UseVisualStyleBackColor = true;
             btnBuildingDetailsDelete.Click += btnBuildingDetailsDelete_Click;
             // 
@@ -1150,10 +1150,10 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtTotalAreaBuildingDetails.Location = new Point(670, 4);
             txtTotalAreaBuildingDetails.Name = "txtTotalAreaBuildingDetails";
-            txtTotalAreaBuildingDetails.Size = new Size(120, 23);
             txtTotalAreaBuildingDetails.ReadOnly = true;
-            txtTotalAreaBuildingDetails.TextAlign = HorizontalAlignment.Right;
+            txtTotalAreaBuildingDetails.Size = new Size(120, 23);
             txtTotalAreaBuildingDetails.TabIndex = 68;
+            txtTotalAreaBuildingDetails.TextAlign = HorizontalAlignment.Right;
             // 
             // label38
             // 
@@ -1166,10 +1166,10 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtBuildingDetailsTotalMV.Location = new Point(940, 4);
             txtBuildingDetailsTotalMV.Name = "txtBuildingDetailsTotalMV";
-            txtBuildingDetailsTotalMV.Size = new Size(150, 23);
             txtBuildingDetailsTotalMV.ReadOnly = true;
-            txtBuildingDetailsTotalMV.TextAlign = HorizontalAlignment.Right;
+            txtBuildingDetailsTotalMV.Size = new Size(150, 23);
             txtBuildingDetailsTotalMV.TabIndex = 69;
+            txtBuildingDetailsTotalMV.TextAlign = HorizontalAlignment.Right;
             // 
             // panel10
             // 
@@ -1208,8 +1208,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             panel6.Controls.Add(label33);
             panel6.Controls.Add(txtAdditionalItemsTotalMV);
             panel6.Dock = DockStyle.Top;
-            panel6.Name = "panel6";
             panel6.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel6.Name = "panel6";
             panel6.Size = new Size(1149, 32);
             panel6.TabIndex = 73;
             // 
@@ -1218,8 +1218,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnAdditionalItemsAdd.Location = new Point(0, 3);
             btnAdditionalItemsAdd.Name = "btnAdditionalItemsAdd";
             btnAdditionalItemsAdd.Size = new Size(75, 25);
-            btnAdditionalItemsAdd.Text = "Add...";
             btnAdditionalItemsAdd.TabIndex = 74;
+            btnAdditionalItemsAdd.Text = "Add...";
             btnAdditionalItemsAdd.UseVisualStyleBackColor = true;
             btnAdditionalItemsAdd.Click += btnAdditionalItemsAdd_Click;
             // 
@@ -1228,8 +1228,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnAdditionalItemsEdit.Location = new Point(79, 3);
             btnAdditionalItemsEdit.Name = "btnAdditionalItemsEdit";
             btnAdditionalItemsEdit.Size = new Size(75, 25);
-            btnAdditionalItemsEdit.Text = "Edit...";
             btnAdditionalItemsEdit.TabIndex = 75;
+            btnAdditionalItemsEdit.Text = "Edit...";
             btnAdditionalItemsEdit.UseVisualStyleBackColor = true;
             btnAdditionalItemsEdit.Click += btnAdditionalItemsEdit_Click;
             // 
@@ -1238,8 +1238,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             btnAdditionalItemsDelete.Location = new Point(158, 3);
             btnAdditionalItemsDelete.Name = "btnAdditionalItemsDelete";
             btnAdditionalItemsDelete.Size = new Size(75, 25);
-            btnAdditionalItemsDelete.Text = "Delete";
             btnAdditionalItemsDelete.TabIndex = 76;
+            btnAdditionalItemsDelete.Text = "Delete";
             btnAdditionalItemsDelete.UseVisualStyleBackColor = true;
             btnAdditionalItemsDelete.Click += btnAdditionalItemsDelete_Click;
             // 
@@ -1254,10 +1254,10 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtTotalAreaSupplementaryStructures.Location = new Point(670, 4);
             txtTotalAreaSupplementaryStructures.Name = "txtTotalAreaSupplementaryStructures";
-            txtTotalAreaSupplementaryStructures.Size = new Size(120, 23);
             txtTotalAreaSupplementaryStructures.ReadOnly = true;
-            txtTotalAreaSupplementaryStructures.TextAlign = HorizontalAlignment.Right;
+            txtTotalAreaSupplementaryStructures.Size = new Size(120, 23);
             txtTotalAreaSupplementaryStructures.TabIndex = 77;
+            txtTotalAreaSupplementaryStructures.TextAlign = HorizontalAlignment.Right;
             // 
             // label33
             // 
@@ -1270,10 +1270,10 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtAdditionalItemsTotalMV.Location = new Point(940, 4);
             txtAdditionalItemsTotalMV.Name = "txtAdditionalItemsTotalMV";
-            txtAdditionalItemsTotalMV.Size = new Size(150, 23);
             txtAdditionalItemsTotalMV.ReadOnly = true;
-            txtAdditionalItemsTotalMV.TextAlign = HorizontalAlignment.Right;
+            txtAdditionalItemsTotalMV.Size = new Size(150, 23);
             txtAdditionalItemsTotalMV.TabIndex = 78;
+            txtAdditionalItemsTotalMV.TextAlign = HorizontalAlignment.Right;
             // 
             // panel11
             // 
@@ -1313,14 +1313,15 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             panel7.Controls.Add(label35);
             panel7.Controls.Add(txtTotalAssessedValue);
             panel7.Dock = DockStyle.Top;
-            panel7.Name = "panel7";
             panel7.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel7.Name = "panel7";
             panel7.Size = new Size(1149, 32);
             panel7.TabIndex = 82;
             // 
             // radTaxable
             // 
             radTaxable.AutoSize = true;
+            radTaxable.Checked = true;
             radTaxable.Location = new Point(0, 6);
             radTaxable.Name = "radTaxable";
             radTaxable.Size = new Size(60, 19);
@@ -1328,7 +1329,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             radTaxable.TabStop = true;
             radTaxable.Text = "Taxable";
             radTaxable.UseVisualStyleBackColor = true;
-            radTaxable.Checked = true;
             // 
             // radExempt
             // 
@@ -1385,10 +1385,10 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             txtTotalAssessedValue.Location = new Point(940, 4);
             txtTotalAssessedValue.Name = "txtTotalAssessedValue";
-            txtTotalAssessedValue.Size = new Size(150, 23);
             txtTotalAssessedValue.ReadOnly = true;
-            txtTotalAssessedValue.TextAlign = HorizontalAlignment.Right;
+            txtTotalAssessedValue.Size = new Size(150, 23);
             txtTotalAssessedValue.TabIndex = 87;
+            txtTotalAssessedValue.TextAlign = HorizontalAlignment.Right;
             // 
             // panel12
             // 
@@ -1399,11 +1399,11 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             // dgPropertyAssessment
             // 
-            dgPropertyAssessment.Tag = "";
             dgPropertyAssessment.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dgPropertyAssessment.Dock = DockStyle.Fill;
             dgPropertyAssessment.Name = "dgPropertyAssessment";
             dgPropertyAssessment.TabIndex = 89;
+            dgPropertyAssessment.Tag = "";
             dgPropertyAssessment.Validating += dgPropertyAssessment_Validating;
             dgPropertyAssessment.Validated += dgPropertyAssessment_Validated;
             // 
@@ -1474,16 +1474,16 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // 
             panel3.Controls.Add(txtMemoranda);
             panel3.Dock = DockStyle.Fill;
-            panel3.Name = "panel3";
             panel3.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel3.Name = "panel3";
             panel3.TabIndex = 96;
             // 
             // txtMemoranda
             // 
-            txtMemoranda.Location = new Point(0, 0);
-            txtMemoranda.Name = "txtMemoranda";
             txtMemoranda.Dock = DockStyle.Fill;
+            txtMemoranda.Location = new Point(0, 0);
             txtMemoranda.Multiline = true;
+            txtMemoranda.Name = "txtMemoranda";
             txtMemoranda.ScrollBars = ScrollBars.Vertical;
             txtMemoranda.TabIndex = 97;
             // 
@@ -1510,8 +1510,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             panel4.Controls.Add(cmbApprovedBy);
             panel4.Controls.Add(dtpApprovedBy);
             panel4.Dock = DockStyle.Fill;
-            panel4.Name = "panel4";
             panel4.Font = new Font("Segoe UI", 9F, FontStyle.Regular);
+            panel4.Name = "panel4";
             panel4.TabIndex = 99;
             // 
             // label29

@@ -170,7 +170,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building {
             FormClosing += frmBuilding_FormClosing;
             FormClosed += frmBuilding_FormClosed;
             Load += frmBuilding_Load;
-            Shown += frmBuilding_Shown;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             panel1.ResumeLayout(false);

@@ -312,11 +312,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             new frmTDandFAAS(uc.rptId, uc.buildingPropertiesId, 'B').ShowDialog();
         }
 
-        private void frmBuilding_Shown(object sender, EventArgs e)
-        {
-            uc.tabControl1.TabPages[1].Show();
-        }
-
         private void frmBuilding_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = Helper.ConfirmFormClose(uc.hasActiveProcess);
