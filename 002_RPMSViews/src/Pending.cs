@@ -3,24 +3,6 @@
 // the build yet. Each later issue deletes the entries it replaces; the last one deletes this file.
 
 #region Transactions: land, building and machinery records (no issue yet)
-namespace RPMS.Views.Transactions.RealProperties.Land
-{
-    public class frmLand : Form
-    {
-        public frmLand()
-        {
-        }
-    }
-}
-namespace RPMS.Views.Transactions.RealProperties.Building
-{
-    public class frmBuilding : Form
-    {
-        public frmBuilding()
-        {
-        }
-    }
-}
 namespace RPMS.Views.Transactions.Consolidation
 {
     public class frmConsolidation : Form
