@@ -241,7 +241,7 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             tabControl1.Location = new Point(0, 0);
             tabControl1.Name = "tabControl1";
             tabControl1.TabIndex = 0;
-            tabControl1.SelectedIndex = 0;
+            tabControl1.SelectedIndex = 1;
             tabControl1.Size = new Size(1183, 569);
             // 
             // tabPageOwner

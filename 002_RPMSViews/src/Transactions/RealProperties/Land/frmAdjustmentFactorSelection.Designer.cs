@@ -49,7 +49,7 @@ partial class frmAdjustmentFactorSelection
         flowLayoutPanel1.Location = new Point(0, 271);
         flowLayoutPanel1.Name = "flowLayoutPanel1";
         flowLayoutPanel1.Size = new Size(610, 30);
-        flowLayoutPanel1.TabIndex = 1;
+        flowLayoutPanel1.TabIndex = 0;
         // 
         // btnCancel
         // 
@@ -93,7 +93,7 @@ partial class frmAdjustmentFactorSelection
         groupBox1.Name = "groupBox1";
         groupBox1.Padding = new Padding(8);
         groupBox1.Size = new Size(610, 271);
-        groupBox1.TabIndex = 0;
+        groupBox1.TabIndex = 1;
         groupBox1.TabStop = false;
         groupBox1.Text = "Agricultural Land Adjustment Factor";
         // 

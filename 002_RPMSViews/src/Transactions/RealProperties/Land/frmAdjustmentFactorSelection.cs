@@ -118,8 +118,9 @@ public partial class frmAdjustmentFactorSelection : Form
             return;
         }
 
-        // The urban selector adds its own rows; this dialog closes once it is dismissed.
+        // The urban selector adds its own rows; this dialog closes once it is dismissed. It ends as
+        // a dialog result, since Mono's Close would first validate the empty agricultural fields.
         new frmUrbanAdjustmentFactorSelector(_ucLand).ShowDialog();
-        Close();
+        DialogResult = DialogResult.OK;
     }
 }
