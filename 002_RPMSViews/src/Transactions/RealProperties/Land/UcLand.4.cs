@@ -55,13 +55,13 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             cmbBarangay.SelectedValue = Convert.ToInt16(data["barangays_id"]);
             txtMemoranda.Text = data["memoranda"];
 
-            cmbAppraisedBy.SelectedValue = Convert.ToSByte(data["appraised_by"]);
+            cmbAppraisedBy.SelectedValue = Helper.ParseNullableSByte(data["appraised_by"]);
             // Convert.ToDateTime throws on an empty string, so these two dates must be stored.
             // Only the approved date may be blank.
             dtpAppraisedBy.Value = Convert.ToDateTime(data["appraised_date"]);
-            cmbRecommendingApproval.SelectedValue = Convert.ToSByte(data["recom_approval_by"]);
+            cmbRecommendingApproval.SelectedValue = Helper.ParseNullableSByte(data["recom_approval_by"]);
             dtpRecomApprovalBy.Value = Convert.ToDateTime(data["recom_approval_date"]);
-            cmbApprovedBy.SelectedValue = Convert.ToSByte(data["approved_by"]);
+            cmbApprovedBy.SelectedValue = Helper.ParseNullableSByte(data["approved_by"]);
             ParseDateTimePicker(data["approved_date"], dtpApprovedBy, chkApprovedBy);
 
             GeneratePin();
