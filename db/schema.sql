@@ -1280,6 +1280,10 @@ INSERT INTO building_supplementary_structures_market_values (category_id, struct
 (1, 'Fence', 800, 1200, 2024, 0),
 (2, 'Tiles', 600, 900, 2024, 0),
 (3, 'Painted Wall', 0.05, 0.10, 2024, 1);
+-- UcBuildingAdditionalItems.LoadSeederData opens on category 11 and its structure 7.
+INSERT INTO building_supplementary_structures_categories (id, category) VALUES (11, 'Other Structures');
+INSERT INTO building_supplementary_structures_market_values (id, category_id, structure_name, min_market_value, max_market_value, gr_year, is_percentage) VALUES
+(7, 11, 'Water Tank', 1000, 2000, 2024, 0);
 
 INSERT INTO building_structural_materials_categories (id, category, sort_order, has_floors) VALUES
 (1, 'Foundation', 1, 0),
