@@ -32,19 +32,11 @@ namespace RPMS.Tests
             ServerHelper.selectedServer = new Server { MunicipalityName = "Sample Municipality", MunicipalityCode = "02", ProvinceCode = "01" };
             Helper.grYear = 2024;
 
-            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = ownerName, Users = new UsersModel { Id = 1 } });
-            ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+            ownerId = Records.InsertOwner(ownerName);
 
             // The land the building stands on, recorded as RealPropertiesTests records one.
             Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(
-                new RealPropertiesModel
-                {
-                    TransactionCode = new TransactionCodeModel { Id = 3 }, Owner = new OwnersModel { Id = ownerId }, Barangay = new BarangayModel { Id = 3 },
-                    PropertyKind = "L", ARPNo = landArpNo, PINSection = "012", PINLot = "034", OwnerName = ownerName, IsTaxable = true,
-                    EffectivityQuarter = 1, EffectivityYear = 2025, DateOfEntry = DateTime.Today, GRYear = 1998,
-                    AppraisedBy = new SignatoriesModel { Id = 2 }, AppraisedDate = DateTime.Today, RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
-                    RecommendingApprovalDate = DateTime.Today, ApprovedBy = new SignatoriesModel { Id = 1 }, User = new UsersModel { Id = 1 }
-                },
+                Records.RealProperty(ownerId, ownerName, "L", landArpNo, 3, 1998),
                 new LandPropertiesModel { RestrictionId = 1, TitleCertificate = "TCT-77", LotNo = "7", BlockNo = "2" },
                 new List<LandAppraisalModel> { new() { ActualUse = new ActualUseModel { Id = 1 }, ClassificationCode = new ClassificationCodeModel { Id = 1 },
                     PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = 300m, UnitValue = 10m, MarketValue = 3000m } },
@@ -59,15 +51,13 @@ namespace RPMS.Tests
                 Factory.RealPropertiesRepository().Delete(Convert.ToInt32(row["real_properties_id"]));
             }
             Factory.RealPropertiesRepository().Delete(landRptId);
-            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+            Records.DeleteOwner(ownerId);
             Helper.grYear = savedYear;
             UserHelper.loggedUser = null;
         }
 
         private static T Field<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        private static string Click(Form form, string handler) => FormDriver.Save(form, handler);
 
         /// <summary>
         /// Shows a form, failing on any message box its Load raises.
@@ -97,14 +87,14 @@ namespace RPMS.Tests
             details.nudAge.Value = 2;
             details.nudFloorArea.Value = area;
             details.nudPercentageCompletion.Value = 100;
-            Assert.Null(Click(dialog, "btnOK_Click"));
+            Assert.Null(FormDriver.Click(dialog, "btnOK_Click"));
         }
 
         private frmBuilding NewBuilding()
         {
             var form = new frmBuilding();
             Open(form);
-            Click(form, "btnNew_Click");
+            FormDriver.Click(form, "btnNew_Click");
             return form;
         }
 
@@ -128,7 +118,7 @@ namespace RPMS.Tests
             var land = new frmBuildingLandReference(uc);
             Field<TextBox>(land, "txtSearch").Text = ownerName;
             Open(land);
-            Assert.Null(Click(land, "btnSelect_Click"));
+            Assert.Null(FormDriver.Click(land, "btnSelect_Click"));
             Assert.Equal("02-003-" + landArpNo, uc.txtLandReferenceARP.Text);
             Assert.Equal("300.00", uc.txtLandReferenceArea.Text);
 
@@ -149,7 +139,7 @@ namespace RPMS.Tests
             items.nudAge.Value = 2;
             items.nudArea.Value = 20;
             items.nudPercentageCompletion.Value = 100;
-            Assert.Null(Click(item, "btnOK_Click"));
+            Assert.Null(FormDriver.Click(item, "btnOK_Click"));
 
             // Carport: 20 sqm x 2,500 less 4% = 48,000; 1,084,800 listed at the 35% residential level.
             Assert.Equal("1,036,800.00", uc.txtBuildingDetailsTotalMV.Text);
@@ -164,7 +154,7 @@ namespace RPMS.Tests
             var buildings = new frmSearchBuildingProperty(form);
             Field<TextBox>(buildings, "txtSearch").Text = ownerName;
             Open(buildings);
-            Assert.Null(Click(buildings, "btnSelect_Click"));
+            Assert.Null(FormDriver.Click(buildings, "btnSelect_Click"));
             Assert.Equal(ownerName, uc.txtOwnerName.Text);
             Assert.Equal("02-003-" + landArpNo, uc.txtLandReferenceARP.Text);
             Assert.Equal(2, uc.dgBuildingDetails.Rows.Count);
@@ -174,14 +164,14 @@ namespace RPMS.Tests
             Assert.Equal(new[] { "12-2" }, uc.StructuralMaterialsCheckBoxes().SelectMany(list => list).Where(c => c.Checked).Select(c => c.Tag.ToString()));
 
             // Floor 2 edited to 120 sqm (691,200); 1,315,200 in all at 35%.
-            Click(form, "btnEdit_Click");
+            FormDriver.Click(form, "btnEdit_Click");
             uc.dgBuildingDetails.CurrentCell = uc.dgBuildingDetails.Rows[1].Cells["Floor"];
             Floor(new frmBuildingDetailsEdit(uc), 2, 120m);
             uc.dgAdditionalItems.CurrentCell = uc.dgAdditionalItems.Rows[0].Cells["Area"];
             var itemEdit = new frmBuildingAdditionalItemsEdit(uc);
             Open(itemEdit);
             Assert.Equal("48,000.00", FormDriver.Uc<UcBuildingAdditionalItems>(itemEdit).nudMarketValue.Value.ToString("N2"));
-            Assert.Null(Click(itemEdit, "btnOK_Click"));
+            Assert.Null(FormDriver.Click(itemEdit, "btnOK_Click"));
             Assert.Equal("460,320.00", uc.txtTotalAssessedValue.Text);
             Assert.Equal("Property has been updated.", FormDriver.Save(form));
 

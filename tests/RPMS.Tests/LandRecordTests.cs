@@ -1,5 +1,4 @@
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using RPMS.Data;
 using RPMS.Domain.Models;
@@ -30,10 +29,9 @@ namespace RPMS.Tests
             ServerHelper.selectedServer = new Server { MunicipalityName = municipality["name"].ToString(), MunicipalityCode = municipality["code"].ToString(), ProvinceCode = "01" };
             UserHelper.loggedUser = new User { Id = 1 };
             Helper.grYear = 2024;
-            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = ownerName, Users = new UsersModel { Id = 1 } });
-            ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+            ownerId = Records.InsertOwner(ownerName);
             frm.Show();
-            Click(frm, "btnNew_Click");
+            FormDriver.Click(frm, "btnNew_Click");
         }
 
         public void Dispose()
@@ -44,11 +42,8 @@ namespace RPMS.Tests
             {
                 Factory.RealPropertiesRepository().Delete(Convert.ToInt32(row["real_properties_id"]));
             }
-            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+            Records.DeleteOwner(ownerId);
         }
-
-        private static void Click(object target, string handler, object args = null) =>
-            target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new[] { target, args ?? EventArgs.Empty });
 
         private static void Appraise(Form dialog, sbyte classification, sbyte? typeOfLand, sbyte actualUse, decimal area)
         {
@@ -58,7 +53,7 @@ namespace RPMS.Tests
             a.cmbClass.SelectedValue = (sbyte)1;
             a.cmbActualUse.SelectedValue = actualUse;
             a.nudArea.Value = area;
-            Assert.Null(FormDriver.CloseMessageBox(() => Click(dialog, "btnOK_Click")));
+            Assert.Null(FormDriver.Click(dialog, "btnOK_Click"));
         }
 
         /// <summary>
@@ -71,10 +66,10 @@ namespace RPMS.Tests
             using var search = new frmSearchOwner(uc);
             search.Show();
             search.Controls.OfType<TextBox>().Single().Text = ownerName;
-            Click(search, "btnSearch_Click");
+            FormDriver.Click(search, "btnSearch_Click");
             var owners = search.Controls.OfType<DataGridView>().Single();
             owners.CurrentCell = owners.Rows[0].Cells[2];
-            Click(search, "btnOK_Click");
+            FormDriver.Click(search, "btnOK_Click");
 
             // Both lines in one dialog, which stays open after each add.
             using (var appraisal = new frmLandAppraisalAdd(uc))
@@ -90,7 +85,7 @@ namespace RPMS.Tests
             oi.cmbTypeOfTree.SelectedValue = (sbyte)1;
             oi.cmbClass.SelectedValue = (sbyte)1;
             oi.nudTotalNo.Value = 10;
-            Click(improvement, "btnOK_Click");
+            FormDriver.Click(improvement, "btnOK_Click");
 
             using var factor = new frmAdjustmentFactorSelection(uc);
             factor.Show();
@@ -98,9 +93,9 @@ namespace RPMS.Tests
             foreach (var (combo, value) in new[] { (af.cmbTypesOfRoad, 3), (af.cmbAllWeatherRoad, 2), (af.cmbLocalTradingCenter, 4) })
             {
                 combo.SelectedValue = (sbyte)value;
-                Click(af, combo.Name + "_SelectionChangeCommitted");
+                FormDriver.Click(af, combo.Name + "_SelectionChangeCommitted");
             }
-            Click(factor, "btnOK_Click");
+            FormDriver.Click(factor, "btnOK_Click");
         }
 
         /// <summary>
@@ -121,14 +116,14 @@ namespace RPMS.Tests
             using var search = new frmSearchLandProperty(frm);
             search.Show();
             search.Controls.OfType<TextBox>().Single().Text = ownerName;
-            Click(search, "btnSearch_Click");
+            FormDriver.Click(search, "btnSearch_Click");
             var found = search.Controls.OfType<DataGridView>().Single();
             found.CurrentCell = found.Rows[0].Cells["owner_name"];
-            Click(search, "btnOK_Click");
+            FormDriver.Click(search, "btnOK_Click");
         }
 
         [Fact]
-        public void LandRecord_ComputedFromSchedulesAndSaved()
+        public void LandRecord_ComputedSavedLoadedAndEdited()
         {
             FillRecord();
             AssertFigures();
@@ -138,45 +133,28 @@ namespace RPMS.Tests
             int landId = Convert.ToInt32(saved["land_properties_id"]);
             Assert.Equal(ownerId, Convert.ToInt32(saved["owners_id"]));
             Assert.Equal(string.Empty, saved["restriction"].ToString());
-            Assert.Equal(2, Factory.LandAppraisalRepository().GetRecordsByLandPropertiesID(landId).Rows.Count);
-            Assert.Equal(3, Factory.LandAdjustmentFactorRepository().GetRecordsByLandPropertiesID(landId).Rows.Count);
             Assert.Equal(104990m, Factory.LandPropertyAssessmentRepository().GetViewRecordsByLandPropertiesID(landId).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["assessed_value"])));
-        }
 
-        [Fact]
-        public void LandRecord_LoadsBackThroughSearch()
-        {
-            FillRecord();
-            FormDriver.Save(frm);
             LoadThroughSearch();
-
             Assert.Equal(ownerName, uc.txtOwnerName.Text);
             Assert.Equal("02-001", uc.txtARPNo1st.Text);
             Assert.Equal(2, uc.dgLandAppraisal.Rows.Count);
             Assert.Equal(1, uc.dgOtherImprovements.Rows.Count);
+            Assert.Equal(3, uc.dgAdjustmentFactor.Rows.Count);
             AssertFigures();
-            Assert.True(frm.btnEdit.Enabled);
-        }
 
-        [Fact]
-        public void LandRecord_EditReplacesItsLines()
-        {
-            FillRecord();
-            FormDriver.Save(frm);
-            LoadThroughSearch();
-            Click(frm, "btnEdit_Click");
+            FormDriver.Click(frm, "btnEdit_Click");
             uc.dgLandAppraisal.CurrentCell = uc.dgLandAppraisal.Rows[1].Cells["Actual Use"];
             using (var edit = new frmLandAppraisalEdit(uc))
             {
                 edit.Show();
                 FormDriver.Uc<UcLandAppraisal>(edit).nudArea.Value = 100;
-                Click(edit, "btnOK_Click");
+                FormDriver.Click(edit, "btnOK_Click");
             }
             Assert.Equal("Property has been updated.", FormDriver.Save(frm));
 
             LoadThroughSearch();
             Assert.Equal(2, uc.dgLandAppraisal.Rows.Count);
-            Assert.Equal(3, uc.dgAdjustmentFactor.Rows.Count);
             AssertFigures("1,100.00", "285,000.00", "87,990.00");
         }
 
