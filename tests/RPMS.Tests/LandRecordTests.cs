@@ -156,6 +156,10 @@ namespace RPMS.Tests
             LoadThroughSearch();
             Assert.Equal(2, uc.dgLandAppraisal.Rows.Count);
             AssertFigures("1,100.00", "285,000.00", "87,990.00");
+
+            // New over the loaded record starts without its owner.
+            FormDriver.CloseMessageBox(() => FormDriver.Click(frm, "btnNew_Click"), DialogResult.Yes);
+            Assert.Equal(0, uc.ownerID);
         }
 
         [Fact]

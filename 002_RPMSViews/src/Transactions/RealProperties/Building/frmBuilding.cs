@@ -137,8 +137,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 
         private void SetNewPropertyStatus()
         {
-            // isEdit is cleared before the reset, so the ids of a loaded record are dropped and
-            // Save inserts rather than updates.
+            // Setting isEdit to false before the reset drops a loaded record's ids, so Save
+            // inserts rather than updates.
             uc.isEdit = false;
             uc.SetEnableTab(true);
             uc.SetReadonlyControls(false);
@@ -280,9 +280,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
                     Factory.RealPropertiesRepository().Delete(uc.rptId);
                     Helper.MessageBoxSuccess("Property has been deleted.");
                     SetDefaultStatus();
-                    uc.isEdit = false;
                     uc.ResetForm();
-                    uc.SetEnableTab(false);
                 }
             }
             catch (MySql.Data.MySqlClient.MySqlException ex)

@@ -34,7 +34,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             uc.LoadSelectedBuildingProperty();
             uc.SetEnableTab(true);
             uc.SetReadonlyControls(true);
-            uc.hasActiveProcess = false;
 
             _frmBuilding.btnNew.Enabled = true;
             _frmBuilding.btnEdit.Enabled = true;

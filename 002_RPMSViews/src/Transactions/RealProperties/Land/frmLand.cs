@@ -146,6 +146,9 @@ namespace RPMS.Views.Transactions.RealProperties.Land
 
         private void SetNewPropertyStatus()
         {
+            // Setting isEdit to false before the reset drops a loaded record's ids, so Save
+            // inserts rather than updates.
+            uc.isEdit = false;
             uc.SetEnableTab(true);
             uc.SetReadonlyControls(false);
             uc.ResetForm();
@@ -162,10 +165,8 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             uc.btnAddAdjustmentFactor.Enabled = true;
             uc.btnDeleteAdjustmentFactor.Enabled = false;
 
-            // hasActiveProcess is what FormClosing checks before asking to confirm. Setting isEdit
-            // to false makes Save insert rather than update.
+            // hasActiveProcess is what FormClosing checks before asking to confirm.
             uc.hasActiveProcess = true;
-            uc.isEdit = false;
         }
 
         private void btnNew_Click(object sender, EventArgs e)
