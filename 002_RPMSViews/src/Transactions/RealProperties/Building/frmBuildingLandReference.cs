@@ -43,26 +43,11 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             dgLandProperties.CurrentCell = dgLandProperties.Rows.Count > 0 ? dgLandProperties.Rows[0].Cells["owner_name"] : null;
         }
 
-        private int GetRowLimit()
-        {
-            switch (cmbRowFilter.Text)
-            {
-                case "Limit to 10 rows":
-                    return 10;
-                case "Limit to 50 rows":
-                    return 50;
-                case "Limit to 100 rows":
-                    return 100;
-                default:
-                    return 0;
-            }
-        }
-
         private void frmBuildingLandReference_Load(object sender, EventArgs e)
         {
             try
             {
-                LoadLandProperties(txtSearch.Text, GetRowLimit());
+                LoadLandProperties(txtSearch.Text, frmSearchBuildingProperty.GetRowLimit(cmbRowFilter));
             }
             catch (Exception ex)
             {
@@ -74,7 +59,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadLandProperties(txtSearch.Text, GetRowLimit());
+                LoadLandProperties(txtSearch.Text, frmSearchBuildingProperty.GetRowLimit(cmbRowFilter));
             }
             catch (Exception ex)
             {

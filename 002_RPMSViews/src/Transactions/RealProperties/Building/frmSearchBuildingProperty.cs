@@ -50,9 +50,12 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             dgBuildingProperties.CurrentCell = dgBuildingProperties.Rows.Count > 0 ? dgBuildingProperties.Rows[0].Cells["owner_name"] : null;
         }
 
-        private int GetRowLimit()
+        /// <summary>
+        /// The row limit a search dialog's row filter names; the land reference search uses it too.
+        /// </summary>
+        internal static int GetRowLimit(ComboBox rowFilter)
         {
-            switch (cmbRowFilter.Text)
+            switch (rowFilter.Text)
             {
                 case "Limit to 10 rows":
                     return 10;
@@ -69,7 +72,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadBuildingProperties(txtSearch.Text, GetRowLimit());
+                LoadBuildingProperties(txtSearch.Text, GetRowLimit(cmbRowFilter));
             }
             catch (Exception ex)
             {
@@ -81,7 +84,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadBuildingProperties(txtSearch.Text, GetRowLimit());
+                LoadBuildingProperties(txtSearch.Text, GetRowLimit(cmbRowFilter));
             }
             catch (Exception ex)
             {

@@ -25,10 +25,22 @@ public partial class frmOtherImprovementsAdd : Form
             return false;
         }
 
-        Dictionary<string, string> oi = uc.GetOtherImprovementsData();
-        // Cells are filled by position, so this array order must match the column order of
-        // dgOtherImprovements.
-        _ucLand.dgOtherImprovements.Rows.Add(
+        _ucLand.dgOtherImprovements.Rows.Add(OtherImprovementsRow(uc.GetOtherImprovementsData()));
+        // The same sequence as UcLand's delete: the total first, since the agricultural
+        // adjustment factor reads it.
+        _ucLand.ComputeOtherImprovementsMarketValue();
+        _ucLand.GenerateLandAdjustmentFactor();
+        _ucLand.GeneratePropertyAssessment();
+        return true;
+    }
+
+    /// <summary>
+    /// Cells are filled by position, so this order must match the column order of
+    /// dgOtherImprovements.
+    /// </summary>
+    internal static string[] OtherImprovementsRow(Dictionary<string, string> oi)
+    {
+        return new string[] {
             oi["type_of_tree_id"],
             oi["property_class_id"],
             oi["type_of_tree_with_class"],
@@ -36,13 +48,7 @@ public partial class frmOtherImprovementsAdd : Form
             oi["unit_value"],
             oi["market_value"],
             oi["non_baring"]
-        );
-        // The same sequence as UcLand's delete: the total first, since the agricultural
-        // adjustment factor reads it.
-        _ucLand.ComputeOtherImprovementsMarketValue();
-        _ucLand.GenerateLandAdjustmentFactor();
-        _ucLand.GeneratePropertyAssessment();
-        return true;
+        };
     }
 
     private void btnOK_Click(object sender, EventArgs e)

@@ -25,17 +25,8 @@ public partial class frmOtherImprovementsEdit : Form
             return false;
         }
 
-        Dictionary<string, string> oi = uc.GetOtherImprovementsData();
-        // The current row is overwritten by position, in the column order of dgOtherImprovements.
         _ucLand.dgOtherImprovements.Rows[_ucLand.dgOtherImprovements.CurrentCell.RowIndex].SetValues(
-            oi["type_of_tree_id"],
-            oi["property_class_id"],
-            oi["type_of_tree_with_class"],
-            oi["total_number"],
-            oi["unit_value"],
-            oi["market_value"],
-            oi["non_baring"]
-        );
+            frmOtherImprovementsAdd.OtherImprovementsRow(uc.GetOtherImprovementsData()));
         _ucLand.ComputeOtherImprovementsMarketValue();
         _ucLand.GenerateLandAdjustmentFactor();
         _ucLand.GeneratePropertyAssessment();
