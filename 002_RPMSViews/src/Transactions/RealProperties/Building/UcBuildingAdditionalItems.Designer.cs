@@ -115,11 +115,11 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 
 		private void LoadSeederData()
 		{
-			cmbClassification.SelectedValue = 1;
-			cmbActualUse.SelectedValue = 1;
-			cmbStructureCategory.SelectedValue = 11;
+			cmbClassification.SelectedValue = (sbyte)1;
+			cmbActualUse.SelectedValue = (sbyte)1;
+			cmbStructureCategory.SelectedValue = (sbyte)11;
 			cmbSupplementaryStructure.SelectedValue = 7;
-			cmbStructureType.SelectedValue = 2;
+			cmbStructureType.SelectedValue = (sbyte)2;
 			nudFloorNo.Value = 1m;
 			nudAge.Value = 1m;
 			nudArea.Value = 500m;
