@@ -40,11 +40,6 @@ namespace RPMS.Views.Transactions.RealProperties.Land
 
         void LoadSelected()
         {
-            if (dgLandProperties.CurrentCell == null)
-            {
-                return;
-            }
-
             int curr = dgLandProperties.CurrentCell.RowIndex;
             UcLand uc = _frm.ucLand1;
             // isEdit is set first, so that the reset keeps the ids and Save updates this record.
