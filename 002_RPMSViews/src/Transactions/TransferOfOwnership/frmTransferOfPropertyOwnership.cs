@@ -222,10 +222,10 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
             Dictionary<string, string> q = Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(realPropertiesID);
 
             string pin = q["pin"].ToString();
-            string arpno = q["arp_number"].ToString();
-            decimal assessedValue = Convert.ToDecimal(q["total_assessed_value"]);
+            string arpno = q["arp_no"].ToString();
+            decimal assessedValue = Convert.ToDecimal(q["assessed_value"]);
             string prevOwner = q["previous_owner"].ToString();
-            string eOfAssessment = q["effectivity_of_assessment"].ToString();
+            string eOfAssessment = q["effectivity_assessment"].ToString();
             string recordingPerson = q["recording_person"].ToString();
             // A null date_recorded becomes DateTime.MinValue instead of null, because DateRecorded
             // takes a non-nullable DateTime.

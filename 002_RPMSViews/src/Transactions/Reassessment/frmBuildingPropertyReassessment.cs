@@ -1,0 +1,108 @@
+using RPMS.Data;
+using RPMS.Domain.Models;
+using RPMS.Helpers;
+using RPMS.Shared;
+
+namespace RPMS.Views.Transactions.Reassessment
+{
+    /// <summary>
+    /// Host of UcBuilding for a reassessment. The search sets the ids and locks the owner before it
+    /// shows this form; the changed record is saved as a new one and the old one is cancelled.
+    /// </summary>
+    public partial class frmBuildingPropertyReassessment : Form
+    {
+        private readonly frmSearchProperties frmSearchProperties;
+
+        public frmBuildingPropertyReassessment(frmSearchProperties frmSearchProperties)
+        {
+            InitializeComponent();
+            Helper.LoadFormIcon(this);
+            this.frmSearchProperties = frmSearchProperties;
+        }
+
+        private void frmBuildingPropertyReassessment_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                ucBuilding1.OnLoad();
+                ucBuilding1.LoadSelectedBuildingProperty();
+                // The new record takes the next ARP No. of its barangay; the old one keeps its own.
+                ucBuilding1.GenerateARPNo();
+                ucBuilding1.cmbTransactionCode.Text = "Reassessment";
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The record being reassessed, as a previous assessment of the new one. It is read before
+        /// the save, while the record is still active.
+        /// </summary>
+        private PreviousAssessmentModel CurrentPropertyAsPreviousAssessment()
+        {
+            var p = Factory.RealPropertiesRepository().GetRecordByID(ucBuilding1.rptId);
+
+            return new PreviousAssessmentModel
+            {
+                PrevRealPropertiesId = ucBuilding1.rptId,
+                Pin = p["pin"],
+                CompleteArpNo = p["complete_arp_no"],
+                AssessedValue = Factory.RealPropertiesRepository().SumAssessedValue(ucBuilding1.rptId),
+                PreviousOwner = p["owner_name"],
+                Effectivity = $"{Helper.AddOrdinalSuffix(Convert.ToInt32(p["effectivity_quarter"]))} Qtr. - {p["effectivity_year"]}",
+                RecordingPerson = UserHelper.loggedUser.FullName,
+                DateRecorded = DateTime.Now
+            };
+        }
+
+        private bool ReassessProperty()
+        {
+            List<PreviousAssessmentModel> previousAssessments = new List<PreviousAssessmentModel>(ucBuilding1.ucPreviousAssessment.previousAssessmentModels)
+            {
+                CurrentPropertyAsPreviousAssessment()
+            };
+
+            return Factory.RealPropertiesRepository().ReassessBuildingProperty(
+                ucBuilding1.rptId,
+                ucBuilding1.RealPropertiesModel(),
+                ucBuilding1.BuildingPropertiesModel(),
+                ucBuilding1.BuildingDetailsModelList(),
+                ucBuilding1.BuildingStructuralMaterialsChecklistModelList(),
+                ucBuilding1.BuildingAdditionalItemsModelList(),
+                ucBuilding1.BuildingPropertyAssessmentModelList(),
+                previousAssessments
+            );
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!ucBuilding1.ValidateChildren())
+                {
+                    Helper.MessageBoxError(ucBuilding1.GetFormErrors());
+                    return;
+                }
+
+                if (ReassessProperty())
+                {
+                    Helper.MessageBoxSuccess("Property has been reassessed.");
+                    // The search drops the cancelled record and lists the new one.
+                    frmSearchProperties.LoadPropertiesRecords();
+                    Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

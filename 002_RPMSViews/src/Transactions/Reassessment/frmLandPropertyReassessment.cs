@@ -1,0 +1,108 @@
+using RPMS.Data;
+using RPMS.Domain.Models;
+using RPMS.Helpers;
+using RPMS.Shared;
+
+namespace RPMS.Views.Transactions.Reassessment
+{
+    /// <summary>
+    /// Host of UcLand for a reassessment. The search sets the ids and locks the owner before it
+    /// shows this form; the changed record is saved as a new one and the old one is cancelled.
+    /// </summary>
+    public partial class frmLandPropertyReassessment : Form
+    {
+        private readonly frmSearchProperties frmSearchProperties;
+
+        public frmLandPropertyReassessment(frmSearchProperties frmSearchProperties)
+        {
+            InitializeComponent();
+            Helper.LoadFormIcon(this);
+            this.frmSearchProperties = frmSearchProperties;
+        }
+
+        private void frmLandPropertyReassessment_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                ucLand1.OnLoad();
+                ucLand1.LoadSelectedLandProperty();
+                // The new record takes the next ARP No. of its barangay; the old one keeps its own.
+                ucLand1.GenerateARPNo();
+                ucLand1.cmbTransactionCode.Text = "Reassessment";
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The record being reassessed, as a previous assessment of the new one. It is read before
+        /// the save, while the record is still active.
+        /// </summary>
+        private PreviousAssessmentModel CurrentPropertyAsPreviousAssessment()
+        {
+            var p = Factory.RealPropertiesRepository().GetRecordByID(ucLand1.rptId);
+
+            return new PreviousAssessmentModel
+            {
+                PrevRealPropertiesId = ucLand1.rptId,
+                Pin = p["pin"],
+                CompleteArpNo = p["complete_arp_no"],
+                AssessedValue = Factory.RealPropertiesRepository().SumAssessedValue(ucLand1.rptId),
+                PreviousOwner = p["owner_name"],
+                Effectivity = $"{Helper.AddOrdinalSuffix(Convert.ToInt32(p["effectivity_quarter"]))} Qtr. - {p["effectivity_year"]}",
+                RecordingPerson = UserHelper.loggedUser.FullName,
+                DateRecorded = DateTime.Now
+            };
+        }
+
+        private bool ReassessProperty()
+        {
+            List<PreviousAssessmentModel> previousAssessments = new List<PreviousAssessmentModel>(ucLand1.ucPreviousAssessment.previousAssessmentModels)
+            {
+                CurrentPropertyAsPreviousAssessment()
+            };
+
+            return Factory.RealPropertiesRepository().ReassessLandProperty(
+                ucLand1.rptId,
+                ucLand1.RealPropertiesModel(),
+                ucLand1.LandPropertiesModel(),
+                ucLand1.LandAppraisalModelList(),
+                ucLand1.LandOtherImprovementsModelList(),
+                ucLand1.LandAdjustmentFactorModelList(),
+                ucLand1.LandPropertyAssessmentModelList(),
+                previousAssessments
+            );
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!ucLand1.ValidateChildren())
+                {
+                    Helper.MessageBoxError(ucLand1.GetFormErrors());
+                    return;
+                }
+
+                if (ReassessProperty())
+                {
+                    Helper.MessageBoxSuccess("Property has been reassessed.");
+                    // The search drops the cancelled record and lists the new one.
+                    frmSearchProperties.LoadPropertiesRecords();
+                    Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

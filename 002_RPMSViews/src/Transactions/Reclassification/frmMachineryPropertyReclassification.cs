@@ -1,0 +1,100 @@
+using RPMS.Data;
+using RPMS.Domain.Models;
+using RPMS.Helpers;
+
+namespace RPMS.Views.Transactions.Reclassification
+{
+    /// <summary>
+    /// Host of ucMachinery for a reclassification. The search sets the ids before it shows this form;
+    /// the record under its new classification is saved as a new one and the old one is cancelled.
+    /// </summary>
+    public partial class frmMachineryPropertyReclassification : Form
+    {
+        public frmMachineryPropertyReclassification()
+        {
+            InitializeComponent();
+            Helper.LoadFormIcon(this);
+        }
+
+        private void frmMachineryPropertyReclassification_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                uc.OnLoad();
+                uc.LoadSelectedMachineryProperty();
+                // The new record takes the next ARP No. of its barangay; the old one keeps its own.
+                uc.GenerateARPNo();
+                uc.cmbTransactionCode.Text = "Reclassification";
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The record being reclassified, as a previous assessment of the new one. It is read before
+        /// the save, while the record is still active.
+        /// </summary>
+        private PreviousAssessmentModel CurrentPropertyAsPreviousAssessment()
+        {
+            var p = Factory.RealPropertiesRepository().GetRecordByID(uc.rptId);
+
+            return new PreviousAssessmentModel
+            {
+                PrevRealPropertiesId = uc.rptId,
+                Pin = p["pin"],
+                CompleteArpNo = p["complete_arp_no"],
+                AssessedValue = Factory.RealPropertiesRepository().SumAssessedValue(uc.rptId),
+                PreviousOwner = p["owner_name"],
+                Effectivity = $"{Helper.AddOrdinalSuffix(Convert.ToInt32(p["effectivity_quarter"]))} Qtr. - {p["effectivity_year"]}",
+                RecordingPerson = UserHelper.loggedUser.FullName,
+                DateRecorded = DateTime.Now
+            };
+        }
+
+        private bool ReclassifyProperty()
+        {
+            List<PreviousAssessmentModel> previousAssessments = new List<PreviousAssessmentModel>(uc.ucPreviousAssessment.previousAssessmentModels)
+            {
+                CurrentPropertyAsPreviousAssessment()
+            };
+
+            return Factory.RealPropertiesRepository().ReclassifyMachineryProperty(
+                uc.rptId,
+                uc.RealPropertiesModel(),
+                uc.MachineryPropertiesModel(),
+                previousAssessments,
+                uc.MachineryAppraisalModelList(),
+                uc.MachineryPropertyAssessmentModelList()
+            );
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!uc.ValidateChildren())
+                {
+                    Helper.MessageBoxError(uc.GetFormErrors());
+                    return;
+                }
+
+                if (ReclassifyProperty())
+                {
+                    Helper.MessageBoxSuccess("Property has been reclassified.");
+                    Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
