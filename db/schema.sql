@@ -517,10 +517,6 @@ CREATE TABLE previous_assessment (
     effectivity_assessment  VARCHAR(50)   NULL,
     recording_person        VARCHAR(255)  NULL,
     date_recorded           DATETIME      NULL,
-    -- frmTransferOfPropertyOwnership reads these three under other names.
-    arp_number                VARCHAR(100)  AS (arp_no) VIRTUAL,
-    total_assessed_value      DECIMAL(15,2) AS (assessed_value) VIRTUAL,
-    effectivity_of_assessment VARCHAR(50)   AS (effectivity_assessment) VIRTUAL,
     PRIMARY KEY (id),
     -- No foreign key on prev_real_properties_id: consolidation and transfer save 0 there.
     CONSTRAINT fk_pa_real_properties FOREIGN KEY (real_properties_id) REFERENCES real_properties (id) ON DELETE CASCADE
