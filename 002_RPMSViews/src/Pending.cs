@@ -69,15 +69,6 @@ namespace RPMS.Views.Reports
 #endregion
 
 #region Transactions: land, building and machinery records (no issue yet)
-namespace RPMS.Views.Transactions.RealProperties.Machinery
-{
-    public class frmMachinery : Form
-    {
-        public frmMachinery()
-        {
-        }
-    }
-}
 namespace RPMS.Views.Transactions.Consolidation
 {
     public class frmConsolidation : Form
