@@ -68,23 +68,3 @@ namespace RPMS.Views.Reports
 }
 #endregion
 
-#region Transactions: land, building and machinery records (no issue yet)
-namespace RPMS.Views.Transactions.Consolidation
-{
-    public class frmConsolidation : Form
-    {
-        public frmConsolidation()
-        {
-        }
-    }
-}
-namespace RPMS.Shared
-{
-    public class frmSearchProperties : Form
-    {
-        public frmSearchProperties(object form, string transaction)
-        {
-        }
-    }
-}
-#endregion

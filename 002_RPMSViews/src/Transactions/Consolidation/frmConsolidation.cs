@@ -3,6 +3,7 @@ using RPMS.Domain.Models;
 using RPMS.Helpers;
 using RPMS.Properties;
 using RPMS.Shared;
+using RPMS.Views.Transactions.RealProperties.Land;
 using System;
 using System.Collections.Generic;
 using System.Data;

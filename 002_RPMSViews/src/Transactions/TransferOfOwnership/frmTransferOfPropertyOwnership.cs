@@ -252,7 +252,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
 
         private bool CancelProperty()
         {
-            return Factory.RealPropertiesRepository().CancelPropertyByARPNumber(arpNoSeries);
+            return Factory.RealPropertiesRepository().CancelPropertyByRPTId(realPropertiesID);
         }
 
 
@@ -278,9 +278,8 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
                     // this call, so it runs while that record is still active.
                     if (TransferProperty())
                     {
-                        // The old record is cancelled by its ARP series. The new record gets a
-                        // freshly generated ARP number in RealPropertiesModel, so this lookup
-                        // finds the old record and not the new one.
+                        // The old record is cancelled by its id; its ARP series also runs in
+                        // other barangays and years.
                         CancelProperty();
 
                         scope.Complete();

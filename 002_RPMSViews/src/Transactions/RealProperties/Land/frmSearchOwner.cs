@@ -1,4 +1,6 @@
 using RPMS.Data;
+using RPMS.Views.Transactions.Consolidation;
+using RPMS.Views.Transactions.TransferOfOwnership;
 namespace RPMS.Views.Transactions.RealProperties.Land
 {
     public partial class frmSearchOwner : Form
@@ -62,6 +64,20 @@ namespace RPMS.Views.Transactions.RealProperties.Land
                     uc.txtOwnerAddress.Text = ownerAddress;
                     uc.txtOwnerContact.Text = contactNo;
                     uc.txtOwnerTIN.Text = tin;
+                    break;
+                case frmTransferOfPropertyOwnership transfer:
+                    transfer.LoadOwnerData(new Dictionary<string, dynamic>
+                    {
+                        ["owner_id"] = id,
+                        ["owner_name"] = ownerName,
+                        ["owner_complete_address"] = ownerAddress,
+                        ["owner_contact"] = contactNo,
+                        ["owner_tin"] = tin
+                    });
+                    break;
+                case frmConsolidation consolidation:
+                    consolidation.ownerID = id;
+                    consolidation.LoadSelectedOwner();
                     break;
             }
         }

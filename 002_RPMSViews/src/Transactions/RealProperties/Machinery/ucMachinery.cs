@@ -202,7 +202,7 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
             cmbApprovedBy.ValueMember = "id";
         }
 
-        private void GenerateARPNo()
+        internal void GenerateARPNo()
         {
             int barangayID = Convert.ToInt32(cmbBarangay.SelectedValue);
             var barangayModel = Factory.BarangayRepository().GetRecordByID(barangayID);

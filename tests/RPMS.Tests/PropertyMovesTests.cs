@@ -1,0 +1,172 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using RPMS.Data;
+using RPMS.Domain.Models;
+using RPMS.Helpers;
+using RPMS.Shared;
+using RPMS.Views.Transactions.Consolidation;
+using RPMS.Views.Transactions.RealProperties.Land;
+using RPMS.Views.Transactions.Reassessment;
+using RPMS.Views.Transactions.Reclassification;
+using RPMS.Views.Transactions.Subdivision;
+using RPMS.Views.Transactions.TransferOfOwnership;
+using Xunit;
+
+namespace RPMS.Tests
+{
+    /// <summary>
+    /// Transfer, consolidation, subdivision, reassessment and reclassification, each driven through
+    /// its form the way frmSearchProperties opens it. The starting records are saved as frmLand
+    /// saves them, in a year of their own, and everything is removed afterwards.
+    /// </summary>
+    [Collection("Database")]
+    public class PropertyMovesTests : IDisposable
+    {
+        private const short TestYear = 1987;
+        private readonly short savedYear = Helper.grYear;
+        private readonly int ownerId;
+        private readonly int newOwnerId;
+        private readonly string ownerName = FormDriver.Unique("Moves Owner ");
+
+        public PropertyMovesTests()
+        {
+            Factory.ServerRepository().ApplyConnection("Local");
+            Helper.grYear = TestYear;
+            UserHelper.loggedUser = new User { Id = 1, FullName = "Test Clerk" };
+            ServerHelper.selectedServer = new Server { ProvinceCode = "01", MunicipalityCode = "02" };
+            ownerId = InsertOwner(ownerName);
+            newOwnerId = InsertOwner(ownerName + " New");
+        }
+
+        public void Dispose()
+        {
+            // Newest first: a record made from another keeps it as a previous assessment.
+            foreach (DataRow row in Factory.RealPropertiesRepository().GetRecordsBySearch(ownerName).Rows.Cast<DataRow>().OrderByDescending(r => Convert.ToInt32(r["id"])))
+            {
+                Factory.RealPropertiesRepository().Delete(Convert.ToInt32(row["id"]));
+            }
+            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId }, new() { Id = newOwnerId } });
+            Helper.grYear = savedYear;
+            UserHelper.loggedUser = null;
+        }
+
+        private static int InsertOwner(string name)
+        {
+            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = name, Users = new UsersModel { Id = 1 } });
+            return Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(name).Rows[0]["id"]);
+        }
+
+        private RealPropertiesModel RealProperty(string arpNo, short barangayId, string kind)
+        {
+            return new RealPropertiesModel
+            {
+                TransactionCode = new TransactionCodeModel { Id = 3 },
+                Owner = new OwnersModel { Id = ownerId },
+                Barangay = new BarangayModel { Id = barangayId },
+                PropertyKind = kind,
+                ARPNo = arpNo,
+                PINSection = "012",
+                PINLot = "034",
+                OwnerName = ownerName,
+                OwnerAddress = "Poblacion",
+                IsTaxable = true,
+                EffectivityQuarter = 1,
+                EffectivityYear = 2025,
+                DateOfEntry = DateTime.Today,
+                GRYear = TestYear,
+                AppraisedBy = new SignatoriesModel { Id = 2 },
+                AppraisedDate = DateTime.Today,
+                RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
+                RecommendingApprovalDate = DateTime.Today,
+                ApprovedBy = new SignatoriesModel { Id = 1 },
+                User = new UsersModel { Id = 1 }
+            };
+        }
+
+        /// <summary>
+        /// A land of the area given, with an earlier assessment, saved as frmLand saves it; returns
+        /// its real property id.
+        /// </summary>
+        private int InsertLand(string arpNo, decimal area, short barangayId = 1)
+        {
+            var appraisal = new LandAppraisalModel { ActualUse = new ActualUseModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = area, UnitValue = 10m, MarketValue = area * 10m };
+            var assessment = new LandPropertyAssessmentModel { LandAssesmentLevel = new LandAssesmentLevelModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, MarketValue = area * 10m, AssessedValue = area * 4m };
+            var previous = new PreviousAssessmentModel { Pin = "01-02-001-011-022", CompleteArpNo = "02-001-00007", AssessedValue = 1500m, PreviousOwner = "Pedro Penduko", Effectivity = "1st Qtr. - 2020", RecordingPerson = "Clerk", DateRecorded = DateTime.Today };
+            Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(RealProperty(arpNo, barangayId, "L"),
+                new LandPropertiesModel { RestrictionId = 1, TitleCertificate = "TCT-1", LotNo = "7", BlockNo = "2" },
+                new List<LandAppraisalModel> { appraisal }, new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
+                new List<LandPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel> { previous }));
+            return Factory.RealPropertiesRepository().GetLastInsertedID(1);
+        }
+
+        private static int LandPropertiesId(int rptId)
+        {
+            return Convert.ToInt32(Factory.LandPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["land_properties_id"]);
+        }
+
+        private static Dictionary<string, string> Record(int rptId) => Factory.RealPropertiesRepository().GetRecordByID(rptId);
+
+        /// <summary>
+        /// The active records of the owner other than the ones given, newest first.
+        /// </summary>
+        private static List<int> NewRecords(int owner, params int[] except)
+        {
+            return Factory.RealPropertiesRepository().GetRecordsByOwnerID(owner).Rows.Cast<DataRow>()
+                .Select(r => Convert.ToInt32(r["id"])).Except(except).OrderByDescending(id => id).ToList();
+        }
+
+        /// <summary>
+        /// Runs the action while every message box that opens is answered, as a person confirming
+        /// and then closing the notice does; returns their texts.
+        /// </summary>
+        private static List<string> Answer(Action action, DialogResult answer = DialogResult.Yes)
+        {
+            var texts = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add(open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string);
+                    open.DialogResult = answer;
+                    open.Close();
+                }
+            };
+            timer.Start();
+            action();
+            return texts;
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        [Fact]
+        public void Transfer_LandGoesToNewOwner_OnlyItsRecordCancelled()
+        {
+            // The same series in two barangays, as ARP numbers run per barangay and year.
+            int rptId = InsertLand("00001", 500m, barangayId: 1);
+            int sameSeriesId = InsertLand("00001", 400m, barangayId: 2);
+
+            // As frmSearchProperties opens it for a land, and as frmSearchOwner hands back the owner.
+            using var frm = new frmTransferOfPropertyOwnership { realPropertiesID = rptId, landPropertiesID = LandPropertiesId(rptId) };
+            frm.LoadSelectedLandProperty();
+            frm.Show();
+            frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
+            var texts = Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty));
+
+            Assert.Equal("Property successfully transferred.", texts.Last());
+            int newId = NewRecords(newOwnerId).Single();
+            Assert.Equal("TR", Record(newId)["transaction_code"]);
+            Assert.Equal(500m, Factory.LandAppraisalRepository().SumLandAreaPerLandPropertiesId(LandPropertiesId(newId)));
+            Assert.Equal("1", Record(rptId)["is_cancelled"]);
+            Assert.Equal("0", Record(sameSeriesId)["is_cancelled"]);
+            var previous = Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(newId);
+            Assert.Equal("02-001-00007", previous["arp_no"]);
+            Assert.Equal(1500m, Convert.ToDecimal(previous["assessed_value"]));
+            Assert.Equal("1st Qtr. - 2020", previous["effectivity_assessment"]);
+        }
+    }
+}
