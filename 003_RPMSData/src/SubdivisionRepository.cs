@@ -24,9 +24,8 @@ namespace RPMS.Data
         {
             try
             {
-                // The id is sent as DbType.Byte, while Update sends the same column as Int32.
                 object[][] param = new object[][] {
-                    new object[] {"@real_properties_id", DbType.Byte, entity.RealPropertiesID}
+                    new object[] {"@real_properties_id", DbType.Int32, entity.RealPropertiesID}
                 };
 
                 string query = "INSERT INTO pending_subdivision (real_properties_id)" +

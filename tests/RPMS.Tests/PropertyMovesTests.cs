@@ -34,7 +34,7 @@ namespace RPMS.Tests
             Factory.ServerRepository().ApplyConnection("Local");
             Helper.grYear = TestYear;
             UserHelper.loggedUser = new User { Id = 1, FullName = "Test Clerk" };
-            ServerHelper.selectedServer = new Server { ProvinceCode = "01", MunicipalityCode = "02" };
+            ServerHelper.selectedServer = new Server { ProvinceCode = "01", MunicipalityCode = "02", MunicipalityName = "Sample Municipality" };
             ownerId = InsertOwner(ownerName);
             newOwnerId = InsertOwner(ownerName + " New");
         }
@@ -143,6 +143,25 @@ namespace RPMS.Tests
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
+        /// <summary>
+        /// Shows the form; a message box raised while it loads fails the test instead of blocking it.
+        /// </summary>
+        private static void Open(Form form) => Assert.Null(FormDriver.CloseMessageBox(form.Show));
+
+        private static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+
+        /// <summary>
+        /// Searches as a person types in a search dialog and picks the row matching the condition.
+        /// </summary>
+        private static void Pick(Form search, string text, string grid, Func<DataGridViewRow, bool> match)
+        {
+            Field<TextBox>(search, "txtSearch").Text = text;
+            Invoke(search, "btnSearch_Click", search, EventArgs.Empty);
+            var dg = Field<DataGridView>(search, grid);
+            dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().Single(match).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
         [Fact]
         public void Transfer_LandGoesToNewOwner_OnlyItsRecordCancelled()
         {
@@ -153,7 +172,7 @@ namespace RPMS.Tests
             // As frmSearchProperties opens it for a land, and as frmSearchOwner hands back the owner.
             using var frm = new frmTransferOfPropertyOwnership { realPropertiesID = rptId, landPropertiesID = LandPropertiesId(rptId) };
             frm.LoadSelectedLandProperty();
-            frm.Show();
+            Open(frm);
             frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
             var texts = Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty));
 
@@ -167,6 +186,112 @@ namespace RPMS.Tests
             Assert.Equal("02-001-00007", previous["arp_no"]);
             Assert.Equal(1500m, Convert.ToDecimal(previous["assessed_value"]));
             Assert.Equal("1st Qtr. - 2020", previous["effectivity_assessment"]);
+        }
+
+        [Fact]
+        public void Consolidation_TwoParcelsIntoOne_BothCancelled()
+        {
+            int first = InsertLand("00011", 300m);
+            int second = InsertLand("00012", 200m);
+            using var frm = new frmConsolidation();
+            Open(frm);
+
+            // The owner through the owner search it opens, the parcels through the property search.
+            using (var ownerSearch = new frmSearchOwner(frm))
+            {
+                ownerSearch.Show();
+                Pick(ownerSearch, ownerName + " New", "dgOwner", r => Convert.ToInt32(r.Cells["id"].Value) == newOwnerId);
+                Invoke(ownerSearch, "btnOK_Click", ownerSearch, EventArgs.Empty);
+            }
+            Assert.Equal(ownerName + " New", frm.txtOwner.Text);
+            foreach (int parcel in new[] { first, second })
+            {
+                using var search = new frmSearchProperties(frm, "Consolidation");
+                search.Show();
+                Pick(search, ownerName, "dgSearchProperties", r => Convert.ToInt32(r.Cells["real_properties_id"].Value) == parcel);
+                Invoke(search, "ShowProperty");
+            }
+            Assert.Equal("500.00", frm.txtTotalArea.Text);
+
+            Assert.Equal("Property has been consolidated.", FormDriver.Save(frm));
+            int newId = NewRecords(newOwnerId).Single();
+            var appraisals = Factory.LandAppraisalRepository().GetRecordsByLandPropertiesID(LandPropertiesId(newId));
+            Assert.Equal(500m, appraisals.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["area"])));
+            Assert.Equal("1", Record(first)["is_cancelled"]);
+            Assert.Equal("1", Record(second)["is_cancelled"]);
+        }
+
+        [Fact]
+        public void Subdivision_ParcelIntoTwoLots_Approved()
+        {
+            int parcel = InsertLand("00021", 1000m);
+            using var frm = new frmSubdivision();
+            frm.uc.rptId = parcel;
+            frm.uc.landPropertiesID = LandPropertiesId(parcel);
+            Open(frm);
+
+            frm.uc.txtLotNo.Text = "7-A";
+            Assert.Equal("Lot has been saved.", FormDriver.Save(frm));
+            frm.uc.txtLotNo.Text = "7-B";
+            Assert.Equal("Lot has been saved.", FormDriver.Save(frm));
+            // Pending lots are left out of the search until the subdivision is approved.
+            var lots = NewRecords(ownerId, parcel);
+            Assert.Equal(2, lots.Count);
+            Assert.All(lots, lot => Assert.Equal("1", Record(lot)["is_pending"]));
+            Assert.Equal("Subdivision has been approved.", FormDriver.Save(frm, "btnApprove_Click"));
+
+            Assert.Equal("1", Record(parcel)["is_cancelled"]);
+            Assert.Equal(new[] { "7-B", "7-A" }, lots.Select(lot => Record(lot)["lot_no"]));
+            foreach (int lot in lots)
+            {
+                Assert.Equal("0", Record(lot)["is_pending"]);
+                Assert.Equal("SD", Record(lot)["transaction_code"]);
+                Assert.Equal(parcel.ToString(), Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(lot)["prev_real_properties_id"]);
+            }
+        }
+
+        /// <summary>
+        /// The new record of a reassessment or reclassification: active, with the superseded record,
+        /// now cancelled, as a previous assessment.
+        /// </summary>
+        private static int Superseding(int oldId, int owner)
+        {
+            Assert.Equal("1", Record(oldId)["is_cancelled"]);
+            int newId = NewRecords(owner, oldId).First();
+            var previous = Factory.PreviousAssessmentRepository().GetViewRecordsById(newId).Rows.Cast<DataRow>();
+            Assert.Contains(previous, r => Convert.ToInt32(r["prev_real_properties_id"]) == oldId);
+            return newId;
+        }
+
+        [Fact]
+        public void Reassessment_Land_SavedAsNewRecord()
+        {
+            int rptId = InsertLand("00031", 800m);
+            using var search = new frmSearchProperties(null, "Reassessment");
+            using var frm = new frmLandPropertyReassessment(search);
+            frm.ucLand1.rptId = rptId;
+            frm.ucLand1.landPropertiesID = LandPropertiesId(rptId);
+            frm.ucLand1.txtOwnerName.ReadOnly = true;
+            Open(frm);
+            frm.ucLand1.txtMemoranda.Text = "Reassessed";
+
+            Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
+            int newId = Superseding(rptId, ownerId);
+            Assert.Equal("RE", Record(newId)["transaction_code"]);
+            Assert.Equal("Reassessed", Record(newId)["memoranda"]);
+        }
+
+        [Fact]
+        public void Reclassification_Land_SavedAsNewRecord()
+        {
+            int rptId = InsertLand("00041", 800m);
+            using var frm = new frmLandPropertyReclassification();
+            frm.uc.rptId = rptId;
+            frm.uc.landPropertiesID = LandPropertiesId(rptId);
+            Open(frm);
+
+            Assert.Equal("Property has been reclassified.", FormDriver.Save(frm));
+            Assert.Equal("RC", Record(Superseding(rptId, ownerId))["transaction_code"]);
         }
     }
 }
