@@ -80,6 +80,7 @@ namespace RPMS.Tests
                 RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
                 RecommendingApprovalDate = DateTime.Today,
                 ApprovedBy = new SignatoriesModel { Id = 1 },
+                ApprovedDate = DateTime.Today,
                 User = new UsersModel { Id = 1 }
             };
         }
@@ -97,6 +98,31 @@ namespace RPMS.Tests
                 new LandPropertiesModel { RestrictionId = 1, TitleCertificate = "TCT-1", LotNo = "7", BlockNo = "2" },
                 new List<LandAppraisalModel> { appraisal }, new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
                 new List<LandPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel> { previous }));
+            return Factory.RealPropertiesRepository().GetLastInsertedID(1);
+        }
+
+        /// <summary>
+        /// A 100 sqm residential house with its assessment, saved as frmBuilding saves it.
+        /// </summary>
+        private int InsertBuilding(string arpNo)
+        {
+            var detail = new BuildingDetailsModel { ClassificationCodeModel = new ClassificationCodeModel { Id = 1 }, ActualUseModel = new ActualUseModel { Id = 1 }, BuildingKindModel = new BuildingKindModel { Id = 1 }, BuildingStructuralTypeModel = new BuildingStructuralTypeModel { Id = 1 }, BuildingClassModel = new BuildingClassModel { Id = 1 }, BuildingDepreciationModel = new BuildingDepreciationModel { Id = 1 }, FloorNo = 1, FloorArea = 100m, PercentageCompletion = 1m, UnitValue = 1000m, MarketValue = 100000m };
+            var assessment = new BuildingPropertyAssessmentModel { BuildingAssessmentLevelModel = new BuildingAssessmentLevelModel { Id = 110 }, ClassificationCodeModel = new ClassificationCodeModel { Id = 1 }, MarketValue = 100000m, AssessedValue = 10000m };
+            Assert.True(Factory.RealPropertiesRepository().InsertWithBuildingProperty(RealProperty(arpNo, 1, "B"), new BuildingPropertiesModel { Pin = "1001" },
+                new List<BuildingDetailsModel> { detail }, new List<BuildingStructuralMaterialsChecklistModel>(), new List<BuildingAdditionalItemsModel>(),
+                new List<BuildingPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel>()));
+            return Factory.RealPropertiesRepository().GetLastInsertedID(1);
+        }
+
+        /// <summary>
+        /// A residential generator set with its assessment, saved as frmMachinery saves it.
+        /// </summary>
+        private int InsertMachinery(string arpNo)
+        {
+            var appraisal = new MachineryAppraisalModel { MachineryKindsId = 1, ClassificationCodeId = 1, ActualUseCodeId = 1, MachineryDepreciationRateId = 1, Brand = "Genset", Capacity = "5 kVA", DateAcquired = DateTime.Today, Quantity = 1, EstimatedYears = 15, RemainingYears = 15, YearInstalled = 2024, YearInitialOperation = 2024, OriginalCost = 50000m, ConversionFactor = "1", RCN = 50000m, DepreciatedValue = 50000m };
+            var assessment = new MachineryPropertyAssessmentModel { MachineryAssessmentLevelId = 13, ClassificationId = 1, MarketValue = 50000m, AssessedValue = 25000m };
+            Assert.True(Factory.RealPropertiesRepository().InsertWithMachineryProperty(RealProperty(arpNo, 1, "M"), new MachineryPropertiesModel(), new List<PreviousAssessmentModel>(),
+                new List<MachineryAppraisalModel> { appraisal }, new List<MachineryPropertyAssessmentModel> { assessment }));
             return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
 
@@ -292,6 +318,32 @@ namespace RPMS.Tests
 
             Assert.Equal("Property has been reclassified.", FormDriver.Save(frm));
             Assert.Equal("RC", Record(Superseding(rptId, ownerId))["transaction_code"]);
+        }
+
+        [Fact]
+        public void Reassessment_BuildingAndMachinery_SavedAsNewRecords()
+        {
+            int buildingRptId = InsertBuilding("00051");
+            int machineryRptId = InsertMachinery("00052");
+            using var search = new frmSearchProperties(null, "Reassessment");
+
+            using (var frm = new frmBuildingPropertyReassessment(search))
+            {
+                frm.ucBuilding1.rptId = buildingRptId;
+                frm.ucBuilding1.buildingPropertiesId = Convert.ToInt32(Factory.BuildingPropertiesRepository().GetViewRecordByRealPropertiesId(buildingRptId)["building_properties_id"]);
+                Open(frm);
+                Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
+            }
+            int newBuilding = Superseding(buildingRptId, ownerId);
+            Assert.Equal(100000m, Factory.RealPropertiesRepository().SumMarketValue(newBuilding));
+
+            using (var frm = new frmMachineryPropertyReassessment(search))
+            {
+                frm.ucMachinery1.rptId = machineryRptId;
+                Open(frm);
+                Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
+            }
+            Assert.Equal("RE", Record(Superseding(machineryRptId, ownerId))["transaction_code"]);
         }
     }
 }
