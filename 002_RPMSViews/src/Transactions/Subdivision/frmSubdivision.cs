@@ -77,9 +77,10 @@ namespace RPMS.Views.Transactions.Subdivision
                 parcelAssessment
             };
 
+            bool saved;
             using (var scope = new TransactionScope())
             {
-                Factory.RealPropertiesRepository().SubDivideLandProperty(
+                saved = Factory.RealPropertiesRepository().SubDivideLandProperty(
                     parcelRptId,
                     realPropertiesModel,
                     uc.LandPropertiesModel(),
@@ -96,7 +97,7 @@ namespace RPMS.Views.Transactions.Subdivision
             }
 
             lotRptIds.Add(realPropertiesModel.Id);
-            return true;
+            return saved;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
