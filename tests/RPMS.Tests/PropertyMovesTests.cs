@@ -265,6 +265,7 @@ namespace RPMS.Tests
             Assert.Equal(2, lots.Count);
             Assert.All(lots, lot => Assert.Equal("1", Record(lot)["is_pending"]));
             Assert.Equal("Subdivision has been approved.", FormDriver.Save(frm, "btnApprove_Click"));
+            Assert.False(frm.Visible);
 
             Assert.Equal("1", Record(parcel)["is_cancelled"]);
             Assert.Equal(new[] { "7-B", "7-A" }, lots.Select(lot => Record(lot)["lot_no"]));
@@ -302,6 +303,8 @@ namespace RPMS.Tests
             frm.ucLand1.txtMemoranda.Text = "Reassessed";
 
             Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
+            // Closed after the save, though its ARP No. is now taken.
+            Assert.False(frm.Visible);
             int newId = Superseding(rptId, ownerId);
             Assert.Equal("RE", Record(newId)["transaction_code"]);
             Assert.Equal("Reassessed", Record(newId)["memoranda"]);
@@ -317,6 +320,7 @@ namespace RPMS.Tests
             Open(frm);
 
             Assert.Equal("Property has been reclassified.", FormDriver.Save(frm));
+            Assert.False(frm.Visible);
             Assert.Equal("RC", Record(Superseding(rptId, ownerId))["transaction_code"]);
         }
 
@@ -333,6 +337,7 @@ namespace RPMS.Tests
                 frm.ucBuilding1.buildingPropertiesId = Convert.ToInt32(Factory.BuildingPropertiesRepository().GetViewRecordByRealPropertiesId(buildingRptId)["building_properties_id"]);
                 Open(frm);
                 Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
+                Assert.False(frm.Visible);
             }
             int newBuilding = Superseding(buildingRptId, ownerId);
             Assert.Equal(100000m, Factory.RealPropertiesRepository().SumMarketValue(newBuilding));
@@ -342,6 +347,7 @@ namespace RPMS.Tests
                 frm.ucMachinery1.rptId = machineryRptId;
                 Open(frm);
                 Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
+                Assert.False(frm.Visible);
             }
             Assert.Equal("RE", Record(Superseding(machineryRptId, ownerId))["transaction_code"]);
         }

@@ -98,6 +98,7 @@ namespace RPMS.Views.Transactions.Reassessment {
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Transaction > Reassessment > Building";
+            FormClosing += frmBuildingPropertyReassessment_FormClosing;
             Load += frmBuildingPropertyReassessment_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();

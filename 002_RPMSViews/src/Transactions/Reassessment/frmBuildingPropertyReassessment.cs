@@ -29,6 +29,7 @@ namespace RPMS.Views.Transactions.Reassessment
                 // The new record takes the next ARP No. of its barangay; the old one keeps its own.
                 ucBuilding1.GenerateARPNo();
                 ucBuilding1.cmbTransactionCode.Text = "Reassessment";
+                ucBuilding1.hasActiveProcess = true;
             }
             catch (Exception ex)
             {
@@ -89,6 +90,7 @@ namespace RPMS.Views.Transactions.Reassessment
                 if (ReassessProperty())
                 {
                     Helper.MessageBoxSuccess("Property has been reassessed.");
+                    ucBuilding1.hasActiveProcess = false;
                     // The search drops the cancelled record and lists the new one.
                     frmSearchProperties.LoadPropertiesRecords();
                     Close();
@@ -103,6 +105,12 @@ namespace RPMS.Views.Transactions.Reassessment
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void frmBuildingPropertyReassessment_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closing asks first while the entry is unsaved.
+            e.Cancel = Helper.ConfirmFormClose(ucBuilding1.hasActiveProcess);
         }
     }
 }

@@ -98,6 +98,7 @@ namespace RPMS.Views.Transactions.Reassessment {
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Transaction > Reassessment > Land";
+            FormClosing += frmLandPropertyReassessment_FormClosing;
             Load += frmLandPropertyReassessment_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();

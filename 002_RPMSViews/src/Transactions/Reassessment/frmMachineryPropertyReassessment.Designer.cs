@@ -98,6 +98,7 @@ namespace RPMS.Views.Transactions.Reassessment {
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Transaction > Reassessment > Machinery";
+            FormClosing += frmMachineryPropertyReassessment_FormClosing;
             Load += frmMachineryPropertyReassessment_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();

@@ -29,6 +29,7 @@ namespace RPMS.Views.Transactions.Reassessment
                 // The new record takes the next ARP No. of its barangay; the old one keeps its own.
                 ucMachinery1.GenerateARPNo();
                 ucMachinery1.cmbTransactionCode.Text = "Reassessment";
+                ucMachinery1.hasActiveProcess = true;
             }
             catch (Exception ex)
             {
@@ -87,6 +88,7 @@ namespace RPMS.Views.Transactions.Reassessment
                 if (ReassessProperty())
                 {
                     Helper.MessageBoxSuccess("Property has been reassessed.");
+                    ucMachinery1.hasActiveProcess = false;
                     // The search drops the cancelled record and lists the new one.
                     frmSearchProperties.LoadPropertiesRecords();
                     Close();
@@ -101,6 +103,12 @@ namespace RPMS.Views.Transactions.Reassessment
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void frmMachineryPropertyReassessment_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closing asks first while the entry is unsaved.
+            e.Cancel = Helper.ConfirmFormClose(ucMachinery1.hasActiveProcess);
         }
     }
 }

@@ -98,6 +98,7 @@ namespace RPMS.Views.Transactions.Reclassification {
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Transaction > Reclassification > Building";
+            FormClosing += frmBuildingPropertyReclassification_FormClosing;
             Load += frmBuildingPropertyReclassification_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();

@@ -25,6 +25,7 @@ namespace RPMS.Views.Transactions.Reclassification
                 // The new record takes the next ARP No. of its barangay; the old one keeps its own.
                 uc.GenerateARPNo();
                 uc.cmbTransactionCode.Text = "Reclassification";
+                uc.hasActiveProcess = true;
             }
             catch (Exception ex)
             {
@@ -85,6 +86,7 @@ namespace RPMS.Views.Transactions.Reclassification
                 if (ReclassifyProperty())
                 {
                     Helper.MessageBoxSuccess("Property has been reclassified.");
+                    uc.hasActiveProcess = false;
                     Close();
                 }
             }
@@ -97,6 +99,12 @@ namespace RPMS.Views.Transactions.Reclassification
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void frmBuildingPropertyReclassification_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closing asks first while the entry is unsaved.
+            e.Cancel = Helper.ConfirmFormClose(uc.hasActiveProcess);
         }
     }
 }

@@ -98,6 +98,7 @@ namespace RPMS.Views.Transactions.Reclassification {
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Transaction > Reclassification > Land";
+            FormClosing += frmLandPropertyReclassification_FormClosing;
             Load += frmLandPropertyReclassification_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();

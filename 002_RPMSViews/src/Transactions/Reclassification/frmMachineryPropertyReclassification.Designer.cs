@@ -98,6 +98,7 @@ namespace RPMS.Views.Transactions.Reclassification {
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Transaction > Reclassification > Machinery";
+            FormClosing += frmMachineryPropertyReclassification_FormClosing;
             Load += frmMachineryPropertyReclassification_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();

@@ -110,6 +110,7 @@ namespace RPMS.Views.Transactions.Subdivision {
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Transaction > Subdivision";
+            FormClosing += frmSubdivision_FormClosing;
             Load += frmSubdivision_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();

@@ -33,6 +33,7 @@ namespace RPMS.Views.Transactions.Subdivision
                 parcelRptId = uc.rptId;
                 parcelAssessment = CurrentPropertyAsPreviousAssessment();
                 NewLot();
+                uc.hasActiveProcess = true;
             }
             catch (Exception ex)
             {
@@ -133,6 +134,7 @@ namespace RPMS.Views.Transactions.Subdivision
                 }
 
                 Helper.MessageBoxSuccess("Subdivision has been approved.");
+                uc.hasActiveProcess = false;
                 Close();
             }
             catch (Exception ex)
@@ -144,6 +146,12 @@ namespace RPMS.Views.Transactions.Subdivision
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void frmSubdivision_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closing asks first while the entry is unsaved.
+            e.Cancel = Helper.ConfirmFormClose(uc.hasActiveProcess);
         }
     }
 }
