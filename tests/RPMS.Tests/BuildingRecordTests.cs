@@ -114,11 +114,15 @@ namespace RPMS.Tests
             using var form = NewBuilding();
             var uc = form.ucBuilding1;
 
+            // The land record's owner search, whose members are its base class's.
             var owner = new frmBuildingSearchOwner(uc);
             Open(owner);
-            Field<TextBox>(owner, "txtSearch").Text = ownerName;
-            Click(owner, "btnSearch_Click");
-            Click(owner, "btnOK_Click");
+            var search = typeof(RPMS.Views.Transactions.RealProperties.Land.frmSearchOwner);
+            ((TextBox)search.GetField("txtSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text = ownerName;
+            foreach (string handler in new[] { "btnSearch_Click", "btnOK_Click" })
+            {
+                search.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
+            }
             Assert.Equal(ownerId, uc.ownerId);
 
             var land = new frmBuildingLandReference(uc);
@@ -157,10 +161,10 @@ namespace RPMS.Tests
             flooringTiles.Checked = true;
             Assert.Equal("Property has been saved.", FormDriver.Save(form));
 
-            var search = new frmSearchBuildingProperty(form);
-            Field<ToolStripTextBox>(search, "tlStrpTxtSearch").Text = ownerName;
-            Open(search);
-            Assert.Null(Click(search, "btnSelect_Click"));
+            var buildings = new frmSearchBuildingProperty(form);
+            Field<ToolStripTextBox>(buildings, "tlStrpTxtSearch").Text = ownerName;
+            Open(buildings);
+            Assert.Null(Click(buildings, "btnSelect_Click"));
             Assert.Equal(ownerName, uc.txtOwnerName.Text);
             Assert.Equal("02-003-" + landArpNo, uc.txtLandReferenceARP.Text);
             Assert.Equal(2, uc.dgBuildingDetails.Rows.Count);

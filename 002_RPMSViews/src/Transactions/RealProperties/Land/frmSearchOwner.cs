@@ -65,6 +65,13 @@ namespace RPMS.Views.Transactions.RealProperties.Land
                     uc.txtOwnerContact.Text = contactNo;
                     uc.txtOwnerTIN.Text = tin;
                     break;
+                case Building.UcBuilding ucBuilding:
+                    ucBuilding.ownerId = id;
+                    ucBuilding.txtOwnerName.Text = ownerName;
+                    ucBuilding.txtOwnerAddress.Text = ownerAddress;
+                    ucBuilding.txtOwnerContact.Text = contactNo;
+                    ucBuilding.txtOwnerTIN.Text = tin;
+                    break;
                 case frmTransferOfPropertyOwnership transfer:
                     transfer.LoadOwnerData(new Dictionary<string, dynamic>
                     {
