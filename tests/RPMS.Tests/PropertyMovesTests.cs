@@ -86,18 +86,25 @@ namespace RPMS.Tests
         }
 
         /// <summary>
-        /// A land of the area given, with an earlier assessment, saved as frmLand saves it; returns
+        /// The earlier assessment each starting record has, which a transfer carries over.
+        /// </summary>
+        private static List<PreviousAssessmentModel> Previous() => new List<PreviousAssessmentModel>
+        {
+            new() { Pin = "01-02-001-011-022", CompleteArpNo = "02-001-00007", AssessedValue = 1500m, PreviousOwner = "Pedro Penduko", Effectivity = "1st Qtr. - 2020", RecordingPerson = "Clerk", DateRecorded = DateTime.Today }
+        };
+
+        /// <summary>
+        /// A land of the area given saved as frmLand saves it; returns
         /// its real property id.
         /// </summary>
         private int InsertLand(string arpNo, decimal area, short barangayId = 1)
         {
             var appraisal = new LandAppraisalModel { ActualUse = new ActualUseModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = area, UnitValue = 10m, MarketValue = area * 10m };
             var assessment = new LandPropertyAssessmentModel { LandAssesmentLevel = new LandAssesmentLevelModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, MarketValue = area * 10m, AssessedValue = area * 4m };
-            var previous = new PreviousAssessmentModel { Pin = "01-02-001-011-022", CompleteArpNo = "02-001-00007", AssessedValue = 1500m, PreviousOwner = "Pedro Penduko", Effectivity = "1st Qtr. - 2020", RecordingPerson = "Clerk", DateRecorded = DateTime.Today };
             Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(RealProperty(arpNo, barangayId, "L"),
                 new LandPropertiesModel { RestrictionId = 1, TitleCertificate = "TCT-1", LotNo = "7", BlockNo = "2" },
                 new List<LandAppraisalModel> { appraisal }, new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
-                new List<LandPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel> { previous }));
+                new List<LandPropertyAssessmentModel> { assessment }, Previous()));
             return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
 
@@ -110,7 +117,7 @@ namespace RPMS.Tests
             var assessment = new BuildingPropertyAssessmentModel { BuildingAssessmentLevelModel = new BuildingAssessmentLevelModel { Id = 110 }, ClassificationCodeModel = new ClassificationCodeModel { Id = 1 }, MarketValue = 100000m, AssessedValue = 10000m };
             Assert.True(Factory.RealPropertiesRepository().InsertWithBuildingProperty(RealProperty(arpNo, 1, "B"), new BuildingPropertiesModel { Pin = "1001" },
                 new List<BuildingDetailsModel> { detail }, new List<BuildingStructuralMaterialsChecklistModel>(), new List<BuildingAdditionalItemsModel>(),
-                new List<BuildingPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel>()));
+                new List<BuildingPropertyAssessmentModel> { assessment }, Previous()));
             return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
 
@@ -121,7 +128,7 @@ namespace RPMS.Tests
         {
             var appraisal = new MachineryAppraisalModel { MachineryKindsId = 1, ClassificationCodeId = 1, ActualUseCodeId = 1, MachineryDepreciationRateId = 1, Brand = "Genset", Capacity = "5 kVA", DateAcquired = DateTime.Today, Quantity = 1, EstimatedYears = 15, RemainingYears = 15, YearInstalled = 2024, YearInitialOperation = 2024, OriginalCost = 50000m, ConversionFactor = "1", RCN = 50000m, DepreciatedValue = 50000m };
             var assessment = new MachineryPropertyAssessmentModel { MachineryAssessmentLevelId = 13, ClassificationId = 1, MarketValue = 50000m, AssessedValue = 25000m };
-            Assert.True(Factory.RealPropertiesRepository().InsertWithMachineryProperty(RealProperty(arpNo, 1, "M"), new MachineryPropertiesModel(), new List<PreviousAssessmentModel>(),
+            Assert.True(Factory.RealPropertiesRepository().InsertWithMachineryProperty(RealProperty(arpNo, 1, "M"), new MachineryPropertiesModel(), Previous(),
                 new List<MachineryAppraisalModel> { appraisal }, new List<MachineryPropertyAssessmentModel> { assessment }));
             return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
@@ -350,6 +357,32 @@ namespace RPMS.Tests
                 Assert.False(frm.Visible);
             }
             Assert.Equal("RE", Record(Superseding(machineryRptId, ownerId))["transaction_code"]);
+        }
+
+        [Fact]
+        public void Transfer_BuildingAndMachinery_GoToNewOwner()
+        {
+            int buildingRptId = InsertBuilding("00061");
+            int machineryRptId = InsertMachinery("00062");
+            var building = new frmTransferOfPropertyOwnership { realPropertiesID = buildingRptId, buildingPropertiesID = Convert.ToInt32(Factory.BuildingPropertiesRepository().GetViewRecordByRealPropertiesId(buildingRptId)["building_properties_id"]) };
+            building.LoadSelectedBuildingProperty();
+            var machinery = new frmTransferOfPropertyOwnership { realPropertiesID = machineryRptId, machineryPropertiesID = Convert.ToInt32(Factory.MachineryPropertiesRepository().GetViewRecordByRealPropertiesId(machineryRptId)["machinery_properties_id"]) };
+            machinery.LoadSelectedMachineryProperty();
+
+            foreach (var frm in new[] { building, machinery })
+            {
+                using (frm)
+                {
+                    Open(frm);
+                    frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
+                    Assert.Equal("Property successfully transferred.", Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty)).Last());
+                }
+            }
+
+            Assert.Equal(new[] { "M", "B" }, NewRecords(newOwnerId).Select(id => Record(id)["property_kind"]));
+            Assert.Equal("1", Record(buildingRptId)["is_cancelled"]);
+            Assert.Equal("1", Record(machineryRptId)["is_cancelled"]);
+            Assert.Equal(100000m, Factory.RealPropertiesRepository().SumMarketValue(NewRecords(newOwnerId).Last()));
         }
     }
 }
