@@ -17,8 +17,8 @@ namespace RPMS.Tests
 {
     /// <summary>
     /// Transfer, consolidation, subdivision, reassessment and reclassification, each driven through
-    /// its form the way frmSearchProperties opens it. The starting records are saved as frmLand
-    /// saves them, in a year of their own, and everything is removed afterwards.
+    /// its form the way frmSearchProperties opens it. The starting records are saved as the record
+    /// forms save them, in a year of their own, and everything is removed afterwards.
     /// </summary>
     [Collection("Database")]
     public class PropertyMovesTests : IDisposable
