@@ -222,10 +222,10 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
             Dictionary<string, string> q = Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(realPropertiesID);
 
             string pin = q["pin"].ToString();
-            string arpno = q["arp_number"].ToString();
-            decimal assessedValue = Convert.ToDecimal(q["total_assessed_value"]);
+            string arpno = q["arp_no"].ToString();
+            decimal assessedValue = Convert.ToDecimal(q["assessed_value"]);
             string prevOwner = q["previous_owner"].ToString();
-            string eOfAssessment = q["effectivity_of_assessment"].ToString();
+            string eOfAssessment = q["effectivity_assessment"].ToString();
             string recordingPerson = q["recording_person"].ToString();
             // A null date_recorded becomes DateTime.MinValue instead of null, because DateRecorded
             // takes a non-nullable DateTime.
@@ -252,7 +252,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
 
         private bool CancelProperty()
         {
-            return Factory.RealPropertiesRepository().CancelPropertyByARPNumber(arpNoSeries);
+            return Factory.RealPropertiesRepository().CancelPropertyByRPTId(realPropertiesID);
         }
 
 
@@ -278,9 +278,8 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
                     // this call, so it runs while that record is still active.
                     if (TransferProperty())
                     {
-                        // The old record is cancelled by its ARP series. The new record gets a
-                        // freshly generated ARP number in RealPropertiesModel, so this lookup
-                        // finds the old record and not the new one.
+                        // The old record is cancelled by its id; its ARP series also runs in
+                        // other barangays and years.
                         CancelProperty();
 
                         scope.Complete();

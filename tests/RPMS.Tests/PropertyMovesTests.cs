@@ -1,0 +1,388 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using RPMS.Data;
+using RPMS.Domain.Models;
+using RPMS.Helpers;
+using RPMS.Shared;
+using RPMS.Views.Transactions.Consolidation;
+using RPMS.Views.Transactions.RealProperties.Land;
+using RPMS.Views.Transactions.Reassessment;
+using RPMS.Views.Transactions.Reclassification;
+using RPMS.Views.Transactions.Subdivision;
+using RPMS.Views.Transactions.TransferOfOwnership;
+using Xunit;
+
+namespace RPMS.Tests
+{
+    /// <summary>
+    /// Transfer, consolidation, subdivision, reassessment and reclassification, each driven through
+    /// its form the way frmSearchProperties opens it. The starting records are saved as the record
+    /// forms save them, in a year of their own, and everything is removed afterwards.
+    /// </summary>
+    [Collection("Database")]
+    public class PropertyMovesTests : IDisposable
+    {
+        private const short TestYear = 1987;
+        private readonly short savedYear = Helper.grYear;
+        private readonly int ownerId;
+        private readonly int newOwnerId;
+        private readonly string ownerName = FormDriver.Unique("Moves Owner ");
+
+        public PropertyMovesTests()
+        {
+            Factory.ServerRepository().ApplyConnection("Local");
+            Helper.grYear = TestYear;
+            UserHelper.loggedUser = new User { Id = 1, FullName = "Test Clerk" };
+            ServerHelper.selectedServer = new Server { ProvinceCode = "01", MunicipalityCode = "02", MunicipalityName = "Sample Municipality" };
+            ownerId = InsertOwner(ownerName);
+            newOwnerId = InsertOwner(ownerName + " New");
+        }
+
+        public void Dispose()
+        {
+            // Newest first: a record made from another keeps it as a previous assessment.
+            foreach (DataRow row in Factory.RealPropertiesRepository().GetRecordsBySearch(ownerName).Rows.Cast<DataRow>().OrderByDescending(r => Convert.ToInt32(r["id"])))
+            {
+                Factory.RealPropertiesRepository().Delete(Convert.ToInt32(row["id"]));
+            }
+            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId }, new() { Id = newOwnerId } });
+            Helper.grYear = savedYear;
+            UserHelper.loggedUser = null;
+        }
+
+        private static int InsertOwner(string name)
+        {
+            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = name, Users = new UsersModel { Id = 1 } });
+            return Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(name).Rows[0]["id"]);
+        }
+
+        private RealPropertiesModel RealProperty(string arpNo, short barangayId, string kind)
+        {
+            return new RealPropertiesModel
+            {
+                TransactionCode = new TransactionCodeModel { Id = 3 },
+                Owner = new OwnersModel { Id = ownerId },
+                Barangay = new BarangayModel { Id = barangayId },
+                PropertyKind = kind,
+                ARPNo = arpNo,
+                PINSection = "012",
+                PINLot = "034",
+                OwnerName = ownerName,
+                OwnerAddress = "Poblacion",
+                IsTaxable = true,
+                EffectivityQuarter = 1,
+                EffectivityYear = 2025,
+                DateOfEntry = DateTime.Today,
+                GRYear = TestYear,
+                AppraisedBy = new SignatoriesModel { Id = 2 },
+                AppraisedDate = DateTime.Today,
+                RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
+                RecommendingApprovalDate = DateTime.Today,
+                ApprovedBy = new SignatoriesModel { Id = 1 },
+                ApprovedDate = DateTime.Today,
+                User = new UsersModel { Id = 1 }
+            };
+        }
+
+        /// <summary>
+        /// The earlier assessment each starting record has, which a transfer carries over.
+        /// </summary>
+        private static List<PreviousAssessmentModel> Previous() => new List<PreviousAssessmentModel>
+        {
+            new() { Pin = "01-02-001-011-022", CompleteArpNo = "02-001-00007", AssessedValue = 1500m, PreviousOwner = "Pedro Penduko", Effectivity = "1st Qtr. - 2020", RecordingPerson = "Clerk", DateRecorded = DateTime.Today }
+        };
+
+        /// <summary>
+        /// A land of the area given saved as frmLand saves it; returns
+        /// its real property id.
+        /// </summary>
+        private int InsertLand(string arpNo, decimal area, short barangayId = 1)
+        {
+            var appraisal = new LandAppraisalModel { ActualUse = new ActualUseModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = area, UnitValue = 10m, MarketValue = area * 10m };
+            var assessment = new LandPropertyAssessmentModel { LandAssesmentLevel = new LandAssesmentLevelModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, MarketValue = area * 10m, AssessedValue = area * 4m };
+            Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(RealProperty(arpNo, barangayId, "L"),
+                new LandPropertiesModel { RestrictionId = 1, TitleCertificate = "TCT-1", LotNo = "7", BlockNo = "2" },
+                new List<LandAppraisalModel> { appraisal }, new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
+                new List<LandPropertyAssessmentModel> { assessment }, Previous()));
+            return Factory.RealPropertiesRepository().GetLastInsertedID(1);
+        }
+
+        /// <summary>
+        /// A 100 sqm residential house with its assessment, saved as frmBuilding saves it.
+        /// </summary>
+        private int InsertBuilding(string arpNo)
+        {
+            var detail = new BuildingDetailsModel { ClassificationCodeModel = new ClassificationCodeModel { Id = 1 }, ActualUseModel = new ActualUseModel { Id = 1 }, BuildingKindModel = new BuildingKindModel { Id = 1 }, BuildingStructuralTypeModel = new BuildingStructuralTypeModel { Id = 1 }, BuildingClassModel = new BuildingClassModel { Id = 1 }, BuildingDepreciationModel = new BuildingDepreciationModel { Id = 1 }, FloorNo = 1, FloorArea = 100m, PercentageCompletion = 1m, UnitValue = 1000m, MarketValue = 100000m };
+            var assessment = new BuildingPropertyAssessmentModel { BuildingAssessmentLevelModel = new BuildingAssessmentLevelModel { Id = 110 }, ClassificationCodeModel = new ClassificationCodeModel { Id = 1 }, MarketValue = 100000m, AssessedValue = 10000m };
+            Assert.True(Factory.RealPropertiesRepository().InsertWithBuildingProperty(RealProperty(arpNo, 1, "B"), new BuildingPropertiesModel { Pin = "1001" },
+                new List<BuildingDetailsModel> { detail }, new List<BuildingStructuralMaterialsChecklistModel>(), new List<BuildingAdditionalItemsModel>(),
+                new List<BuildingPropertyAssessmentModel> { assessment }, Previous()));
+            return Factory.RealPropertiesRepository().GetLastInsertedID(1);
+        }
+
+        /// <summary>
+        /// A residential generator set with its assessment, saved as frmMachinery saves it.
+        /// </summary>
+        private int InsertMachinery(string arpNo)
+        {
+            var appraisal = new MachineryAppraisalModel { MachineryKindsId = 1, ClassificationCodeId = 1, ActualUseCodeId = 1, MachineryDepreciationRateId = 1, Brand = "Genset", Capacity = "5 kVA", DateAcquired = DateTime.Today, Quantity = 1, EstimatedYears = 15, RemainingYears = 15, YearInstalled = 2024, YearInitialOperation = 2024, OriginalCost = 50000m, ConversionFactor = "1", RCN = 50000m, DepreciatedValue = 50000m };
+            var assessment = new MachineryPropertyAssessmentModel { MachineryAssessmentLevelId = 13, ClassificationId = 1, MarketValue = 50000m, AssessedValue = 25000m };
+            Assert.True(Factory.RealPropertiesRepository().InsertWithMachineryProperty(RealProperty(arpNo, 1, "M"), new MachineryPropertiesModel(), Previous(),
+                new List<MachineryAppraisalModel> { appraisal }, new List<MachineryPropertyAssessmentModel> { assessment }));
+            return Factory.RealPropertiesRepository().GetLastInsertedID(1);
+        }
+
+        private static int LandPropertiesId(int rptId)
+        {
+            return Convert.ToInt32(Factory.LandPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["land_properties_id"]);
+        }
+
+        private static Dictionary<string, string> Record(int rptId) => Factory.RealPropertiesRepository().GetRecordByID(rptId);
+
+        /// <summary>
+        /// The active records of the owner other than the ones given, newest first.
+        /// </summary>
+        private static List<int> NewRecords(int owner, params int[] except)
+        {
+            return Factory.RealPropertiesRepository().GetRecordsByOwnerID(owner).Rows.Cast<DataRow>()
+                .Select(r => Convert.ToInt32(r["id"])).Except(except).OrderByDescending(id => id).ToList();
+        }
+
+        /// <summary>
+        /// Runs the action while every message box that opens is answered, as a person confirming
+        /// and then closing the notice does; returns their texts.
+        /// </summary>
+        private static List<string> Answer(Action action, DialogResult answer = DialogResult.Yes)
+        {
+            var texts = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add(open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string);
+                    open.DialogResult = answer;
+                    open.Close();
+                }
+            };
+            timer.Start();
+            action();
+            return texts;
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// Shows the form; a message box raised while it loads fails the test instead of blocking it.
+        /// </summary>
+        private static void Open(Form form) => Assert.Null(FormDriver.CloseMessageBox(form.Show));
+
+        private static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+
+        /// <summary>
+        /// Searches as a person types in a search dialog and picks the row matching the condition.
+        /// </summary>
+        private static void Pick(Form search, string text, string grid, Func<DataGridViewRow, bool> match)
+        {
+            Field<TextBox>(search, "txtSearch").Text = text;
+            Invoke(search, "btnSearch_Click", search, EventArgs.Empty);
+            var dg = Field<DataGridView>(search, grid);
+            dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().Single(match).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        [Fact]
+        public void Transfer_LandGoesToNewOwner_OnlyItsRecordCancelled()
+        {
+            // The same series in two barangays, as ARP numbers run per barangay and year.
+            int rptId = InsertLand("00001", 500m, barangayId: 1);
+            int sameSeriesId = InsertLand("00001", 400m, barangayId: 2);
+
+            // As frmSearchProperties opens it for a land, and as frmSearchOwner hands back the owner.
+            using var frm = new frmTransferOfPropertyOwnership { realPropertiesID = rptId, landPropertiesID = LandPropertiesId(rptId) };
+            frm.LoadSelectedLandProperty();
+            Open(frm);
+            frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
+            var texts = Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty));
+
+            Assert.Equal("Property successfully transferred.", texts.Last());
+            int newId = NewRecords(newOwnerId).Single();
+            Assert.Equal("TR", Record(newId)["transaction_code"]);
+            Assert.Equal(500m, Factory.LandAppraisalRepository().SumLandAreaPerLandPropertiesId(LandPropertiesId(newId)));
+            Assert.Equal("1", Record(rptId)["is_cancelled"]);
+            Assert.Equal("0", Record(sameSeriesId)["is_cancelled"]);
+            var previous = Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(newId);
+            Assert.Equal("02-001-00007", previous["arp_no"]);
+            Assert.Equal(1500m, Convert.ToDecimal(previous["assessed_value"]));
+            Assert.Equal("1st Qtr. - 2020", previous["effectivity_assessment"]);
+        }
+
+        [Fact]
+        public void Consolidation_TwoParcelsIntoOne_BothCancelled()
+        {
+            int first = InsertLand("00011", 300m);
+            int second = InsertLand("00012", 200m);
+            using var frm = new frmConsolidation();
+            Open(frm);
+
+            // The owner through the owner search it opens, the parcels through the property search.
+            using (var ownerSearch = new frmSearchOwner(frm))
+            {
+                ownerSearch.Show();
+                Pick(ownerSearch, ownerName + " New", "dgOwner", r => Convert.ToInt32(r.Cells["id"].Value) == newOwnerId);
+                Invoke(ownerSearch, "btnOK_Click", ownerSearch, EventArgs.Empty);
+            }
+            Assert.Equal(ownerName + " New", frm.txtOwner.Text);
+            foreach (int parcel in new[] { first, second })
+            {
+                using var search = new frmSearchProperties(frm, "Consolidation");
+                search.Show();
+                Pick(search, ownerName, "dgSearchProperties", r => Convert.ToInt32(r.Cells["real_properties_id"].Value) == parcel);
+                Invoke(search, "ShowProperty");
+            }
+            Assert.Equal("500.00", frm.txtTotalArea.Text);
+
+            Assert.Equal("Property has been consolidated.", FormDriver.Save(frm));
+            int newId = NewRecords(newOwnerId).Single();
+            var appraisals = Factory.LandAppraisalRepository().GetRecordsByLandPropertiesID(LandPropertiesId(newId));
+            Assert.Equal(500m, appraisals.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["area"])));
+            Assert.Equal("1", Record(first)["is_cancelled"]);
+            Assert.Equal("1", Record(second)["is_cancelled"]);
+        }
+
+        [Fact]
+        public void Subdivision_ParcelIntoTwoLots_Approved()
+        {
+            int parcel = InsertLand("00021", 1000m);
+            using var frm = new frmSubdivision();
+            frm.uc.rptId = parcel;
+            frm.uc.landPropertiesID = LandPropertiesId(parcel);
+            Open(frm);
+
+            frm.uc.txtLotNo.Text = "7-A";
+            Assert.Equal("Lot has been saved.", FormDriver.Save(frm));
+            frm.uc.txtLotNo.Text = "7-B";
+            Assert.Equal("Lot has been saved.", FormDriver.Save(frm));
+            // Pending lots are left out of the search until the subdivision is approved.
+            var lots = NewRecords(ownerId, parcel);
+            Assert.Equal(2, lots.Count);
+            Assert.All(lots, lot => Assert.Equal("1", Record(lot)["is_pending"]));
+            Assert.Equal("Subdivision has been approved.", FormDriver.Save(frm, "btnApprove_Click"));
+            Assert.False(frm.Visible);
+
+            Assert.Equal("1", Record(parcel)["is_cancelled"]);
+            Assert.Equal(new[] { "7-B", "7-A" }, lots.Select(lot => Record(lot)["lot_no"]));
+            foreach (int lot in lots)
+            {
+                Assert.Equal("0", Record(lot)["is_pending"]);
+                Assert.Equal("SD", Record(lot)["transaction_code"]);
+                Assert.Equal(parcel.ToString(), Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(lot)["prev_real_properties_id"]);
+            }
+        }
+
+        /// <summary>
+        /// The new record of a reassessment or reclassification: active, with the superseded record,
+        /// now cancelled, as a previous assessment.
+        /// </summary>
+        private static int Superseding(int oldId, int owner)
+        {
+            Assert.Equal("1", Record(oldId)["is_cancelled"]);
+            int newId = NewRecords(owner, oldId).First();
+            var previous = Factory.PreviousAssessmentRepository().GetViewRecordsById(newId).Rows.Cast<DataRow>();
+            Assert.Contains(previous, r => Convert.ToInt32(r["prev_real_properties_id"]) == oldId);
+            return newId;
+        }
+
+        [Fact]
+        public void Reassessment_Land_SavedAsNewRecord()
+        {
+            int rptId = InsertLand("00031", 800m);
+            using var search = new frmSearchProperties(null, "Reassessment");
+            using var frm = new frmLandPropertyReassessment(search);
+            frm.ucLand1.rptId = rptId;
+            frm.ucLand1.landPropertiesID = LandPropertiesId(rptId);
+            frm.ucLand1.txtOwnerName.ReadOnly = true;
+            Open(frm);
+            frm.ucLand1.txtMemoranda.Text = "Reassessed";
+
+            Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
+            // Closed after the save, though its ARP No. is now taken.
+            Assert.False(frm.Visible);
+            int newId = Superseding(rptId, ownerId);
+            Assert.Equal("RE", Record(newId)["transaction_code"]);
+            Assert.Equal("Reassessed", Record(newId)["memoranda"]);
+        }
+
+        [Fact]
+        public void Reclassification_Land_SavedAsNewRecord()
+        {
+            int rptId = InsertLand("00041", 800m);
+            using var frm = new frmLandPropertyReclassification();
+            frm.uc.rptId = rptId;
+            frm.uc.landPropertiesID = LandPropertiesId(rptId);
+            Open(frm);
+
+            Assert.Equal("Property has been reclassified.", FormDriver.Save(frm));
+            Assert.False(frm.Visible);
+            Assert.Equal("RC", Record(Superseding(rptId, ownerId))["transaction_code"]);
+        }
+
+        [Fact]
+        public void Reassessment_BuildingAndMachinery_SavedAsNewRecords()
+        {
+            int buildingRptId = InsertBuilding("00051");
+            int machineryRptId = InsertMachinery("00052");
+            using var search = new frmSearchProperties(null, "Reassessment");
+
+            using (var frm = new frmBuildingPropertyReassessment(search))
+            {
+                frm.ucBuilding1.rptId = buildingRptId;
+                frm.ucBuilding1.buildingPropertiesId = Convert.ToInt32(Factory.BuildingPropertiesRepository().GetViewRecordByRealPropertiesId(buildingRptId)["building_properties_id"]);
+                Open(frm);
+                Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
+                Assert.False(frm.Visible);
+            }
+            int newBuilding = Superseding(buildingRptId, ownerId);
+            Assert.Equal(100000m, Factory.RealPropertiesRepository().SumMarketValue(newBuilding));
+
+            using (var frm = new frmMachineryPropertyReassessment(search))
+            {
+                frm.ucMachinery1.rptId = machineryRptId;
+                Open(frm);
+                Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
+                Assert.False(frm.Visible);
+            }
+            Assert.Equal("RE", Record(Superseding(machineryRptId, ownerId))["transaction_code"]);
+        }
+
+        [Fact]
+        public void Transfer_BuildingAndMachinery_GoToNewOwner()
+        {
+            int buildingRptId = InsertBuilding("00061");
+            int machineryRptId = InsertMachinery("00062");
+            var building = new frmTransferOfPropertyOwnership { realPropertiesID = buildingRptId, buildingPropertiesID = Convert.ToInt32(Factory.BuildingPropertiesRepository().GetViewRecordByRealPropertiesId(buildingRptId)["building_properties_id"]) };
+            building.LoadSelectedBuildingProperty();
+            var machinery = new frmTransferOfPropertyOwnership { realPropertiesID = machineryRptId, machineryPropertiesID = Convert.ToInt32(Factory.MachineryPropertiesRepository().GetViewRecordByRealPropertiesId(machineryRptId)["machinery_properties_id"]) };
+            machinery.LoadSelectedMachineryProperty();
+
+            foreach (var frm in new[] { building, machinery })
+            {
+                using (frm)
+                {
+                    Open(frm);
+                    frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
+                    Assert.Equal("Property successfully transferred.", Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty)).Last());
+                }
+            }
+
+            Assert.Equal(new[] { "M", "B" }, NewRecords(newOwnerId).Select(id => Record(id)["property_kind"]));
+            Assert.Equal("1", Record(buildingRptId)["is_cancelled"]);
+            Assert.Equal("1", Record(machineryRptId)["is_cancelled"]);
+            Assert.Equal(100000m, Factory.RealPropertiesRepository().SumMarketValue(NewRecords(newOwnerId).Last()));
+        }
+    }
+}
