@@ -1,6 +1,4 @@
 using RPMS.Data;
-using RPMS.Domain.Models;
-using RPMS.Helpers;
 using RPMS.Shared;
 
 namespace RPMS.Views.Transactions.Reassessment
@@ -37,34 +35,8 @@ namespace RPMS.Views.Transactions.Reassessment
             }
         }
 
-        /// <summary>
-        /// The record being reassessed, as a previous assessment of the new one. It is read before
-        /// the save, while the record is still active.
-        /// </summary>
-        private PreviousAssessmentModel CurrentPropertyAsPreviousAssessment()
-        {
-            var p = Factory.RealPropertiesRepository().GetRecordByID(ucBuilding1.rptId);
-
-            return new PreviousAssessmentModel
-            {
-                PrevRealPropertiesId = ucBuilding1.rptId,
-                Pin = p["pin"],
-                CompleteArpNo = p["complete_arp_no"],
-                AssessedValue = Factory.RealPropertiesRepository().SumAssessedValue(ucBuilding1.rptId),
-                PreviousOwner = p["owner_name"],
-                Effectivity = $"{Helper.AddOrdinalSuffix(Convert.ToInt32(p["effectivity_quarter"]))} Qtr. - {p["effectivity_year"]}",
-                RecordingPerson = UserHelper.loggedUser.FullName,
-                DateRecorded = DateTime.Now
-            };
-        }
-
         private bool ReassessProperty()
         {
-            List<PreviousAssessmentModel> previousAssessments = new List<PreviousAssessmentModel>(ucBuilding1.ucPreviousAssessment.previousAssessmentModels)
-            {
-                CurrentPropertyAsPreviousAssessment()
-            };
-
             return Factory.RealPropertiesRepository().ReassessBuildingProperty(
                 ucBuilding1.rptId,
                 ucBuilding1.RealPropertiesModel(),
@@ -73,7 +45,7 @@ namespace RPMS.Views.Transactions.Reassessment
                 ucBuilding1.BuildingStructuralMaterialsChecklistModelList(),
                 ucBuilding1.BuildingAdditionalItemsModelList(),
                 ucBuilding1.BuildingPropertyAssessmentModelList(),
-                previousAssessments
+                SupersededProperty.PreviousAssessments(ucBuilding1.rptId, ucBuilding1.ucPreviousAssessment.previousAssessmentModels)
             );
         }
 

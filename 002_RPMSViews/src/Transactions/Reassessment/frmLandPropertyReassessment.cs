@@ -1,6 +1,4 @@
 using RPMS.Data;
-using RPMS.Domain.Models;
-using RPMS.Helpers;
 using RPMS.Shared;
 
 namespace RPMS.Views.Transactions.Reassessment
@@ -37,34 +35,8 @@ namespace RPMS.Views.Transactions.Reassessment
             }
         }
 
-        /// <summary>
-        /// The record being reassessed, as a previous assessment of the new one. It is read before
-        /// the save, while the record is still active.
-        /// </summary>
-        private PreviousAssessmentModel CurrentPropertyAsPreviousAssessment()
-        {
-            var p = Factory.RealPropertiesRepository().GetRecordByID(ucLand1.rptId);
-
-            return new PreviousAssessmentModel
-            {
-                PrevRealPropertiesId = ucLand1.rptId,
-                Pin = p["pin"],
-                CompleteArpNo = p["complete_arp_no"],
-                AssessedValue = Factory.RealPropertiesRepository().SumAssessedValue(ucLand1.rptId),
-                PreviousOwner = p["owner_name"],
-                Effectivity = $"{Helper.AddOrdinalSuffix(Convert.ToInt32(p["effectivity_quarter"]))} Qtr. - {p["effectivity_year"]}",
-                RecordingPerson = UserHelper.loggedUser.FullName,
-                DateRecorded = DateTime.Now
-            };
-        }
-
         private bool ReassessProperty()
         {
-            List<PreviousAssessmentModel> previousAssessments = new List<PreviousAssessmentModel>(ucLand1.ucPreviousAssessment.previousAssessmentModels)
-            {
-                CurrentPropertyAsPreviousAssessment()
-            };
-
             return Factory.RealPropertiesRepository().ReassessLandProperty(
                 ucLand1.rptId,
                 ucLand1.RealPropertiesModel(),
@@ -73,7 +45,7 @@ namespace RPMS.Views.Transactions.Reassessment
                 ucLand1.LandOtherImprovementsModelList(),
                 ucLand1.LandAdjustmentFactorModelList(),
                 ucLand1.LandPropertyAssessmentModelList(),
-                previousAssessments
+                SupersededProperty.PreviousAssessments(ucLand1.rptId, ucLand1.ucPreviousAssessment.previousAssessmentModels)
             );
         }
 

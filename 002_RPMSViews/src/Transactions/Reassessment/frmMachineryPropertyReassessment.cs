@@ -1,6 +1,4 @@
 using RPMS.Data;
-using RPMS.Domain.Models;
-using RPMS.Helpers;
 using RPMS.Shared;
 
 namespace RPMS.Views.Transactions.Reassessment
@@ -37,39 +35,13 @@ namespace RPMS.Views.Transactions.Reassessment
             }
         }
 
-        /// <summary>
-        /// The record being reassessed, as a previous assessment of the new one. It is read before
-        /// the save, while the record is still active.
-        /// </summary>
-        private PreviousAssessmentModel CurrentPropertyAsPreviousAssessment()
-        {
-            var p = Factory.RealPropertiesRepository().GetRecordByID(ucMachinery1.rptId);
-
-            return new PreviousAssessmentModel
-            {
-                PrevRealPropertiesId = ucMachinery1.rptId,
-                Pin = p["pin"],
-                CompleteArpNo = p["complete_arp_no"],
-                AssessedValue = Factory.RealPropertiesRepository().SumAssessedValue(ucMachinery1.rptId),
-                PreviousOwner = p["owner_name"],
-                Effectivity = $"{Helper.AddOrdinalSuffix(Convert.ToInt32(p["effectivity_quarter"]))} Qtr. - {p["effectivity_year"]}",
-                RecordingPerson = UserHelper.loggedUser.FullName,
-                DateRecorded = DateTime.Now
-            };
-        }
-
         private bool ReassessProperty()
         {
-            List<PreviousAssessmentModel> previousAssessments = new List<PreviousAssessmentModel>(ucMachinery1.ucPreviousAssessment.previousAssessmentModels)
-            {
-                CurrentPropertyAsPreviousAssessment()
-            };
-
             return Factory.RealPropertiesRepository().ReassessMachineryProperty(
                 ucMachinery1.rptId,
                 ucMachinery1.RealPropertiesModel(),
                 ucMachinery1.MachineryPropertiesModel(),
-                previousAssessments,
+                SupersededProperty.PreviousAssessments(ucMachinery1.rptId, ucMachinery1.ucPreviousAssessment.previousAssessmentModels),
                 ucMachinery1.MachineryAppraisalModelList(),
                 ucMachinery1.MachineryPropertyAssessmentModelList()
             );

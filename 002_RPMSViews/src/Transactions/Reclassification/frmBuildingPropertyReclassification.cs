@@ -1,6 +1,5 @@
 using RPMS.Data;
-using RPMS.Domain.Models;
-using RPMS.Helpers;
+using RPMS.Shared;
 
 namespace RPMS.Views.Transactions.Reclassification
 {
@@ -33,34 +32,8 @@ namespace RPMS.Views.Transactions.Reclassification
             }
         }
 
-        /// <summary>
-        /// The record being reclassified, as a previous assessment of the new one. It is read before
-        /// the save, while the record is still active.
-        /// </summary>
-        private PreviousAssessmentModel CurrentPropertyAsPreviousAssessment()
-        {
-            var p = Factory.RealPropertiesRepository().GetRecordByID(uc.rptId);
-
-            return new PreviousAssessmentModel
-            {
-                PrevRealPropertiesId = uc.rptId,
-                Pin = p["pin"],
-                CompleteArpNo = p["complete_arp_no"],
-                AssessedValue = Factory.RealPropertiesRepository().SumAssessedValue(uc.rptId),
-                PreviousOwner = p["owner_name"],
-                Effectivity = $"{Helper.AddOrdinalSuffix(Convert.ToInt32(p["effectivity_quarter"]))} Qtr. - {p["effectivity_year"]}",
-                RecordingPerson = UserHelper.loggedUser.FullName,
-                DateRecorded = DateTime.Now
-            };
-        }
-
         private bool ReclassifyProperty()
         {
-            List<PreviousAssessmentModel> previousAssessments = new List<PreviousAssessmentModel>(uc.ucPreviousAssessment.previousAssessmentModels)
-            {
-                CurrentPropertyAsPreviousAssessment()
-            };
-
             return Factory.RealPropertiesRepository().ReclassifyBuildingProperty(
                 uc.rptId,
                 uc.RealPropertiesModel(),
@@ -69,7 +42,7 @@ namespace RPMS.Views.Transactions.Reclassification
                 uc.BuildingStructuralMaterialsChecklistModelList(),
                 uc.BuildingAdditionalItemsModelList(),
                 uc.BuildingPropertyAssessmentModelList(),
-                previousAssessments
+                SupersededProperty.PreviousAssessments(uc.rptId, uc.ucPreviousAssessment.previousAssessmentModels)
             );
         }
 

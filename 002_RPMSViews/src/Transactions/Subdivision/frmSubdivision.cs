@@ -1,7 +1,7 @@
 using System.Transactions;
 using RPMS.Data;
 using RPMS.Domain.Models;
-using RPMS.Helpers;
+using RPMS.Shared;
 
 namespace RPMS.Views.Transactions.Subdivision
 {
@@ -12,8 +12,6 @@ namespace RPMS.Views.Transactions.Subdivision
     /// </summary>
     public partial class frmSubdivision : Form
     {
-        private int parcelRptId;
-        private PreviousAssessmentModel parcelAssessment;
         private readonly List<int> lotRptIds = new List<int>();
 
         public frmSubdivision()
@@ -28,10 +26,6 @@ namespace RPMS.Views.Transactions.Subdivision
             {
                 uc.OnLoad();
                 uc.LoadSelectedLandProperty();
-                // The parcel is read once, while it is still active; every lot keeps it as its
-                // previous assessment.
-                parcelRptId = uc.rptId;
-                parcelAssessment = CurrentPropertyAsPreviousAssessment();
                 NewLot();
                 uc.hasActiveProcess = true;
             }
@@ -50,46 +44,25 @@ namespace RPMS.Views.Transactions.Subdivision
             uc.cmbTransactionCode.Text = "Subdivision";
         }
 
-        private PreviousAssessmentModel CurrentPropertyAsPreviousAssessment()
-        {
-            var p = Factory.RealPropertiesRepository().GetRecordByID(uc.rptId);
-
-            return new PreviousAssessmentModel
-            {
-                PrevRealPropertiesId = uc.rptId,
-                Pin = p["pin"],
-                CompleteArpNo = p["complete_arp_no"],
-                AssessedValue = Factory.RealPropertiesRepository().SumAssessedValue(uc.rptId),
-                PreviousOwner = p["owner_name"],
-                Effectivity = $"{Helper.AddOrdinalSuffix(Convert.ToInt32(p["effectivity_quarter"]))} Qtr. - {p["effectivity_year"]}",
-                RecordingPerson = UserHelper.loggedUser.FullName,
-                DateRecorded = DateTime.Now
-            };
-        }
-
         /// <summary>
         /// Saves the lot and its pending subdivision row together.
         /// </summary>
         private bool SaveLot()
         {
             RealPropertiesModel realPropertiesModel = uc.RealPropertiesModel();
-            List<PreviousAssessmentModel> previousAssessments = new List<PreviousAssessmentModel>(uc.ucPreviousAssessment.previousAssessmentModels)
-            {
-                parcelAssessment
-            };
 
             bool saved;
             using (var scope = new TransactionScope())
             {
                 saved = Factory.RealPropertiesRepository().SubDivideLandProperty(
-                    parcelRptId,
+                    uc.rptId,
                     realPropertiesModel,
                     uc.LandPropertiesModel(),
                     uc.LandAppraisalModelList(),
                     uc.LandOtherImprovementsModelList(),
                     uc.LandAdjustmentFactorModelList(),
                     uc.LandPropertyAssessmentModelList(),
-                    previousAssessments
+                    SupersededProperty.PreviousAssessments(uc.rptId, uc.ucPreviousAssessment.previousAssessmentModels)
                 );
                 // The repository leaves the new record's id on the model.
                 Factory.SubDivisionRepository().Insert(new SubdivisionModel { RealPropertiesID = realPropertiesModel.Id });
