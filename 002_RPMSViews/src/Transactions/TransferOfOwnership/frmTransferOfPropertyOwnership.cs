@@ -278,8 +278,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
                     // this call, so it runs while that record is still active.
                     if (TransferProperty())
                     {
-                        // The old record is cancelled by its id; its ARP series also runs in
-                        // other barangays and years.
+                        // The old record is cancelled by its id.
                         CancelProperty();
 
                         scope.Complete();
