@@ -35,8 +35,8 @@ namespace RPMS.Tests
             Helper.grYear = TestYear;
             UserHelper.loggedUser = new User { Id = 1, FullName = "Test Clerk" };
             ServerHelper.selectedServer = new Server { ProvinceCode = "01", MunicipalityCode = "02", MunicipalityName = "Sample Municipality" };
-            ownerId = InsertOwner(ownerName);
-            newOwnerId = InsertOwner(ownerName + " New");
+            ownerId = Records.InsertOwner(ownerName);
+            newOwnerId = Records.InsertOwner(ownerName + " New");
         }
 
         public void Dispose()
@@ -46,43 +46,23 @@ namespace RPMS.Tests
             {
                 Factory.RealPropertiesRepository().Delete(Convert.ToInt32(row["id"]));
             }
-            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId }, new() { Id = newOwnerId } });
+            Records.DeleteOwner(ownerId);
+            Records.DeleteOwner(newOwnerId);
             Helper.grYear = savedYear;
             UserHelper.loggedUser = null;
         }
 
-        private static int InsertOwner(string name)
-        {
-            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = name, Users = new UsersModel { Id = 1 } });
-            return Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(name).Rows[0]["id"]);
-        }
-
+        /// <summary>
+        /// A record of the owner with a PIN of five parts, which the transfer splits, and an
+        /// approval date, which UcBuilding's load reads.
+        /// </summary>
         private RealPropertiesModel RealProperty(string arpNo, short barangayId, string kind)
         {
-            return new RealPropertiesModel
-            {
-                TransactionCode = new TransactionCodeModel { Id = 3 },
-                Owner = new OwnersModel { Id = ownerId },
-                Barangay = new BarangayModel { Id = barangayId },
-                PropertyKind = kind,
-                ARPNo = arpNo,
-                PINSection = "012",
-                PINLot = "034",
-                OwnerName = ownerName,
-                OwnerAddress = "Poblacion",
-                IsTaxable = true,
-                EffectivityQuarter = 1,
-                EffectivityYear = 2025,
-                DateOfEntry = DateTime.Today,
-                GRYear = TestYear,
-                AppraisedBy = new SignatoriesModel { Id = 2 },
-                AppraisedDate = DateTime.Today,
-                RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
-                RecommendingApprovalDate = DateTime.Today,
-                ApprovedBy = new SignatoriesModel { Id = 1 },
-                ApprovedDate = DateTime.Today,
-                User = new UsersModel { Id = 1 }
-            };
+            var model = Records.RealProperty(ownerId, ownerName, kind, arpNo, barangayId, TestYear);
+            model.PINSection = "012";
+            model.PINLot = "034";
+            model.ApprovedDate = DateTime.Today;
+            return model;
         }
 
         /// <summary>
@@ -190,7 +170,7 @@ namespace RPMS.Tests
         private static void Pick(Form search, string text, string grid, Func<DataGridViewRow, bool> match)
         {
             Field<TextBox>(search, "txtSearch").Text = text;
-            Invoke(search, "btnSearch_Click", search, EventArgs.Empty);
+            FormDriver.Click(search, "btnSearch_Click");
             var dg = Field<DataGridView>(search, grid);
             dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().Single(match).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
@@ -234,7 +214,7 @@ namespace RPMS.Tests
             {
                 ownerSearch.Show();
                 Pick(ownerSearch, ownerName + " New", "dgOwner", r => Convert.ToInt32(r.Cells["id"].Value) == newOwnerId);
-                Invoke(ownerSearch, "btnOK_Click", ownerSearch, EventArgs.Empty);
+                FormDriver.Click(ownerSearch, "btnOK_Click");
             }
             Assert.Equal(ownerName + " New", frm.txtOwner.Text);
             foreach (int parcel in new[] { first, second })
