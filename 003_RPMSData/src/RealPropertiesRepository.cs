@@ -148,7 +148,7 @@ namespace RPMS.Data
             };
 
             string query = $"SELECT COUNT(id) FROM {viewRealProperties} WHERE property_kind = @property_kind AND gryear = @gryear AND is_cancelled = 0 AND is_pending = 0";
-            return ParseInt(_dbGenericCommands.ExecuteScalar(query, parameters));
+            return int.Parse(_dbGenericCommands.ExecuteScalar(query, parameters));
         }
 
         public bool ARPNumberExist(string arpNo, short barangayID, short grYear)
@@ -187,7 +187,7 @@ namespace RPMS.Data
             };
 
             string query = $"SELECT COUNT(id) FROM {viewRealProperties} WHERE barangays_id = @barangays_id AND gryear = @gryear AND is_cancelled = 0 AND is_pending = 0";
-            return ParseInt(_dbGenericCommands.ExecuteScalar(query, parameters));
+            return int.Parse(_dbGenericCommands.ExecuteScalar(query, parameters));
         }
 
         public decimal SumAssessedValuePerBarangay(int barangayId, short grYear)
@@ -215,7 +215,7 @@ namespace RPMS.Data
             };
 
             string query = $"SELECT COUNT(DISTINCT real_properties_id) FROM {viewPropertyAssessment} WHERE actual_use_codes_id = @actual_use_codes_id AND gryear = @gryear AND is_cancelled = 0 AND is_pending = 0";
-            return ParseInt(_dbGenericCommands.ExecuteScalar(query, parameters));
+            return int.Parse(_dbGenericCommands.ExecuteScalar(query, parameters));
         }
 
         /// <summary>
@@ -688,14 +688,6 @@ namespace RPMS.Data
                 }
             }
             return dictionary;
-        }
-
-        /// <summary>
-        /// COUNT always returns a number; an empty result is read as zero.
-        /// </summary>
-        private static int ParseInt(string result)
-        {
-            return string.IsNullOrEmpty(result) ? 0 : int.Parse(result);
         }
 
         /// <summary>
