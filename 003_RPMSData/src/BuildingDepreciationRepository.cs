@@ -178,10 +178,6 @@ namespace RPMS.Data
             }
         }
 
-        /// <summary>
-        /// The id is bound as SByte here, so only rows with ids up to 127 can be addressed by this
-        /// update.
-        /// </summary>
         public bool Update(BuildingDepreciationModel entity)
         {
             try
