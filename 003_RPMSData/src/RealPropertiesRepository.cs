@@ -46,8 +46,7 @@ namespace RPMS.Data
 
         public DataTable GetRecords()
         {
-            string query = $"SELECT * FROM {viewRealProperties}";
-            return _dbGenericCommands.Fill(query, new DataTable());
+            throw new NotImplementedException();
         }
 
         /// <summary>
@@ -80,13 +79,7 @@ namespace RPMS.Data
 
         public Dictionary<string, string> GetViewProprtyAssmentRecordByArpNo(string arpNo)
         {
-            object[][] parameters =
-            {
-                new object[] { "@complete_arp_no", DbType.String, arpNo }
-            };
-
-            string query = $"SELECT * FROM {viewPropertyAssessment} WHERE complete_arp_no = @complete_arp_no";
-            return FirstRowToDictionary(_dbGenericCommands.ExecuteReader(query, parameters));
+            throw new NotImplementedException();
         }
 
         /// <summary>
@@ -236,32 +229,17 @@ namespace RPMS.Data
 
         public DataTable GetRecordsByKind(char propertyKind)
         {
-            object[][] parameters =
-            {
-                new object[] { "@property_kind", DbType.String, propertyKind.ToString() }
-            };
-
-            string query = $"SELECT * FROM {viewRealProperties} WHERE property_kind = @property_kind";
-            return _dbGenericCommands.FillWithParameters(query, new DataTable(), parameters);
+            throw new NotImplementedException();
         }
 
-        /// <summary>
-        /// The assessment row with the highest assessed value; empty when the property has none.
-        /// </summary>
         public Dictionary<string, string> GetActualUseHigherAssessedValue(int realPropertiesId)
         {
-            object[][] parameters =
-            {
-                new object[] { "@real_properties_id", DbType.Int32, realPropertiesId }
-            };
-
-            string query = $"SELECT * FROM {viewPropertyAssessment} WHERE real_properties_id = @real_properties_id ORDER BY assessed_value DESC LIMIT 1";
-            return FirstRowToDictionary(_dbGenericCommands.ExecuteReader(query, parameters));
+            throw new NotImplementedException();
         }
 
         public Dictionary<string, string> GetViewLandRecordByLandPropertiesId(int landPropertyId)
         {
-            return _landProperties.GetViewRecordByLandPropertiesId(landPropertyId);
+            throw new NotImplementedException();
         }
 
         public decimal SumAssessedValue(int realPropertiesId)
@@ -277,15 +255,7 @@ namespace RPMS.Data
 
         public DataTable GetViewRecordsOfAssessment(short barangayId, sbyte actualUseCodesId, short grYear)
         {
-            object[][] parameters =
-            {
-                new object[] { "@barangays_id", DbType.Int16, barangayId },
-                new object[] { "@actual_use_codes_id", DbType.SByte, actualUseCodesId },
-                new object[] { "@gryear", DbType.Int16, grYear }
-            };
-
-            string query = $"SELECT * FROM {viewPropertyAssessment} WHERE barangays_id = @barangays_id AND actual_use_codes_id = @actual_use_codes_id AND gryear = @gryear";
-            return _dbGenericCommands.FillWithParameters(query, new DataTable(), parameters);
+            throw new NotImplementedException();
         }
 
         public decimal SumMarketValue(int realPropertiesId)
@@ -385,21 +355,9 @@ namespace RPMS.Data
             return _dbGenericCommands.ExecuteNonQuery(query, parameters);
         }
 
-        /// <summary>
-        /// All ids are deleted in one transaction; true whenever no exception occurs.
-        /// </summary>
         public bool Delete(List<RealPropertiesModel> entityList)
         {
-            using (TransactionScope transactionScope = new TransactionScope())
-            {
-                foreach (var realPropertiesModel in entityList)
-                {
-                    Delete(realPropertiesModel.Id);
-                }
-
-                transactionScope.Complete();
-                return true;
-            }
+            throw new NotImplementedException();
         }
 
         public bool CancelPropertyByARPNumber(string arpNo)
