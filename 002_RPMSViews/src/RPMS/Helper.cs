@@ -109,17 +109,17 @@ namespace RPMS
                 dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
+        /// <summary>
+        /// The default style with the given read-only, multi-select, row-header and column-fill
+        /// choices.
+        /// </summary>
         public static void DatagridFullRowSelectStyle(DataGridView dataGridView, bool readOnly, bool multiSelect, bool rowHeadersVisible, bool fillColumns)
         {
+            DatagridDefaultStyle(dataGridView);
             dataGridView.ReadOnly = readOnly;
             dataGridView.MultiSelect = multiSelect;
             dataGridView.RowHeadersVisible = rowHeadersVisible;
             dataGridView.AutoSizeColumnsMode = fillColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dataGridView.AllowUserToAddRows = false;
-            dataGridView.AllowUserToDeleteRows = false;
-            dataGridView.AllowUserToResizeRows = false;
-            dataGridView.BackgroundColor = Color.White;
         }
 
         public static void DisableColumnSortDatagridView(DataGridView dataGridView)
