@@ -56,18 +56,6 @@ namespace RPMS.Tests
             UserHelper.loggedUser = null;
         }
 
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        /// <summary>
-        /// Shows a form, failing on any message box its Load raises.
-        /// </summary>
-        private static void Open(Form form)
-        {
-            string message = FormDriver.CloseMessageBox(form.Show);
-            Assert.True(message == null, form.Name + ": " + message);
-        }
-
         private static void Pick(ComboBox comboBox, string text) => comboBox.SelectedIndex = comboBox.FindStringExact(text);
 
         /// <summary>
@@ -76,7 +64,7 @@ namespace RPMS.Tests
         /// </summary>
         private static void Floor(Form dialog, int floor, decimal area)
         {
-            Open(dialog);
+            FormDriver.Open(dialog);
             var details = FormDriver.Uc<UcBuildingDetails>(dialog);
             Pick(details.cmbClassification, "Residential");
             Pick(details.cmbActualUse, "Residential");
@@ -93,7 +81,7 @@ namespace RPMS.Tests
         private frmBuilding NewBuilding()
         {
             var form = new frmBuilding();
-            Open(form);
+            FormDriver.Open(form);
             FormDriver.Click(form, "btnNew_Click");
             return form;
         }
@@ -106,7 +94,7 @@ namespace RPMS.Tests
 
             // The land record's owner search, whose members are its base class's.
             var owner = new frmBuildingSearchOwner(uc);
-            Open(owner);
+            FormDriver.Open(owner);
             var search = typeof(RPMS.Views.Transactions.RealProperties.Land.frmSearchOwner);
             ((TextBox)search.GetField("txtSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text = ownerName;
             foreach (string handler in new[] { "btnSearch_Click", "btnOK_Click" })
@@ -116,8 +104,8 @@ namespace RPMS.Tests
             Assert.Equal(ownerId, uc.ownerId);
 
             var land = new frmBuildingLandReference(uc);
-            Field<TextBox>(land, "txtSearch").Text = ownerName;
-            Open(land);
+            FormDriver.Field<TextBox>(land, "txtSearch").Text = ownerName;
+            FormDriver.Open(land);
             Assert.Null(FormDriver.Click(land, "btnSelect_Click"));
             Assert.Equal("02-003-" + landArpNo, uc.txtLandReferenceARP.Text);
             Assert.Equal("300.00", uc.txtLandReferenceArea.Text);
@@ -129,7 +117,7 @@ namespace RPMS.Tests
             Floor(new frmBuildingDetailsAdd(uc), 2, 80m);
 
             var item = new frmBuildingAdditionalItemsAdd(uc);
-            Open(item);
+            FormDriver.Open(item);
             var items = FormDriver.Uc<UcBuildingAdditionalItems>(item);
             Pick(items.cmbClassification, "Residential");
             Pick(items.cmbActualUse, "Residential");
@@ -152,8 +140,8 @@ namespace RPMS.Tests
             Assert.Equal("Property has been saved.", FormDriver.Save(form));
 
             var buildings = new frmSearchBuildingProperty(form);
-            Field<TextBox>(buildings, "txtSearch").Text = ownerName;
-            Open(buildings);
+            FormDriver.Field<TextBox>(buildings, "txtSearch").Text = ownerName;
+            FormDriver.Open(buildings);
             Assert.Null(FormDriver.Click(buildings, "btnSelect_Click"));
             Assert.Equal(ownerName, uc.txtOwnerName.Text);
             Assert.Equal("02-003-" + landArpNo, uc.txtLandReferenceARP.Text);
@@ -169,7 +157,7 @@ namespace RPMS.Tests
             Floor(new frmBuildingDetailsEdit(uc), 2, 120m);
             uc.dgAdditionalItems.CurrentCell = uc.dgAdditionalItems.Rows[0].Cells["Area"];
             var itemEdit = new frmBuildingAdditionalItemsEdit(uc);
-            Open(itemEdit);
+            FormDriver.Open(itemEdit);
             Assert.Equal("48,000.00", FormDriver.Uc<UcBuildingAdditionalItems>(itemEdit).nudMarketValue.Value.ToString("N2"));
             Assert.Null(FormDriver.Click(itemEdit, "btnOK_Click"));
             Assert.Equal("460,320.00", uc.txtTotalAssessedValue.Text);

@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace RPMS.Tests
 {
@@ -54,13 +55,29 @@ namespace RPMS.Tests
         }
 
         /// <summary>
-        /// Invokes a form's or control's own handler and returns the text of a message box it raised.
+        /// Invokes a form's or control's own handler and returns the text of a message box it raised
+        /// (answered as given, e.g. Yes to a confirmation).
         /// </summary>
-        internal static string Click(object target, string handler)
+        internal static string Click(object target, string handler, DialogResult answer = DialogResult.None)
         {
             return CloseMessageBox(() => target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(target, new object[] { target, EventArgs.Empty }));
+                .Invoke(target, new object[] { target, EventArgs.Empty }), answer);
         }
+
+        /// <summary>
+        /// Shows a form, failing on any message box its Load raises.
+        /// </summary>
+        internal static void Open(Form form)
+        {
+            string message = CloseMessageBox(form.Show);
+            Assert.True(message == null, form.Name + ": " + message);
+        }
+
+        /// <summary>
+        /// A form's or control's private field, e.g. a designer control.
+        /// </summary>
+        internal static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
 
         /// <summary>
         /// A name or code of the test's own, so runs don't collide with seeded or earlier rows.

@@ -73,8 +73,7 @@ namespace RPMS.Tests
 
                 // The list, refreshed under Corporation, deletes it; the confirm box answered Yes.
                 grid.Rows[0].Selected = true;
-                Assert.Equal("Delete 1 selected record?", FormDriver.CloseMessageBox(() => typeof(frmOwners).GetMethod("BtnDelete_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(list, new object[] { list, EventArgs.Empty }), DialogResult.Yes));
+                Assert.Equal("Delete 1 selected record?", FormDriver.Click(list, "BtnDelete_Click", DialogResult.Yes));
                 Assert.Empty(Factory.OwnersRepository().GetRecordsBySearch(name).Rows);
             }
             finally
@@ -144,7 +143,7 @@ namespace RPMS.Tests
             // Moved to the granted grid, as the ">" button does.
             uc.dgPermissions.ClearSelection();
             uc.dgPermissions.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Privilege"].Value.ToString() == "Manage Owners").Selected = true;
-            typeof(ucRoles).GetMethod("btnAssign_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { uc, EventArgs.Empty });
+            FormDriver.Click(uc, "btnAssign_Click");
 
             Assert.Equal("Role has been saved.", FormDriver.Save(add));
             var role = new RolesModel { Id = Convert.ToSByte(Factory.RolesRepository().GetViewRecordsBySearch(roleName, 1).Rows[0]["id"]) };
@@ -349,7 +348,7 @@ namespace RPMS.Tests
             // One report moved to the assigned grid, as the ">" button does.
             uc.dgSignatoryReport.ClearSelection();
             uc.dgSignatoryReport.Rows[0].Selected = true;
-            typeof(UcSignatories).GetMethod("btnAssign_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { uc, EventArgs.Empty });
+            FormDriver.Click(uc, "btnAssign_Click");
 
             Assert.Equal("Signatory has been saved.", FormDriver.Save(add));
             sbyte id = Convert.ToSByte(Factory.SignatoriesRepository().GetViewRecords(50, lastName).Rows[0]["id"]);

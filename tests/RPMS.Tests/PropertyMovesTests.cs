@@ -113,11 +113,6 @@ namespace RPMS.Tests
             return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
 
-        private static int LandPropertiesId(int rptId)
-        {
-            return Convert.ToInt32(Factory.LandPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["land_properties_id"]);
-        }
-
         private static Dictionary<string, string> Record(int rptId) => Factory.RealPropertiesRepository().GetRecordByID(rptId);
 
         /// <summary>
@@ -157,21 +152,13 @@ namespace RPMS.Tests
         }
 
         /// <summary>
-        /// Shows the form; a message box raised while it loads fails the test instead of blocking it.
-        /// </summary>
-        private static void Open(Form form) => Assert.Null(FormDriver.CloseMessageBox(form.Show));
-
-        private static T Field<T>(object target, string name) =>
-            (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-
-        /// <summary>
         /// Searches as a person types in a search dialog and picks the row matching the condition.
         /// </summary>
         private static void Pick(Form search, string text, string grid, Func<DataGridViewRow, bool> match)
         {
-            Field<TextBox>(search, "txtSearch").Text = text;
+            FormDriver.Field<TextBox>(search, "txtSearch").Text = text;
             FormDriver.Click(search, "btnSearch_Click");
-            var dg = Field<DataGridView>(search, grid);
+            var dg = FormDriver.Field<DataGridView>(search, grid);
             dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().Single(match).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
@@ -183,16 +170,16 @@ namespace RPMS.Tests
             int sameSeriesId = InsertLand("00001", 400m, barangayId: 2);
 
             // As frmSearchProperties opens it for a land, and as frmSearchOwner hands back the owner.
-            using var frm = new frmTransferOfPropertyOwnership { realPropertiesID = rptId, landPropertiesID = LandPropertiesId(rptId) };
+            using var frm = new frmTransferOfPropertyOwnership { realPropertiesID = rptId, landPropertiesID = Records.LandPropertiesId(rptId) };
             frm.LoadSelectedLandProperty();
-            Open(frm);
+            FormDriver.Open(frm);
             frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
             var texts = Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty));
 
             Assert.Equal("Property successfully transferred.", texts.Last());
             int newId = NewRecords(newOwnerId).Single();
             Assert.Equal("TR", Record(newId)["transaction_code"]);
-            Assert.Equal(500m, Factory.LandAppraisalRepository().SumLandAreaPerLandPropertiesId(LandPropertiesId(newId)));
+            Assert.Equal(500m, Factory.LandAppraisalRepository().SumLandAreaPerLandPropertiesId(Records.LandPropertiesId(newId)));
             Assert.Equal("1", Record(rptId)["is_cancelled"]);
             Assert.Equal("0", Record(sameSeriesId)["is_cancelled"]);
             var previous = Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(newId);
@@ -207,7 +194,7 @@ namespace RPMS.Tests
             int first = InsertLand("00011", 300m);
             int second = InsertLand("00012", 200m);
             using var frm = new frmConsolidation();
-            Open(frm);
+            FormDriver.Open(frm);
 
             // The owner through the owner search it opens, the parcels through the property search.
             using (var ownerSearch = new frmSearchOwner(frm))
@@ -228,7 +215,7 @@ namespace RPMS.Tests
 
             Assert.Equal("Property has been consolidated.", FormDriver.Save(frm));
             int newId = NewRecords(newOwnerId).Single();
-            var appraisals = Factory.LandAppraisalRepository().GetRecordsByLandPropertiesID(LandPropertiesId(newId));
+            var appraisals = Factory.LandAppraisalRepository().GetRecordsByLandPropertiesID(Records.LandPropertiesId(newId));
             Assert.Equal(500m, appraisals.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["area"])));
             Assert.Equal("1", Record(first)["is_cancelled"]);
             Assert.Equal("1", Record(second)["is_cancelled"]);
@@ -240,8 +227,8 @@ namespace RPMS.Tests
             int parcel = InsertLand("00021", 1000m);
             using var frm = new frmSubdivision();
             frm.uc.rptId = parcel;
-            frm.uc.landPropertiesID = LandPropertiesId(parcel);
-            Open(frm);
+            frm.uc.landPropertiesID = Records.LandPropertiesId(parcel);
+            FormDriver.Open(frm);
 
             frm.uc.txtLotNo.Text = "7-A";
             Assert.Equal("Lot has been saved.", FormDriver.Save(frm));
@@ -284,9 +271,9 @@ namespace RPMS.Tests
             using var search = new frmSearchProperties(null, "Reassessment");
             using var frm = new frmLandPropertyReassessment(search);
             frm.ucLand1.rptId = rptId;
-            frm.ucLand1.landPropertiesID = LandPropertiesId(rptId);
+            frm.ucLand1.landPropertiesID = Records.LandPropertiesId(rptId);
             frm.ucLand1.txtOwnerName.ReadOnly = true;
-            Open(frm);
+            FormDriver.Open(frm);
             frm.ucLand1.txtMemoranda.Text = "Reassessed";
 
             Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
@@ -303,8 +290,8 @@ namespace RPMS.Tests
             int rptId = InsertLand("00041", 800m);
             using var frm = new frmLandPropertyReclassification();
             frm.uc.rptId = rptId;
-            frm.uc.landPropertiesID = LandPropertiesId(rptId);
-            Open(frm);
+            frm.uc.landPropertiesID = Records.LandPropertiesId(rptId);
+            FormDriver.Open(frm);
 
             Assert.Equal("Property has been reclassified.", FormDriver.Save(frm));
             Assert.False(frm.Visible);
@@ -322,7 +309,7 @@ namespace RPMS.Tests
             {
                 frm.ucBuilding1.rptId = buildingRptId;
                 frm.ucBuilding1.buildingPropertiesId = Convert.ToInt32(Factory.BuildingPropertiesRepository().GetViewRecordByRealPropertiesId(buildingRptId)["building_properties_id"]);
-                Open(frm);
+                FormDriver.Open(frm);
                 Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
                 Assert.False(frm.Visible);
             }
@@ -332,7 +319,7 @@ namespace RPMS.Tests
             using (var frm = new frmMachineryPropertyReassessment(search))
             {
                 frm.ucMachinery1.rptId = machineryRptId;
-                Open(frm);
+                FormDriver.Open(frm);
                 Assert.Equal("Property has been reassessed.", FormDriver.Save(frm));
                 Assert.False(frm.Visible);
             }
@@ -353,7 +340,7 @@ namespace RPMS.Tests
             {
                 using (frm)
                 {
-                    Open(frm);
+                    FormDriver.Open(frm);
                     frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
                     Assert.Equal("Property successfully transferred.", Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty)).Last());
                 }

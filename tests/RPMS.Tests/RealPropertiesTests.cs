@@ -168,17 +168,12 @@ namespace RPMS.Tests
             return rptId;
         }
 
-        private static int LandPropertiesId(int rptId)
-        {
-            return Convert.ToInt32(Factory.LandPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["land_properties_id"]);
-        }
-
         [Fact]
         public void InsertWithLandProperty_ReadsBackWhole()
         {
             int prevRptId = InsertLand("90001");
             int rptId = InsertLand("90002", prevRptId: prevRptId);
-            int landId = LandPropertiesId(rptId);
+            int landId = Records.LandPropertiesId(rptId);
 
             var record = Factory.RealPropertiesRepository().GetRecordByID(rptId);
             Assert.Equal("02-001-90002", record["complete_arp_no"]);
@@ -213,7 +208,7 @@ namespace RPMS.Tests
         {
             int prevRptId = InsertLand("90011");
             int rptId = InsertLand("90012", prevRptId: prevRptId);
-            int landId = LandPropertiesId(rptId);
+            int landId = Records.LandPropertiesId(rptId);
 
             // Built as frmLand.UpdateData does: ids of the loaded records on fresh models.
             var realProperty = RealProperty("90012-A", 1);
@@ -277,7 +272,7 @@ namespace RPMS.Tests
         public void Delete_LandABuildingStandsOn_Fails1451()
         {
             int landRptId = InsertLand("90041");
-            var building = new BuildingPropertiesModel { LandPropertiesId = LandPropertiesId(landRptId), Pin = "1001" };
+            var building = new BuildingPropertiesModel { LandPropertiesId = Records.LandPropertiesId(landRptId), Pin = "1001" };
             Assert.True(Factory.RealPropertiesRepository().InsertWithBuildingProperty(RealProperty("90042", 1, "B"), building,
                 new List<BuildingDetailsModel>(), new List<BuildingStructuralMaterialsChecklistModel>(),
                 new List<BuildingAdditionalItemsModel>(), new List<BuildingPropertyAssessmentModel>(),

@@ -1,3 +1,4 @@
+using System.Data;
 using RPMS.Data;
 using RPMS.Domain.Models;
 
@@ -16,6 +17,19 @@ namespace RPMS.Tests
         }
 
         internal static void DeleteOwner(int id) => Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = id } });
+
+        /// <summary>
+        /// The id (first column) of the one row matching, e.g. a schedule row the test saved.
+        /// </summary>
+        internal static int FindId(DataTable table, Func<DataRow, bool> match)
+        {
+            return Convert.ToInt32(table.Rows.Cast<DataRow>().Single(match)[0]);
+        }
+
+        internal static int LandPropertiesId(int rptId)
+        {
+            return Convert.ToInt32(Factory.LandPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["land_properties_id"]);
+        }
 
         /// <summary>
         /// A taxable record entered and appraised today, effective from the 1st quarter of 2025.

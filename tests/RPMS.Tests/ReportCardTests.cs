@@ -90,8 +90,6 @@ namespace RPMS.Tests
             return (rptId, Convert.ToInt32(Factory.MachineryPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["machinery_properties_id"]));
         }
 
-        private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Private).GetValue(owner);
-
         private static Dictionary<string, string> Parameters(LocalReport report) => report.Parameters.ToDictionary(p => p.Name, p => p.Value);
 
         /// <summary>
@@ -105,7 +103,7 @@ namespace RPMS.Tests
             var uc = FormDriver.Uc<UcOwnerSearch>(search);
             uc.txtSearch.Text = ownerName;
             FormDriver.Click(uc, "btnSearch_Click");
-            var grid = Field<DataGridView>(uc, "dgOwners");
+            var grid = FormDriver.Field<DataGridView>(uc, "dgOwners");
             grid.CurrentCell = grid.Rows[0].Cells["owner_name"];
 
             LocalReport report = null;
@@ -123,7 +121,7 @@ namespace RPMS.Tests
                     }
                 };
                 timer.Start();
-                Field<Button>(uc, "btnOK").PerformClick();
+                FormDriver.Field<Button>(uc, "btnOK").PerformClick();
                 timer.Dispose();
             });
             Assert.Null(error);
@@ -166,7 +164,7 @@ namespace RPMS.Tests
             {
                 form.Show();
                 var watch = Stopwatch.StartNew();
-                while ((Field<BackgroundWorker>(uc, "bgwTaxDec").IsBusy || Field<BackgroundWorker>(uc, "bgwFaas").IsBusy) && watch.ElapsedMilliseconds < 30000)
+                while ((FormDriver.Field<BackgroundWorker>(uc, "bgwTaxDec").IsBusy || FormDriver.Field<BackgroundWorker>(uc, "bgwFaas").IsBusy) && watch.ElapsedMilliseconds < 30000)
                 {
                     Application.DoEvents();
                     Thread.Sleep(20);
@@ -174,7 +172,7 @@ namespace RPMS.Tests
             });
             Assert.Null(error);
 
-            var td = Field<ReportViewer>(uc, "reportViewerTD").LocalReport;
+            var td = FormDriver.Field<ReportViewer>(uc, "reportViewerTD").LocalReport;
             var tdParameters = Parameters(td);
             Assert.Equal(Factory.RealPropertiesRepository().GetRecordByID(rptId)["complete_arp_no"], tdParameters["paramTDNo"]);
             Assert.Equal(ownerName, tdParameters["paramOwner"]);
@@ -183,7 +181,7 @@ namespace RPMS.Tests
             var assessment = td.DataSources.Single().Value.Rows.Cast<DataRow>().Single();
             Assert.Equal(decimal.Parse(assessed), Convert.ToDecimal(assessment["assessed_value"]));
 
-            var faas = Field<ReportViewer>(uc, "reportViewerFAAS").LocalReport;
+            var faas = FormDriver.Field<ReportViewer>(uc, "reportViewerFAAS").LocalReport;
             var faasParameters = Parameters(faas);
             Assert.Equal(tdParameters["paramTDNo"], faasParameters["paramARPNo"]);
             Assert.Equal("System Administrator", faasParameters["paramRecordingPerson"]);

@@ -31,11 +31,6 @@ namespace RPMS.Tests
             Factory.ServerRepository().ApplyConnection("Local");
         }
 
-        private static int FindId(DataTable table, Func<DataRow, bool> match)
-        {
-            return Convert.ToInt32(table.Rows.Cast<DataRow>().Single(match)["id"]);
-        }
-
         [Fact]
         public void BuildingSmvHost_OpensEachScreen()
         {
@@ -72,7 +67,7 @@ namespace RPMS.Tests
 
             uc.txtBuildingName.Text = name;
             Assert.Equal("Type of building has been saved.", FormDriver.Save(add));
-            int id = FindId(repo.GetRecordsBySearch(name), r => r["bldg_name"].ToString() == name);
+            int id = Records.FindId(repo.GetRecordsBySearch(name), r => r["bldg_name"].ToString() == name);
             try
             {
                 using var edit = new frmKindOfBuildingEdit(list, id);
@@ -110,7 +105,7 @@ namespace RPMS.Tests
                 uc.nudMinUnitValue.Value = 1000m;
                 uc.nudMaxUnitValue.Value = 2000m;
                 Assert.Equal("Building unit value has been saved.", FormDriver.Save(add));
-                id = FindId(repo.GetRecordsPerBuildingType(3, TestYear), r => Convert.ToInt32(r["building_class_id"]) == 1);
+                id = Records.FindId(repo.GetRecordsPerBuildingType(3, TestYear), r => Convert.ToInt32(r["building_class_id"]) == 1);
 
                 // The same type of building, structural type and class is refused.
                 uc.nudMaxUnitValue.Value = 2000m;
@@ -198,7 +193,7 @@ namespace RPMS.Tests
                 uc.nudPercentage.Value = 15;
                 Assert.Equal("Assessment level has been saved.", FormDriver.Save(add));
                 var model = new BuildingAssessmentLevelModel { ActualUseModel = new ActualUseModel { Id = 1 }, GRYear = TestYear };
-                id = FindId(repo.GetRecordsPerActualUse(model), r => Convert.ToDecimal(r["max_market_value"]) == 100000m);
+                id = Records.FindId(repo.GetRecordsPerActualUse(model), r => Convert.ToDecimal(r["max_market_value"]) == 100000m);
                 Assert.Equal(0.15m, Convert.ToDecimal(repo.GetRecordByID(id)["percentage"]));
 
                 using var edit = new frmBuildingAssessmentLevelEdit(list, id);
@@ -236,7 +231,7 @@ namespace RPMS.Tests
             Assert.Contains("Category already exist", FormDriver.Save(addCategory));
             categoryUc.txtCategory.Text = category;
             Assert.Equal("Category has been saved.", FormDriver.Save(addCategory));
-            sbyte categoryId = (sbyte)FindId(categories.GetRecords(), r => r["category"].ToString() == category);
+            sbyte categoryId = (sbyte)Records.FindId(categories.GetRecords(), r => r["category"].ToString() == category);
             int structureId = 0;
             short savedYear = Helper.grYear;
             try
@@ -259,7 +254,7 @@ namespace RPMS.Tests
                 uc.nudMaxMarketValue.Value = 700m;
                 Assert.Equal("Supplementary structure has been saved.", FormDriver.Save(add));
                 var categoryModel = new BuildingSupplementaryStructuresCategoriesModel { Id = categoryId };
-                structureId = FindId(structures.GetRecordsByCategoryId(categoryModel), r => r["structure_name"].ToString() == "Test Gate");
+                structureId = Records.FindId(structures.GetRecordsByCategoryId(categoryModel), r => r["structure_name"].ToString() == "Test Gate");
 
                 using var edit = new frmSupplementaryStructuresEdit(list, structureId);
                 edit.Show();
@@ -302,7 +297,7 @@ namespace RPMS.Tests
             categoryUc.txtCategory.Text = category;
             categoryUc.nudSortOrder.Value = 9;
             Assert.Equal("Category has been saved.", FormDriver.Save(addCategory));
-            sbyte categoryId = (sbyte)FindId(categories.GetRecords(), r => r["category"].ToString() == category);
+            sbyte categoryId = (sbyte)Records.FindId(categories.GetRecords(), r => r["category"].ToString() == category);
             int materialId = 0;
             try
             {
@@ -326,7 +321,7 @@ namespace RPMS.Tests
                 uc.txtMaterialName.Text = "Test Bamboo";
                 Assert.Equal("Structural material has been saved.", FormDriver.Save(add));
                 var categoryModel = new BuildingStructuralMaterialsCategoriesModel { Id = categoryId };
-                materialId = FindId(materials.GetViewRecordsPerCategoryId(categoryModel), r => r["material_name"].ToString() == "Test Bamboo");
+                materialId = Records.FindId(materials.GetViewRecordsPerCategoryId(categoryModel), r => r["material_name"].ToString() == "Test Bamboo");
 
                 using var edit = new frmStructuralMaterialsEdit(list, materialId);
                 edit.Show();

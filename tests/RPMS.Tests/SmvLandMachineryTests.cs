@@ -33,11 +33,6 @@ namespace RPMS.Tests
             Factory.ServerRepository().ApplyConnection("Local");
         }
 
-        private static int FindId(DataTable table, Func<DataRow, bool> match)
-        {
-            return Convert.ToInt32(table.Rows.Cast<DataRow>().Single(match)[0]);
-        }
-
         [Fact]
         public void SmvLandHost_OpensEachScreen()
         {
@@ -79,7 +74,7 @@ namespace RPMS.Tests
                 Assert.Equal("Argriculture land market values has been saved.", FormDriver.Save(add));
                 var lookup = new AgriculturalLandMarketValueModel { TypesOfLand = new TypesOfLandModel { Id = 1 }, PropertyClass = new PropertyClassModel { Id = 1 }, GRYear = TestYear };
                 Assert.Equal(1234.5m, repo.GetUnitValue(lookup));
-                id = FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 1234.5m);
+                id = Records.FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 1234.5m);
 
                 using var edit = new frmAgriculturalLandMarketValueEdit(list, id);
                 edit.Show();
@@ -119,7 +114,7 @@ namespace RPMS.Tests
                 uc.cbPropertyClass.SelectedValue = (sbyte)3;
                 uc.txtUnitValue.Value = 321.5m;
                 Assert.Equal("Agriculture improvements market values has been saved.", FormDriver.Save(add));
-                id = FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 321.5m);
+                id = Records.FindId(repo.GetRecords(), r => Convert.ToDecimal(r[3]) == 321.5m);
 
                 using var edit = new frmAgriculturaImprovementMarketValueEdit(list, id);
                 edit.Show();
@@ -194,7 +189,7 @@ namespace RPMS.Tests
                 uc.txtPercentage.Value = -0.12m;
                 // This form's Save handler is named btnSave_Click_1.
                 Assert.Equal("Types of road adjustment factor has been saved.", FormDriver.Save(add, "btnSave_Click_1"));
-                id = FindId(repo.GetRecords(), r => r[2].ToString() == "-12%");
+                id = Records.FindId(repo.GetRecords(), r => r[2].ToString() == "-12%");
 
                 using var edit = new frmRoadAdjustmentFactorEdit(list, id);
                 edit.Show();
@@ -222,7 +217,7 @@ namespace RPMS.Tests
             var repo = Factory.TypesOfLocationAdjustmentFactorRepository();
             Func<DataRow, bool> pair = r => r[1].ToString() == "Local Trading Center" && r[2].ToString() == "Over 6 km";
             decimal seeded = repo.GetPercentageByLocationAndDistance(2, 4);
-            repo.Delete(new List<TypesOfLocationAdjustmentFactorModel> { new() { Id = (sbyte)FindId(repo.GetRecords(), pair) } });
+            repo.Delete(new List<TypesOfLocationAdjustmentFactorModel> { new() { Id = (sbyte)Records.FindId(repo.GetRecords(), pair) } });
             try
             {
                 using var list = new frmAdjustmentFactorForAgriculturalLand();
@@ -236,7 +231,7 @@ namespace RPMS.Tests
                 Assert.Equal("Location adjustment factor has been saved.", FormDriver.Save(add));
                 Assert.Equal(-0.07m, repo.GetPercentageByLocationAndDistance(2, 4));
 
-                using var edit = new frmLocationAdjustmentFactorEdit(list, FindId(repo.GetRecords(), pair));
+                using var edit = new frmLocationAdjustmentFactorEdit(list, Records.FindId(repo.GetRecords(), pair));
                 edit.Show();
                 var editUc = FormDriver.Uc<ucLocationAdjustmentFactor>(edit);
                 Assert.Equal("Local Trading Center", editUc.cbTypesOfLocation.Text);
@@ -315,7 +310,7 @@ namespace RPMS.Tests
 
             add.txtMachineName.Text = name;
             Assert.Equal("Kind of machinery has been saved.", FormDriver.Save(add));
-            int id = FindId(repo.GetRecords(), r => r["machine_name"].ToString() == name);
+            int id = Records.FindId(repo.GetRecords(), r => r["machine_name"].ToString() == name);
             try
             {
                 // The caller sets the id after the constructor; the record is read on Load.

@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using RPMS.Data;
 using RPMS.Domain.Models;
@@ -24,17 +23,14 @@ namespace RPMS.Tests
             Factory.ServerRepository().ApplyConnection("Local");
         }
 
-        private static void SignIn(frmSignIn form, string username, string password)
+        /// <summary>
+        /// Signs in as a person types; returns the text of the message box it raised.
+        /// </summary>
+        private static string SignIn(frmSignIn form, string username, string password)
         {
-            SetText(form, "txtUsername", username);
-            SetText(form, "txtPassword", password);
-            typeof(frmSignIn).GetMethod("btnSignIn_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
-        private static void SetText(frmSignIn form, string field, string text)
-        {
-            ((TextBox)typeof(frmSignIn).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = text;
+            FormDriver.Field<TextBox>(form, "txtUsername").Text = username;
+            FormDriver.Field<TextBox>(form, "txtPassword").Text = password;
+            return FormDriver.Click(form, "btnSignIn_Click");
         }
 
         [Fact]
@@ -44,7 +40,7 @@ namespace RPMS.Tests
             using var form = new frmSignIn();
             form.Show();
 
-            string message = FormDriver.CloseMessageBox(() => SignIn(form, "admin", "wrong"));
+            string message = SignIn(form, "admin", "wrong");
 
             Assert.Equal("Invalid username or password.", message);
             Assert.Null(UserHelper.loggedUser);
@@ -57,7 +53,7 @@ namespace RPMS.Tests
             using var form = new frmSignIn();
             form.Show();
 
-            string message = FormDriver.CloseMessageBox(() => SignIn(form, "admin", ""));
+            string message = SignIn(form, "admin", "");
 
             Assert.Equal("Please choose a server and enter your username and password.", message);
             Assert.True(form.Visible);
@@ -69,7 +65,7 @@ namespace RPMS.Tests
             using var form = new frmSignIn();
             form.Show();
 
-            string message = FormDriver.CloseMessageBox(() => SignIn(form, "admin", "admin"));
+            string message = SignIn(form, "admin", "admin");
             var dashboard = Application.OpenForms.OfType<DashboardForm>().SingleOrDefault();
             dashboard?.Close();
 
@@ -99,7 +95,7 @@ namespace RPMS.Tests
             {
                 using var form = new frmSignIn();
                 form.Show();
-                string message = FormDriver.CloseMessageBox(() => SignIn(form, name, name));
+                string message = SignIn(form, name, name);
                 Application.OpenForms.OfType<DashboardForm>().SingleOrDefault()?.Close();
 
                 Assert.Null(message);
