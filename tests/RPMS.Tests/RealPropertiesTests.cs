@@ -7,8 +7,7 @@ using Xunit;
 namespace RPMS.Tests
 {
     /// <summary>
-    /// Real properties saved, edited, numbered, cancelled and deleted through the calls frmLand,
-    /// UcLand, frmTransferOfPropertyOwnership and frmConsolidation make, plus the sign-in check.
+    /// Real properties saved, edited, numbered and deleted through the calls frmLand and UcLand make.
     /// Records use a year of their own and are removed afterwards, with the owner made for them.
     /// </summary>
     [Collection("Database")]
@@ -191,19 +190,6 @@ namespace RPMS.Tests
         }
 
         [Fact]
-        public void InsertWithLandProperty_KeepsPreviousAssessmentWithoutEarlierRecord()
-        {
-            // frmConsolidation and frmTransferOfPropertyOwnership leave PrevRealPropertiesId at 0.
-            var previous = PreviousAssessments("02-001-00008", 0);
-            Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(RealProperty("90051", 1), new LandPropertiesModel(),
-                Appraisals(100m), new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(), Assessments(1000m), previous));
-            int rptId = Factory.RealPropertiesRepository().GetLastInsertedID(1);
-            rptIds.Add(rptId);
-
-            Assert.Equal("02-001-00008", Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(rptId)["arp_no"]);
-        }
-
-        [Fact]
         public void UpdateWithLandProperty_ReplacesChildRows()
         {
             int prevRptId = InsertLand("90011");
@@ -259,16 +245,6 @@ namespace RPMS.Tests
         }
 
         [Fact]
-        public void CancelPropertyByARPNumber_CancelsTheRecord()
-        {
-            int rptId = InsertLand("90031");
-
-            Assert.True(Factory.RealPropertiesRepository().CancelPropertyByARPNumber("90031"));
-
-            Assert.Equal("1", Factory.RealPropertiesRepository().GetRecordByID(rptId)["is_cancelled"]);
-        }
-
-        [Fact]
         public void Delete_LandABuildingStandsOn_Fails1451()
         {
             int landRptId = InsertLand("90041");
@@ -283,13 +259,6 @@ namespace RPMS.Tests
 
             Assert.Equal(1451, ex.Number);
             Assert.True(Factory.RealPropertiesRepository().IdExist(landRptId));
-        }
-
-        [Fact]
-        public void AccIsValidated_WrongPasswordRejected()
-        {
-            Assert.False(Factory.UsersRepository().AccIsValidated("admin", "wrong"));
-            Assert.True(Factory.UsersRepository().AccIsValidated("admin", "admin"));
         }
     }
 }

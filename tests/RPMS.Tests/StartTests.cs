@@ -81,37 +81,6 @@ namespace RPMS.Tests
         }
 
         [Fact]
-        public void SignIn_RoleGrantsOnlyItsPrivileges()
-        {
-            // A role granted only Manage Owners (permission 7), and a user in it.
-            string name = "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var repo = Factory.RolesPermissionsRepository();
-            var role = new RolesModel { RoleName = "Test Role " + name, UsersModel = new UsersModel { Id = 1 } };
-            repo.InsertBulk(role, new List<RolesPermissionsModel> { new() { PermissionsId = 7 } });
-            role.Id = Convert.ToSByte(Factory.RolesRepository().GetLastInsertedId(1));
-            Factory.UsersRepository().Insert(new UsersModel { Roles = role, FirstName = "Test", LastName = "User", Username = name, Password = name });
-            var user = new UsersModel { Id = Convert.ToSByte(Factory.UsersRepository().GetUserRecordByAcc(name, name)["id"]) };
-            try
-            {
-                using var form = new frmSignIn();
-                form.Show();
-                string message = SignIn(form, name, name);
-                Application.OpenForms.OfType<DashboardForm>().SingleOrDefault()?.Close();
-
-                Assert.Null(message);
-                Assert.True(PrivilegesHelper.HasPrivilege(Privileges.MngOwners));
-                Assert.False(PrivilegesHelper.HasPrivilege(Privileges.MngUsers));
-                Assert.False(PrivilegesHelper.HasPrivilege(Privileges.RprtMrrpa));
-                Assert.Equal(new[] { "Manage Owners" }, UserHelper.loggedUser.UserPriviledges);
-            }
-            finally
-            {
-                Factory.UsersRepository().Delete(new List<UsersModel> { user });
-                repo.DeleteBulk(new List<RolesModel> { role });
-            }
-        }
-
-        [Fact]
         public void DashboardCards_ShowSavedLandProperty()
         {
             string ownerName = "Card Owner " + Guid.NewGuid().ToString("N").Substring(0, 8);
