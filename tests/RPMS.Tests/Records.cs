@@ -5,8 +5,8 @@ using RPMS.Domain.Models;
 namespace RPMS.Tests
 {
     /// <summary>
-    /// Rows the record and report tests make for themselves: an owner, and a real property of
-    /// that owner shaped as the record forms' RealPropertiesModel builds it.
+    /// Rows the tests make for themselves: an owner, and a real property of that owner shaped as
+    /// the record forms' RealPropertiesModel builds it; and the ids the tests look up again.
     /// </summary>
     internal static class Records
     {
