@@ -28,8 +28,7 @@ namespace RPMS.Tests
         public BuildingRecordTests()
         {
             Factory.ServerRepository().ApplyConnection("Local");
-            UserHelper.loggedUser = new User { Id = 1, FullName = "Test Clerk" };
-            ServerHelper.selectedServer = new Server { MunicipalityName = "Sample Municipality", MunicipalityCode = "02", ProvinceCode = "01" };
+            Records.SignIn();
             Helper.grYear = 2024;
 
             ownerId = Records.InsertOwner(ownerName);

@@ -25,9 +25,7 @@ namespace RPMS.Tests
         public LandRecordTests()
         {
             Factory.ServerRepository().ApplyConnection("Local");
-            DataRow municipality = Factory.MunicipalityRepository().GetRecords().Rows[0];
-            ServerHelper.selectedServer = new Server { MunicipalityName = municipality["name"].ToString(), MunicipalityCode = municipality["code"].ToString(), ProvinceCode = "01" };
-            UserHelper.loggedUser = new User { Id = 1 };
+            Records.SignIn();
             Helper.grYear = 2024;
             ownerId = Records.InsertOwner(ownerName);
             frm.Show();

@@ -28,8 +28,7 @@ namespace RPMS.Tests
         {
             Factory.ServerRepository().ApplyConnection("Local");
             Helper.grYear = 2024;
-            UserHelper.loggedUser = new User { Id = 1 };
-            ServerHelper.selectedServer = new Server { MunicipalityName = "Sample Municipality", MunicipalityCode = "02", ProvinceCode = "01" };
+            Records.SignIn();
 
             ownerId = Records.InsertOwner(ownerName);
 

@@ -33,8 +33,7 @@ namespace RPMS.Tests
         {
             Factory.ServerRepository().ApplyConnection("Local");
             Helper.grYear = TestYear;
-            UserHelper.loggedUser = new User { Id = 1, FullName = "Test Clerk" };
-            ServerHelper.selectedServer = new Server { ProvinceCode = "01", MunicipalityCode = "02", MunicipalityName = "Sample Municipality" };
+            Records.SignIn();
             ownerId = Records.InsertOwner(ownerName);
             newOwnerId = Records.InsertOwner(ownerName + " New");
         }

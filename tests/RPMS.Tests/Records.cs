@@ -1,6 +1,7 @@
 using System.Data;
 using RPMS.Data;
 using RPMS.Domain.Models;
+using RPMS.Helpers;
 
 namespace RPMS.Tests
 {
@@ -10,6 +11,15 @@ namespace RPMS.Tests
     /// </summary>
     internal static class Records
     {
+        /// <summary>
+        /// What sign-in leaves for the record forms: the seeded user (id 1) on the seed's municipality.
+        /// </summary>
+        internal static void SignIn()
+        {
+            UserHelper.loggedUser = new User { Id = 1, FullName = "Test Clerk" };
+            ServerHelper.selectedServer = new Server { MunicipalityName = "Sample Municipality", MunicipalityCode = "02", ProvinceCode = "01" };
+        }
+
         internal static int InsertOwner(string name)
         {
             Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = name, Users = new UsersModel { Id = 1 } });
