@@ -7,8 +7,7 @@ using Xunit;
 namespace RPMS.Tests
 {
     /// <summary>
-    /// Real properties saved, edited, numbered, cancelled and deleted through the calls frmLand,
-    /// UcLand, frmTransferOfPropertyOwnership and frmConsolidation make, plus the sign-in check.
+    /// Real properties saved, edited, numbered and deleted through the calls frmLand and UcLand make.
     /// Records use a year of their own and are removed afterwards, with the owner made for them.
     /// </summary>
     [Collection("Database")]
@@ -168,17 +167,12 @@ namespace RPMS.Tests
             return rptId;
         }
 
-        private static int LandPropertiesId(int rptId)
-        {
-            return Convert.ToInt32(Factory.LandPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["land_properties_id"]);
-        }
-
         [Fact]
         public void InsertWithLandProperty_ReadsBackWhole()
         {
             int prevRptId = InsertLand("90001");
             int rptId = InsertLand("90002", prevRptId: prevRptId);
-            int landId = LandPropertiesId(rptId);
+            int landId = Records.LandPropertiesId(rptId);
 
             var record = Factory.RealPropertiesRepository().GetRecordByID(rptId);
             Assert.Equal("02-001-90002", record["complete_arp_no"]);
@@ -196,24 +190,11 @@ namespace RPMS.Tests
         }
 
         [Fact]
-        public void InsertWithLandProperty_KeepsPreviousAssessmentWithoutEarlierRecord()
-        {
-            // frmConsolidation and frmTransferOfPropertyOwnership leave PrevRealPropertiesId at 0.
-            var previous = PreviousAssessments("02-001-00008", 0);
-            Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(RealProperty("90051", 1), new LandPropertiesModel(),
-                Appraisals(100m), new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(), Assessments(1000m), previous));
-            int rptId = Factory.RealPropertiesRepository().GetLastInsertedID(1);
-            rptIds.Add(rptId);
-
-            Assert.Equal("02-001-00008", Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(rptId)["arp_no"]);
-        }
-
-        [Fact]
         public void UpdateWithLandProperty_ReplacesChildRows()
         {
             int prevRptId = InsertLand("90011");
             int rptId = InsertLand("90012", prevRptId: prevRptId);
-            int landId = LandPropertiesId(rptId);
+            int landId = Records.LandPropertiesId(rptId);
 
             // Built as frmLand.UpdateData does: ids of the loaded records on fresh models.
             var realProperty = RealProperty("90012-A", 1);
@@ -264,20 +245,10 @@ namespace RPMS.Tests
         }
 
         [Fact]
-        public void CancelPropertyByARPNumber_CancelsTheRecord()
-        {
-            int rptId = InsertLand("90031");
-
-            Assert.True(Factory.RealPropertiesRepository().CancelPropertyByARPNumber("90031"));
-
-            Assert.Equal("1", Factory.RealPropertiesRepository().GetRecordByID(rptId)["is_cancelled"]);
-        }
-
-        [Fact]
         public void Delete_LandABuildingStandsOn_Fails1451()
         {
             int landRptId = InsertLand("90041");
-            var building = new BuildingPropertiesModel { LandPropertiesId = LandPropertiesId(landRptId), Pin = "1001" };
+            var building = new BuildingPropertiesModel { LandPropertiesId = Records.LandPropertiesId(landRptId), Pin = "1001" };
             Assert.True(Factory.RealPropertiesRepository().InsertWithBuildingProperty(RealProperty("90042", 1, "B"), building,
                 new List<BuildingDetailsModel>(), new List<BuildingStructuralMaterialsChecklistModel>(),
                 new List<BuildingAdditionalItemsModel>(), new List<BuildingPropertyAssessmentModel>(),
@@ -288,13 +259,6 @@ namespace RPMS.Tests
 
             Assert.Equal(1451, ex.Number);
             Assert.True(Factory.RealPropertiesRepository().IdExist(landRptId));
-        }
-
-        [Fact]
-        public void AccIsValidated_WrongPasswordRejected()
-        {
-            Assert.False(Factory.UsersRepository().AccIsValidated("admin", "wrong"));
-            Assert.True(Factory.UsersRepository().AccIsValidated("admin", "admin"));
         }
     }
 }

@@ -1,14 +1,25 @@
+using System.Data;
 using RPMS.Data;
 using RPMS.Domain.Models;
+using RPMS.Helpers;
 
 namespace RPMS.Tests
 {
     /// <summary>
-    /// Rows the record and report tests make for themselves: an owner, and a real property of
-    /// that owner shaped as the record forms' RealPropertiesModel builds it.
+    /// Rows the tests make for themselves: an owner, and a real property of that owner shaped as
+    /// the record forms' RealPropertiesModel builds it; and the ids the tests look up again.
     /// </summary>
     internal static class Records
     {
+        /// <summary>
+        /// What sign-in leaves for the record forms: the seeded user (id 1) on the seed's municipality.
+        /// </summary>
+        internal static void SignIn()
+        {
+            UserHelper.loggedUser = new User { Id = 1, FullName = "Test Clerk" };
+            ServerHelper.selectedServer = new Server { MunicipalityName = "Sample Municipality", MunicipalityCode = "02", ProvinceCode = "01" };
+        }
+
         internal static int InsertOwner(string name)
         {
             Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = name, Users = new UsersModel { Id = 1 } });
@@ -16,6 +27,19 @@ namespace RPMS.Tests
         }
 
         internal static void DeleteOwner(int id) => Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = id } });
+
+        /// <summary>
+        /// The id (first column) of the one row matching, e.g. a schedule row the test saved.
+        /// </summary>
+        internal static int FindId(DataTable table, Func<DataRow, bool> match)
+        {
+            return Convert.ToInt32(table.Rows.Cast<DataRow>().Single(match)[0]);
+        }
+
+        internal static int LandPropertiesId(int rptId)
+        {
+            return Convert.ToInt32(Factory.LandPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["land_properties_id"]);
+        }
 
         /// <summary>
         /// A taxable record entered and appraised today, effective from the 1st quarter of 2025.
