@@ -7,8 +7,7 @@ SQL_MODE="STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_ENGINE_SUBSTITUTION"
 if ! mysqladmin -uroot status >/dev/null 2>&1; then
     mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
     [ -d /var/lib/mysql/mysql ] || mariadb-install-db --user=mysql --datadir=/var/lib/mysql >/dev/null
-    mysqld_safe --user=mysql --bind-address=127.0.0.1 --port=3306 --sql-mode="$SQL_MODE" \
-        --max-allowed-packet=64M >/dev/null 2>&1 &
+    mysqld_safe --user=mysql --bind-address=127.0.0.1 --port=3306 >/dev/null 2>&1 &
     for i in $(seq 1 60); do
         mysqladmin -uroot status >/dev/null 2>&1 && break
         sleep 1

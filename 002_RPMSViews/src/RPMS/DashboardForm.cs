@@ -1,3 +1,4 @@
+using Microsoft.Reporting.WinForms;
 using MySql.Data.MySqlClient;
 using RPMS.Properties;
 using RPMS.Views.Dashboard;
