@@ -11,8 +11,10 @@ namespace RPMS.Tests
     internal static class FormDriver
     {
         /// <summary>
-        /// Runs the action while a timer closes the first message box that opens; returns its text,
-        /// or null when none opened. An answer given is the button the box returns, e.g. Yes.
+        /// Runs the action while a timer closes every message box that opens; returns the first one's
+        /// text, or null when none opened. An answer given is the button the box returns, e.g. Yes.
+        /// The timer keeps running: a box closed before Mono has shown it stays open, and is closed
+        /// again on the next tick.
         /// </summary>
         internal static string CloseMessageBox(Action action, DialogResult answer = DialogResult.None)
         {
@@ -22,10 +24,9 @@ namespace RPMS.Tests
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (open.GetType().Name == "MessageBoxForm")
+                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
                     {
-                        text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string ?? open.Text;
-                        timer.Stop();
+                        text ??= open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string ?? open.Text;
                         open.DialogResult = answer;
                         open.Close();
                     }

@@ -156,7 +156,7 @@ namespace RPMS.Tests
             AssertFigures("1,100.00", "285,000.00", "87,990.00");
 
             // New over the loaded record starts without its owner.
-            FormDriver.CloseMessageBox(() => FormDriver.Click(frm, "btnNew_Click"), DialogResult.Yes);
+            FormDriver.Click(frm, "btnNew_Click", DialogResult.Yes);
             Assert.Equal(0, uc.ownerID);
         }
 

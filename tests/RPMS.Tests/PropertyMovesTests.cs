@@ -133,7 +133,7 @@ namespace RPMS.Tests
             using var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
                 {
                     texts.Add(open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string);
                     open.DialogResult = answer;
