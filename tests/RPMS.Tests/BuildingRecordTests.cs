@@ -126,6 +126,7 @@ namespace RPMS.Tests
             items.nudAge.Value = 2;
             items.nudArea.Value = 20;
             items.nudPercentageCompletion.Value = 100;
+            Assert.Equal(2000m, items.nudDepreciationValue.Value);
             Assert.Null(FormDriver.Click(item, "btnOK_Click"));
 
             // Carport: 20 sqm x 2,500 less 4% = 48,000; 1,084,800 listed at the 35% residential level.

@@ -65,25 +65,17 @@ namespace RPMS.Tests
         }
 
         /// <summary>
-        /// The earlier assessment each starting record has, which a transfer carries over.
-        /// </summary>
-        private static List<PreviousAssessmentModel> Previous() => new List<PreviousAssessmentModel>
-        {
-            new() { Pin = "01-02-001-011-022", CompleteArpNo = "02-001-00007", AssessedValue = 1500m, PreviousOwner = "Pedro Penduko", Effectivity = "1st Qtr. - 2020", RecordingPerson = "Clerk", DateRecorded = DateTime.Today }
-        };
-
-        /// <summary>
-        /// A land of the area given saved as frmLand saves it; returns
-        /// its real property id.
+        /// A land of the area given, a new declaration with no restriction, saved as frmLand saves
+        /// it; returns its real property id.
         /// </summary>
         private int InsertLand(string arpNo, decimal area, short barangayId = 1)
         {
             var appraisal = new LandAppraisalModel { ActualUse = new ActualUseModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = area, UnitValue = 10m, MarketValue = area * 10m };
             var assessment = new LandPropertyAssessmentModel { LandAssesmentLevel = new LandAssesmentLevelModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, MarketValue = area * 10m, AssessedValue = area * 4m };
             Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(RealProperty(arpNo, barangayId, "L"),
-                new LandPropertiesModel { RestrictionId = 1, TitleCertificate = "TCT-1", LotNo = "7", BlockNo = "2" },
+                new LandPropertiesModel { TitleCertificate = "TCT-1", LotNo = "7", BlockNo = "2" },
                 new List<LandAppraisalModel> { appraisal }, new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
-                new List<LandPropertyAssessmentModel> { assessment }, Previous()));
+                new List<LandPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel>()));
             return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
 
@@ -96,7 +88,7 @@ namespace RPMS.Tests
             var assessment = new BuildingPropertyAssessmentModel { BuildingAssessmentLevelModel = new BuildingAssessmentLevelModel { Id = 110 }, ClassificationCodeModel = new ClassificationCodeModel { Id = 1 }, MarketValue = 100000m, AssessedValue = 10000m };
             Assert.True(Factory.RealPropertiesRepository().InsertWithBuildingProperty(RealProperty(arpNo, 1, "B"), new BuildingPropertiesModel { Pin = "1001" },
                 new List<BuildingDetailsModel> { detail }, new List<BuildingStructuralMaterialsChecklistModel>(), new List<BuildingAdditionalItemsModel>(),
-                new List<BuildingPropertyAssessmentModel> { assessment }, Previous()));
+                new List<BuildingPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel>()));
             return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
 
@@ -107,7 +99,7 @@ namespace RPMS.Tests
         {
             var appraisal = new MachineryAppraisalModel { MachineryKindsId = 1, ClassificationCodeId = 1, ActualUseCodeId = 1, MachineryDepreciationRateId = 1, Brand = "Genset", Capacity = "5 kVA", DateAcquired = DateTime.Today, Quantity = 1, EstimatedYears = 15, RemainingYears = 15, YearInstalled = 2024, YearInitialOperation = 2024, OriginalCost = 50000m, ConversionFactor = "1", RCN = 50000m, DepreciatedValue = 50000m };
             var assessment = new MachineryPropertyAssessmentModel { MachineryAssessmentLevelId = 13, ClassificationId = 1, MarketValue = 50000m, AssessedValue = 25000m };
-            Assert.True(Factory.RealPropertiesRepository().InsertWithMachineryProperty(RealProperty(arpNo, 1, "M"), new MachineryPropertiesModel(), Previous(),
+            Assert.True(Factory.RealPropertiesRepository().InsertWithMachineryProperty(RealProperty(arpNo, 1, "M"), new MachineryPropertiesModel(), new List<PreviousAssessmentModel>(),
                 new List<MachineryAppraisalModel> { appraisal }, new List<MachineryPropertyAssessmentModel> { assessment }));
             return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
@@ -170,7 +162,7 @@ namespace RPMS.Tests
 
             // As frmSearchProperties opens it for a land, and as frmSearchOwner hands back the owner.
             using var frm = new frmTransferOfPropertyOwnership { realPropertiesID = rptId, landPropertiesID = Records.LandPropertiesId(rptId) };
-            frm.LoadSelectedLandProperty();
+            Assert.Null(FormDriver.CloseMessageBox(frm.LoadSelectedLandProperty));
             FormDriver.Open(frm);
             frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
             var texts = Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty));
@@ -181,10 +173,12 @@ namespace RPMS.Tests
             Assert.Equal(500m, Factory.LandAppraisalRepository().SumLandAreaPerLandPropertiesId(Records.LandPropertiesId(newId)));
             Assert.Equal("1", Record(rptId)["is_cancelled"]);
             Assert.Equal("0", Record(sameSeriesId)["is_cancelled"]);
+            // The previous assessment is the old record itself.
             var previous = Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(newId);
-            Assert.Equal("02-001-00007", previous["arp_no"]);
-            Assert.Equal(1500m, Convert.ToDecimal(previous["assessed_value"]));
-            Assert.Equal("1st Qtr. - 2020", previous["effectivity_assessment"]);
+            Assert.Equal(rptId.ToString(), previous["prev_real_properties_id"]);
+            Assert.Equal(Record(rptId)["complete_arp_no"], previous["arp_no"]);
+            Assert.Equal(2000m, Convert.ToDecimal(previous["assessed_value"]));
+            Assert.Equal(ownerName, previous["previous_owner"]);
         }
 
         [Fact]
@@ -218,6 +212,8 @@ namespace RPMS.Tests
             Assert.Equal(500m, appraisals.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["area"])));
             Assert.Equal("1", Record(first)["is_cancelled"]);
             Assert.Equal("1", Record(second)["is_cancelled"]);
+            // The last parcel added is the new record's previous assessment.
+            Assert.Equal(second.ToString(), Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(newId)["prev_real_properties_id"]);
         }
 
         [Fact]
@@ -346,6 +342,7 @@ namespace RPMS.Tests
             }
 
             Assert.Equal(new[] { "M", "B" }, NewRecords(newOwnerId).Select(id => Record(id)["property_kind"]));
+            Assert.Equal(new[] { machineryRptId, buildingRptId }.Select(id => id.ToString()), NewRecords(newOwnerId).Select(id => Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(id)["prev_real_properties_id"]));
             Assert.Equal("1", Record(buildingRptId)["is_cancelled"]);
             Assert.Equal("1", Record(machineryRptId)["is_cancelled"]);
             Assert.Equal(100000m, Factory.RealPropertiesRepository().SumMarketValue(NewRecords(newOwnerId).Last()));

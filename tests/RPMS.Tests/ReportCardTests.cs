@@ -129,26 +129,28 @@ namespace RPMS.Tests
         }
 
         [Fact]
-        public void OwnerReports_ListBothPropertiesWithTheirValues()
+        public void OwnerReports_ListEachPropertyWithItsValues()
         {
             var land = InsertLand("95001");
             var building = InsertBuilding("95002");
+            InsertMachinery("95003");
 
             var card = OpenFromOwnerSearch("Ownership Record Card");
             Assert.Equal(ownerName, Parameters(card)["paramOwnerName"]);
             var cardRows = card.DataSources.Single(d => d.Name == "dtOwnershipRecordCard").Value.Rows.Cast<DataRow>().OrderBy(r => r["arp_no"]).ToList();
-            Assert.Equal(new[] { "02-001-95001", "02-001-95002" }, cardRows.Select(r => r["arp_no"]));
-            Assert.Equal(new[] { "TCT-95", "" }, cardRows.Select(r => r["title_no"]));
-            Assert.Equal(new[] { 500m, 100m }, cardRows.Select(r => Convert.ToDecimal(r["area"])));
-            Assert.Equal(new[] { 5000m, 250000m }, cardRows.Select(r => Convert.ToDecimal(r["market_value"])));
-            Assert.Equal(new[] { 2000m, 25000m }, cardRows.Select(r => Convert.ToDecimal(r["assessed_value"])));
+            Assert.Equal(new[] { "02-001-95001", "02-001-95002", "02-001-95003" }, cardRows.Select(r => r["arp_no"]));
+            Assert.Equal(new[] { "TCT-95", "", "" }, cardRows.Select(r => r["title_no"]));
+            Assert.Equal(new[] { "AIM", "RES", "AGR" }, cardRows.Select(r => r["classification_code"]));
+            Assert.Equal(new[] { 500m, 100m, 0m }, cardRows.Select(r => Convert.ToDecimal(r["area"])));
+            Assert.Equal(new[] { 5000m, 250000m, 96000m }, cardRows.Select(r => Convert.ToDecimal(r["market_value"])));
+            Assert.Equal(new[] { 2000m, 25000m, 38400m }, cardRows.Select(r => Convert.ToDecimal(r["assessed_value"])));
 
             var notice = OpenFromOwnerSearch("Notice Of Assessment");
             Assert.Equal("Juan D. Dela Cruz", Parameters(notice)["paramAssessor"]);
             var noticeRows = notice.DataSources.Single(d => d.Name == "dtNoticeOfAssessment").Value.Rows.Cast<DataRow>().OrderBy(r => r["arp_no"]).ToList();
-            Assert.Equal(new[] { "AIM", "RES" }, noticeRows.Select(r => r["classification"]));
-            Assert.Equal(new[] { 5000m, 250000m }, noticeRows.Select(r => Convert.ToDecimal(r["market_value"])));
-            Assert.Equal(new[] { 2000m, 25000m }, noticeRows.Select(r => Convert.ToDecimal(r["assessed_value"])));
+            Assert.Equal(new[] { "AIM", "RES", "AGR" }, noticeRows.Select(r => r["classification"]));
+            Assert.Equal(new[] { 5000m, 250000m, 96000m }, noticeRows.Select(r => Convert.ToDecimal(r["market_value"])));
+            Assert.Equal(new[] { 2000m, 25000m, 38400m }, noticeRows.Select(r => Convert.ToDecimal(r["assessed_value"])));
         }
 
         [Theory]

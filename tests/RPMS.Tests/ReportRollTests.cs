@@ -124,6 +124,20 @@ namespace RPMS.Tests
             Assert.Equal(0m, b["taxable_bldg_mv"]);
             Assert.Equal(DBNull.Value, b["exempt_land_mv"]);
             Assert.Equal("DC", b["trans_code"]);
+
+            // An agricultural machinery whose machinery property id is the id of B's land: its row
+            // takes no land area.
+            int landId = Records.LandPropertiesId(rptIds[1]);
+            new MySqlGenericCommands("Local").ExecuteNonQuery($"ALTER TABLE machinery_properties AUTO_INCREMENT = {landId}");
+            var level = Factory.MachineryAssessmentLevelRepository().GetRecordByActualUseID(2, 2024);
+            Assert.True(Factory.RealPropertiesRepository().InsertWithMachineryProperty(Records.RealProperty(ownerId, "Owner T87-M", "M", "T87-M", 2, TestYear), new MachineryPropertiesModel(), new List<PreviousAssessmentModel>(),
+                new List<MachineryAppraisalModel> { new() { MachineryKindsId = 3, ClassificationCodeId = 2, ActualUseCodeId = 2, MachineryDepreciationRateId = 1, Brand = "Aqua", Capacity = "5 HP", DateAcquired = new DateTime(2024, 1, 1), Quantity = 1, EstimatedYears = 20, RemainingYears = 20, YearInstalled = 2024, YearInitialOperation = 2024, OriginalCost = 6000m, ConversionFactor = "1", RCN = 6000m, DepreciatedValue = 6000m } },
+                new List<MachineryPropertyAssessmentModel> { new() { MachineryAssessmentLevelId = Convert.ToInt32(level["id"]), ClassificationId = 2, MarketValue = 6000m, AssessedValue = 2400m } }));
+            rptIds.Add(Factory.RealPropertiesRepository().GetLastInsertedID(1));
+            Assert.Equal(landId.ToString(), Factory.MachineryPropertiesRepository().GetViewRecordByRealPropertiesId(rptIds.Last())["machinery_properties_id"]);
+            var m = Row((DataTable)Run(form, ((short)2, (sbyte)2, "Agricultural")), "arp_no", "02-002-T87-M");
+            Assert.Equal(0m, m["taxable_land_area"]);
+            Assert.Equal(6000m, m["taxable_mach_mv"]);
         }
 
         [Fact]

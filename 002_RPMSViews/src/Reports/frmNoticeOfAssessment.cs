@@ -256,10 +256,7 @@ public class frmNoticeOfAssessment : Form
         int machineryPropertiesId = Convert.ToInt32(machinery["machinery_properties_id"]);
         // Machinery carries no area, so this is always 0.
         decimal totalArea = 0;
-        string actUseCode =
-            Factory.BuildingPropertyAssessmentRepository()
-                .GetActualUseCodes(
-                    machineryPropertiesId);
+        string actUseCode = string.Join(", ", Factory.MachineryPropertyAssessmentRepository().GetViewRecordsByMachineryPropertiesId(machineryPropertiesId).AsEnumerable().Select(r => r["actual_use_code"]));
         decimal sumMarketValue =
             Factory.MachineryPropertyAssessmentRepository().SumMarketValue(machineryPropertiesId);
         decimal sumAssessedValue =

@@ -148,9 +148,8 @@ namespace RPMS.Views.Reports
                     var isTaxable = Convert.ToBoolean(row["is_taxable"]);
                     var propertyKind = row["property_kind"].ToString();
 
-                    // Land area is summed by the land/building/machinery property id, not the real
-                    // property id.
-                    decimal taTotalLandArea = Factory.LandAppraisalRepository().SumLandAreaPerLandPropertiesId(lbMachPropertiesId);
+                    // Only a land row has a land area, summed by its land property id.
+                    decimal taTotalLandArea = propertyKind == "L" ? Factory.LandAppraisalRepository().SumLandAreaPerLandPropertiesId(lbMachPropertiesId) : 0;
 
                     DataRow newRow = dataSet.NewRow();
                     newRow["date"] = Convert.ToDateTime(row["date_of_entry"]).ToShortDateString();
@@ -161,7 +160,7 @@ namespace RPMS.Views.Reports
                     newRow["year_taxes_begin"] = row["effectivity_year"];
 
                     // Only one set of columns is filled, either taxable or exempt. A property kind
-                    // other than L, B or M still records the area, but every value column is 0.
+                    // other than L, B or M records every column as 0.
                     if (isTaxable)
                     {
                         newRow["taxable_land_area"] = taTotalLandArea;

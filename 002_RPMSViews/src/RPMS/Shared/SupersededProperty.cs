@@ -5,9 +5,9 @@ using RPMS.Helpers;
 namespace RPMS.Shared
 {
     /// <summary>
-    /// For the reassessment, reclassification and subdivision forms, which save a new record in
-    /// place of the one loaded: its previous assessments are those the control holds, then the
-    /// superseded record itself.
+    /// For the reassessment, reclassification, subdivision, transfer and consolidation forms,
+    /// which save a new record in place of the one loaded: its previous assessments are those the
+    /// control holds, then the superseded record itself.
     /// </summary>
     internal static class SupersededProperty
     {

@@ -410,34 +410,11 @@ namespace RPMS.Views.Transactions.Consolidation
             return list;
         }
         /// <summary>
-        /// Always returns a single-item list built from one previous-assessment record for the
-        /// given ID.
+        /// Always returns a single-item list: the record of the given ID itself.
         /// </summary>
         internal List<PreviousAssessmentModel> PreviousAssessmentModelList(int rptId)
         {
-            var p = Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(rptId);
-            string pin = p["pin"].ToString();
-            string arpNo = p["arp_no"].ToString();
-            decimal assessedValue = Convert.ToDecimal(p["assessed_value"]);
-            string previousOwner = p["previous_owner"].ToString();
-            string effectivityOfAssessment = p["effectivity_assessment"].ToString();
-            string recordingPerson = p["recording_person"].ToString();
-            // A null date becomes DateTime's default value instead of throwing.
-            DateTime dateRecorded = p["date_recorded"] != null ? Convert.ToDateTime(p["date_recorded"]) : new DateTime();
-
-            var list = new List<PreviousAssessmentModel>();
-            var m = new PreviousAssessmentModel()
-            {
-                Pin = pin,
-                CompleteArpNo = arpNo,
-                AssessedValue = assessedValue,
-                PreviousOwner = previousOwner,
-                Effectivity = effectivityOfAssessment,
-                RecordingPerson = recordingPerson,
-                DateRecorded = dateRecorded
-            };
-            list.Add(m);
-            return list;
+            return SupersededProperty.PreviousAssessments(rptId, new List<PreviousAssessmentModel>());
         }
 
         private void dgConsolidateProperties_SelectionChanged(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using RPMS.Data;
 using RPMS.Domain.Models;
 using RPMS.Helpers;
+using RPMS.Shared;
 using System.Data;
 using System.Runtime.Versioning;
 using System.Transactions;
@@ -79,7 +80,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
         private string surveyNo;
         private string lotno;
         private string blockNo;
-        private SByte restrictionId;
+        private sbyte? restrictionId;
         private string north;
         private string east;
         private string south;
@@ -219,35 +220,9 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
 
         internal List<PreviousAssessmentModel> PreviousAssessmentModelList()
         {
-            Dictionary<string, string> q = Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(realPropertiesID);
-
-            string pin = q["pin"].ToString();
-            string arpno = q["arp_no"].ToString();
-            decimal assessedValue = Convert.ToDecimal(q["assessed_value"]);
-            string prevOwner = q["previous_owner"].ToString();
-            string eOfAssessment = q["effectivity_assessment"].ToString();
-            string recordingPerson = q["recording_person"].ToString();
-            // A null date_recorded becomes DateTime.MinValue instead of null, because DateRecorded
-            // takes a non-nullable DateTime.
-            DateTime dateRecorded = q["date_recorded"] is not null ? Convert.ToDateTime(q["date_recorded"]) : default(DateTime);
-
-            // The history always holds exactly one entry, the old record's assessment, which the
-            // new record keeps as its previous assessment.
-            List<PreviousAssessmentModel> prevAssessments = new List<PreviousAssessmentModel>
-            {
-                new PreviousAssessmentModel
-                {
-                    Pin = pin,
-                    CompleteArpNo = arpno,
-                    AssessedValue = assessedValue,
-                    PreviousOwner = prevOwner,
-                    Effectivity = eOfAssessment,
-                    RecordingPerson = recordingPerson,
-                    DateRecorded = dateRecorded
-                }
-            };
-
-            return prevAssessments;
+            // The history holds exactly one entry, the old record itself, which the new record
+            // keeps as its previous assessment.
+            return SupersededProperty.PreviousAssessments(realPropertiesID, new List<PreviousAssessmentModel>());
         }
 
         private bool CancelProperty()
@@ -317,7 +292,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
                 surveyNo = data["survey_no"];
                 lotno = data["lot_no"];
                 blockNo = data["block_no"];
-                restrictionId = Convert.ToSByte(data["land_restrictions_id"]);
+                restrictionId = Helper.ParseNullableSByte(data["land_restrictions_id"]);
 
                 dateOfEntry = Convert.ToDateTime(data["date_of_entry"]);
 

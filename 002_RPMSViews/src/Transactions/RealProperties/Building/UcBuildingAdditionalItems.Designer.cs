@@ -379,6 +379,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 		{
 			try
 			{
+				LoadSupplementaryStructureDepreciation();
 				LoadSupplementaryStructureMarketValueLessDepreciation();
 			}
 			catch (Exception ex)
@@ -391,6 +392,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 		{
 			try
 			{
+				LoadSupplementaryStructureDepreciation();
 				LoadSupplementaryStructureMarketValueLessDepreciation();
 			}
 			catch (Exception ex)
