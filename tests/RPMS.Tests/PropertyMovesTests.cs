@@ -346,6 +346,8 @@ namespace RPMS.Tests
             Assert.Equal("1", Record(buildingRptId)["is_cancelled"]);
             Assert.Equal("1", Record(machineryRptId)["is_cancelled"]);
             Assert.Equal(100000m, Factory.RealPropertiesRepository().SumMarketValue(NewRecords(newOwnerId).Last()));
+            int newBuilding = Convert.ToInt32(Factory.BuildingPropertiesRepository().GetViewRecordByRealPropertiesId(NewRecords(newOwnerId).Last())["building_properties_id"]);
+            Assert.Equal(1m, Factory.BuildingDetailsRepository().GetViewRecordsByBuildingPropertiesId(newBuilding).Rows[0]["percentage_completion"]);
         }
     }
 }

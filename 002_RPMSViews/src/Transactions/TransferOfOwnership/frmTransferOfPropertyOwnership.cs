@@ -643,7 +643,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
                     BuildingDepreciationModel = new BuildingDepreciationModel { Id = (int)buildingDepreciationId },
                     FloorNo = floor,
                     FloorArea = area,
-                    PercentageCompletion = percentageCompl / 100,
+                    PercentageCompletion = percentageCompl,
                     DateCompleted = dateCompl,
                     DateOccupied = dateOccupied,
                     UnitValue = unitValue,
@@ -699,7 +699,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
                     BuildingDepreciationModel = new BuildingDepreciationModel { Id = (int)buildingDepId },
                     FloorNo = floor,
                     Area = area,
-                    PercentageCompletion = percentageComp / 100,
+                    PercentageCompletion = percentageComp,
                     UnitValue = unitValue,
                     MarketValue = marketValue
                 };
