@@ -23,6 +23,10 @@ namespace RPMS.Domain.Interfaces
         /// </summary>
         DataTable GetViewRecordsByMachineryPropertiesId(int machineryPropertiesId);
         /// <summary>
+        /// The actual-use codes of one machinery property's assessment, joined with ", ".
+        /// </summary>
+        string GetActualUseCodes(int machineryPropertiesId);
+        /// <summary>
         /// The parameter is named for buildings, but it is the id the machinery sums filter on.
         /// </summary>
         decimal SumMarketValue(int buildingPropertiesId);

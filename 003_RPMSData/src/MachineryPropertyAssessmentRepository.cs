@@ -119,6 +119,21 @@ namespace RPMS.Data
         }
 
         /// <summary>
+        /// An empty string when the property has no assessment.
+        /// </summary>
+        public string GetActualUseCodes(int machineryPropertiesId)
+        {
+            object[][] parameters =
+                {
+                    new object[] { "@machinery_properties_id", DbType.Int32, machineryPropertiesId }
+                };
+
+            string mysql = $"SELECT GROUP_CONCAT(actual_use_code SEPARATOR ', ') FROM {viewTableName} " +
+                $"WHERE machinery_properties_id = @machinery_properties_id GROUP BY machinery_properties_id";
+            return mySqlGenericCommands.ExecuteScalar(mysql, parameters);
+        }
+
+        /// <summary>
         /// SUM gives NULL when there are no rows, and that arrives as an empty string, so the
         /// result is 0.
         /// </summary>

@@ -362,13 +362,7 @@ namespace RPMS.Data
 
         public bool CancelPropertyByARPNumber(string arpNo)
         {
-            object[][] parameters =
-            {
-                new object[] { "@arp_no", DbType.String, arpNo }
-            };
-
-            string query = $"UPDATE {tableName} SET is_cancelled = 1 WHERE arp_no = @arp_no";
-            return _dbGenericCommands.ExecuteNonQuery(query, parameters);
+            throw new NotImplementedException();
         }
 
         public bool CancelPropertyByRPTId(int realPropertyId)

@@ -1,8 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using RPMS.Data;
-using RPMS.Domain.Models;
-using RPMS.Helpers;
 using RPMS.Views.Transactions.RealProperties.Land;
 using Xunit;
 

@@ -2,7 +2,6 @@ using System.Data;
 using System.Windows.Forms;
 using RPMS.Data;
 using RPMS.Domain.Models;
-using RPMS.Helpers;
 using RPMS.Views.Transactions.RealProperties.Machinery;
 using Xunit;
 
@@ -124,9 +123,11 @@ namespace RPMS.Tests
         }
 
         [Fact]
-        public void TwoLinesInABuilding_ComputedSavedAndLoadedBack()
+        public void TwoLinesInABuilding_ComputedSavedLoadedAndEdited()
         {
             FormDriver.Click(frm, "btnNew_Click");
+            // A new entry asks before the form closes.
+            Assert.True(uc.hasActiveProcess);
             PickOwner();
             PickBuilding();
             EnterTwoLines();
@@ -145,16 +146,6 @@ namespace RPMS.Tests
             Assert.True(frm.btnEdit.Enabled && frm.btnDelete.Enabled && frm.btnPrint.Enabled);
             var machinery = Factory.MachineryPropertiesRepository().GetViewRecordByRealPropertiesId(uc.rptId);
             Assert.Equal(Factory.BuildingPropertiesRepository().GetViewRecordByBuildingPropertiesId(buildingId)["land_properties_id"], machinery["land_properties_id"]);
-        }
-
-        [Fact]
-        public void Edit_ReplacesTheLines()
-        {
-            FormDriver.Click(frm, "btnNew_Click");
-            PickOwner();
-            EnterTwoLines();
-            Assert.Equal("Property has been saved.", FormDriver.Save(frm, "btnSavePropery_Click"));
-            LoadThroughSearch();
 
             // The pump's line is deleted and the generator's cost raised to 1,000,000 in the edit dialog.
             FormDriver.Click(frm, "btnEdit_Click");

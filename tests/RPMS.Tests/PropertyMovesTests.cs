@@ -70,13 +70,7 @@ namespace RPMS.Tests
         /// </summary>
         private int InsertLand(string arpNo, decimal area, short barangayId = 1)
         {
-            var appraisal = new LandAppraisalModel { ActualUse = new ActualUseModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = area, UnitValue = 10m, MarketValue = area * 10m };
-            var assessment = new LandPropertyAssessmentModel { LandAssesmentLevel = new LandAssesmentLevelModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, MarketValue = area * 10m, AssessedValue = area * 4m };
-            Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(RealProperty(arpNo, barangayId, "L"),
-                new LandPropertiesModel { TitleCertificate = "TCT-1", LotNo = "7", BlockNo = "2" },
-                new List<LandAppraisalModel> { appraisal }, new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
-                new List<LandPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel>()));
-            return Factory.RealPropertiesRepository().GetLastInsertedID(1);
+            return Records.InsertLand(RealProperty(arpNo, barangayId, "L"), area, new LandPropertiesModel { TitleCertificate = "TCT-1", LotNo = "7", BlockNo = "2" });
         }
 
         /// <summary>
@@ -115,28 +109,6 @@ namespace RPMS.Tests
                 .Select(r => Convert.ToInt32(r["id"])).Except(except).OrderByDescending(id => id).ToList();
         }
 
-        /// <summary>
-        /// Runs the action while every message box that opens is answered, as a person confirming
-        /// and then closing the notice does; returns their texts.
-        /// </summary>
-        private static List<string> Answer(Action action, DialogResult answer = DialogResult.Yes)
-        {
-            var texts = new List<string>();
-            using var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                {
-                    texts.Add(open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as string);
-                    open.DialogResult = answer;
-                    open.Close();
-                }
-            };
-            timer.Start();
-            action();
-            return texts;
-        }
-
         private static void Invoke(object target, string method, params object[] args)
         {
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
@@ -165,9 +137,8 @@ namespace RPMS.Tests
             Assert.Null(FormDriver.CloseMessageBox(frm.LoadSelectedLandProperty));
             FormDriver.Open(frm);
             frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
-            var texts = Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty));
-
-            Assert.Equal("Property successfully transferred.", texts.Last());
+            Assert.Equal("Are you sure you want to transfer property?", FormDriver.Click(frm, "btnSave_Click", DialogResult.Yes));
+            Assert.False(frm.Visible);
             int newId = NewRecords(newOwnerId).Single();
             Assert.Equal("TR", Record(newId)["transaction_code"]);
             Assert.Equal(500m, Factory.LandAppraisalRepository().SumLandAreaPerLandPropertiesId(Records.LandPropertiesId(newId)));
@@ -337,7 +308,8 @@ namespace RPMS.Tests
                 {
                     FormDriver.Open(frm);
                     frm.LoadOwnerData(new Dictionary<string, dynamic> { ["owner_id"] = newOwnerId, ["owner_name"] = ownerName + " New", ["owner_complete_address"] = "San Jose", ["owner_contact"] = "0917", ["owner_tin"] = "123" });
-                    Assert.Equal("Property successfully transferred.", Answer(() => Invoke(frm, "btnSave_Click", frm, EventArgs.Empty)).Last());
+                    Assert.Equal("Are you sure you want to transfer property?", FormDriver.Click(frm, "btnSave_Click", DialogResult.Yes));
+                    Assert.False(frm.Visible);
                 }
             }
 

@@ -21,14 +21,7 @@ namespace RPMS.Tests
         {
             Factory.ServerRepository().ApplyConnection("Local");
 
-            string ownerName = "Test Owner " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Factory.OwnersRepository().Insert(new OwnersModel
-            {
-                OwnerTypes = new OwnerTypesModel { Id = 1 },
-                OwnerName = ownerName,
-                Users = new UsersModel { Id = 1 }
-            });
-            ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+            ownerId = Records.InsertOwner(FormDriver.Unique("Test Owner "));
         }
 
         public void Dispose()
@@ -38,36 +31,15 @@ namespace RPMS.Tests
             {
                 Factory.RealPropertiesRepository().Delete(id);
             }
-            Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+            Records.DeleteOwner(ownerId);
         }
 
         private RealPropertiesModel RealProperty(string arpNo, short barangayId, string kind = "L")
         {
-            // Shaped as UcLand.RealPropertiesModel builds it.
-            return new RealPropertiesModel
-            {
-                TransactionCode = new TransactionCodeModel { Id = 3 },
-                Owner = new OwnersModel { Id = ownerId },
-                Barangay = new BarangayModel { Id = barangayId },
-                PropertyKind = kind,
-                ARPNo = arpNo,
-                PINSection = "012",
-                PINLot = "034",
-                OwnerName = "Juan Tamad",
-                OwnerAddress = "Poblacion",
-                IsTaxable = true,
-                EffectivityQuarter = 1,
-                EffectivityYear = 2025,
-                DateOfEntry = DateTime.Today,
-                GRYear = TestYear,
-                AppraisedBy = new SignatoriesModel { Id = 2 },
-                AppraisedDate = DateTime.Today,
-                RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
-                RecommendingApprovalDate = DateTime.Today,
-                ApprovedBy = new SignatoriesModel { Id = 1 },
-                ApprovedDate = null,
-                User = new UsersModel { Id = 1 }
-            };
+            var model = Records.RealProperty(ownerId, "Juan Tamad", kind, arpNo, barangayId, TestYear);
+            model.PINSection = "012";
+            model.PINLot = "034";
+            return model;
         }
 
         private static List<LandAppraisalModel> Appraisals(decimal area, sbyte actualUseId = 2)

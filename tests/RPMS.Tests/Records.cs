@@ -2,6 +2,7 @@ using System.Data;
 using RPMS.Data;
 using RPMS.Domain.Models;
 using RPMS.Helpers;
+using Xunit;
 
 namespace RPMS.Tests
 {
@@ -39,6 +40,20 @@ namespace RPMS.Tests
         internal static int LandPropertiesId(int rptId)
         {
             return Convert.ToInt32(Factory.LandPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["land_properties_id"]);
+        }
+
+        /// <summary>
+        /// A land of the area given at 10 a sqm, assessed at the seed's 40% level 2, saved as frmLand
+        /// saves it; returns its real property id.
+        /// </summary>
+        internal static int InsertLand(RealPropertiesModel realProperty, decimal area, LandPropertiesModel land)
+        {
+            Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(realProperty, land,
+                new List<LandAppraisalModel> { new() { ActualUse = new ActualUseModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = area, UnitValue = 10m, MarketValue = area * 10m } },
+                new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
+                new List<LandPropertyAssessmentModel> { new() { LandAssesmentLevel = new LandAssesmentLevelModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, MarketValue = area * 10m, AssessedValue = area * 4m } },
+                new List<PreviousAssessmentModel>()));
+            return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
 
         /// <summary>

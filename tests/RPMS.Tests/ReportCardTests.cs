@@ -56,13 +56,9 @@ namespace RPMS.Tests
         /// <summary>Land of 500 sqm at 10: market value 5,000, assessed 2,000.</summary>
         private (int rptId, int landId) InsertLand(string arpNo)
         {
-            Factory.RealPropertiesRepository().InsertWithLandProperty(RealProperty(arpNo, "L"), new LandPropertiesModel { RestrictionId = 1, TitleCertificate = "TCT-95" },
-                new List<LandAppraisalModel> { new() { ActualUse = new ActualUseModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = 500m, UnitValue = 10m, MarketValue = 5000m } },
-                new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
-                new List<LandPropertyAssessmentModel> { new() { LandAssesmentLevel = new LandAssesmentLevelModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, MarketValue = 5000m, AssessedValue = 2000m } },
-                new List<PreviousAssessmentModel>());
-            int rptId = LastRptId();
-            return (rptId, Convert.ToInt32(Factory.LandPropertiesRepository().GetViewRecordByRealPropertiesId(rptId)["land_properties_id"]));
+            int rptId = Records.InsertLand(RealProperty(arpNo, "L"), 500m, new LandPropertiesModel { RestrictionId = 1, TitleCertificate = "TCT-95" });
+            rptIds.Add(rptId);
+            return (rptId, Records.LandPropertiesId(rptId));
         }
 
         /// <summary>A residential floor of 100 sqm at 2,500: market value 250,000, assessed 25,000.</summary>
@@ -131,8 +127,8 @@ namespace RPMS.Tests
         [Fact]
         public void OwnerReports_ListEachPropertyWithItsValues()
         {
-            var land = InsertLand("95001");
-            var building = InsertBuilding("95002");
+            InsertLand("95001");
+            InsertBuilding("95002");
             InsertMachinery("95003");
 
             var card = OpenFromOwnerSearch("Ownership Record Card");

@@ -83,42 +83,14 @@ namespace RPMS.Tests
         [Fact]
         public void DashboardCards_ShowSavedLandProperty()
         {
-            string ownerName = "Card Owner " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Factory.OwnersRepository().Insert(new OwnersModel { OwnerTypes = new OwnerTypesModel { Id = 1 }, OwnerName = ownerName, Users = new UsersModel { Id = 1 } });
-            int ownerId = Convert.ToInt32(Factory.OwnersRepository().GetRecordsBySearch(ownerName).Rows[0]["id"]);
+            string ownerName = FormDriver.Unique("Card Owner ");
+            int ownerId = Records.InsertOwner(ownerName);
             short savedYear = Helper.grYear;
             int rptId = 0;
             try
             {
                 // Saved as frmLand saves it: 500 m² worth 5,000.00, assessed at 2,000.00.
-                Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(
-                    new RealPropertiesModel
-                    {
-                        TransactionCode = new TransactionCodeModel { Id = 3 },
-                        Owner = new OwnersModel { Id = ownerId },
-                        Barangay = new BarangayModel { Id = 1 },
-                        PropertyKind = "L",
-                        ARPNo = "97001",
-                        PINSection = "012",
-                        PINLot = "034",
-                        OwnerName = ownerName,
-                        IsTaxable = true,
-                        EffectivityQuarter = 1,
-                        EffectivityYear = 2025,
-                        DateOfEntry = DateTime.Today,
-                        GRYear = TestYear,
-                        AppraisedBy = new SignatoriesModel { Id = 1 },
-                        RecommendingApprovalBy = new SignatoriesModel { Id = 1 },
-                        ApprovedBy = new SignatoriesModel { Id = 1 },
-                        User = new UsersModel { Id = 1 }
-                    },
-                    new LandPropertiesModel { RestrictionId = 1 },
-                    new List<LandAppraisalModel> { new() { ActualUse = new ActualUseModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 1 }, TypesOfLandID = 1, Area = 500m, UnitValue = 10m, MarketValue = 5000m } },
-                    new List<LandOtherImprovementsModel>(),
-                    new List<LandAdjustmentFactorModel>(),
-                    new List<LandPropertyAssessmentModel> { new() { LandAssesmentLevel = new LandAssesmentLevelModel { Id = 2 }, ClassificationCode = new ClassificationCodeModel { Id = 2 }, MarketValue = 5000m, AssessedValue = 2000m } },
-                    new List<PreviousAssessmentModel>()));
-                rptId = Factory.RealPropertiesRepository().GetLastInsertedID(1);
+                rptId = Records.InsertLand(Records.RealProperty(ownerId, ownerName, "L", "97001", 1, TestYear), 500m, new LandPropertiesModel { RestrictionId = 1 });
 
                 Helper.grYear = TestYear;
                 using var cards = new ucRptCards();
@@ -140,7 +112,7 @@ namespace RPMS.Tests
                 {
                     Factory.RealPropertiesRepository().Delete(rptId);
                 }
-                Factory.OwnersRepository().Delete(new List<OwnersModel> { new() { Id = ownerId } });
+                Records.DeleteOwner(ownerId);
             }
         }
     }

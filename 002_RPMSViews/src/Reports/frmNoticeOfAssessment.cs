@@ -256,7 +256,10 @@ public class frmNoticeOfAssessment : Form
         int machineryPropertiesId = Convert.ToInt32(machinery["machinery_properties_id"]);
         // Machinery carries no area, so this is always 0.
         decimal totalArea = 0;
-        string actUseCode = string.Join(", ", Factory.MachineryPropertyAssessmentRepository().GetViewRecordsByMachineryPropertiesId(machineryPropertiesId).AsEnumerable().Select(r => r["actual_use_code"]));
+        string actUseCode =
+            Factory.MachineryPropertyAssessmentRepository()
+                .GetActualUseCodes(
+                    machineryPropertiesId);
         decimal sumMarketValue =
             Factory.MachineryPropertyAssessmentRepository().SumMarketValue(machineryPropertiesId);
         decimal sumAssessedValue =

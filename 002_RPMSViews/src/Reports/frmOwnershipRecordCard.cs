@@ -249,7 +249,7 @@ public class frmOwnershipRecordCard : Form
 
         // Machinery carries no area, so the card shows zero.
         decimal area = default;
-        string actual_use_code = string.Join(", ", Factory.MachineryPropertyAssessmentRepository().GetViewRecordsByMachineryPropertiesId(machineryPropertiesId).AsEnumerable().Select(r => r["actual_use_code"]));
+        string actual_use_code = Factory.MachineryPropertyAssessmentRepository().GetActualUseCodes(machineryPropertiesId);
         decimal market_value = Factory.MachineryPropertyAssessmentRepository().SumMarketValue(machineryPropertiesId);
         decimal assessed_value = Factory.MachineryPropertyAssessmentRepository().SumAssessedValue(machineryPropertiesId);
 

@@ -51,7 +51,6 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
         private bool isCancelled;
         private int transactionCode;
         private string arpNo1st;
-        private string arpNoSeries;
         private string propertyKind;
         private string pin;
         private string pinSection;
@@ -170,7 +169,6 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
             // RealPropertiesModel casts it to sbyte, so it must stay within -128..127.
             transactionCode = GenerateNewTransactionCode();
             arpNo1st = data["complete_arp_no"].ToString();
-            arpNoSeries = data["arp_no"].ToString();
             propertyKind = data["property_kind"].ToString();
 
             pinSection = splittedPin[3];

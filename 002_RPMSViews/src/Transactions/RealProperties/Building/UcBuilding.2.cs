@@ -453,7 +453,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             txtAdminTIN.Text = data["admin_tin"];
         }
 
-        private void LoadLandReference(Dictionary<string, string> data)
+        internal void LoadLandReference(Dictionary<string, string> data)
         {
             // A blank land id becomes 0, which is expected to match no record, so the land
             // reference fields stay empty.

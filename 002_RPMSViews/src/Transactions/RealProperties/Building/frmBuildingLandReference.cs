@@ -11,28 +11,13 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 
             uc = ucBuilding;
 
-            // The starting limit is 10 rows, so GetRowLimit does not fall through to 0 on load.
-            cmbRowFilter.SelectedIndex = 0;
+            HelperLoadRecords.ComboboxRowLimitFilter(cmbRowFilter);
         }
 
         void LoadSelected()
         {
             int curr = dgLandProperties.CurrentCell.RowIndex;
-            int landPropertiesId = Convert.ToInt32(dgLandProperties.Rows[curr].Cells["land_properties_id"].Value);
-
-            uc.landReferenceId = landPropertiesId;
-            uc.txtLandReferenceOwner.Text = dgLandProperties.Rows[curr].Cells["owner_name"].Value.ToString();
-            uc.txtLandReferenceARP.Text = dgLandProperties.Rows[curr].Cells["complete_arp_no"].Value.ToString();
-            uc.txtLandReferenceTitle.Text = dgLandProperties.Rows[curr].Cells["title_cert"].Value.ToString();
-            uc.txtLandReferenceSurvey.Text = dgLandProperties.Rows[curr].Cells["survey_no"].Value.ToString();
-            uc.txtLandReferenceLot.Text = dgLandProperties.Rows[curr].Cells["lot_no"].Value.ToString();
-            uc.txtLandReferenceBlock.Text = dgLandProperties.Rows[curr].Cells["block_no"].Value.ToString();
-            uc.txtLandReferenceArea.Text = Factory.LandAppraisalRepository().SumLandAreaPerLandPropertiesId(landPropertiesId).ToString("N2");
-            uc.landReferenceTitle = uc.txtLandReferenceTitle.Text;
-
-            // The reference button shows the cancel symbol once a land is linked; a click then
-            // clears it.
-            uc.btnLandReference.Image = Properties.Resources.symbol_cancel_14px;
+            uc.LoadLandReference(new Dictionary<string, string> { ["land_properties_id"] = dgLandProperties.Rows[curr].Cells["land_properties_id"].Value.ToString() });
         }
 
         void LoadLandProperties(string searchText, int rowLimit)
@@ -47,7 +32,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadLandProperties(txtSearch.Text, frmSearchBuildingProperty.GetRowLimit(cmbRowFilter));
+                LoadLandProperties(txtSearch.Text, Convert.ToInt32(cmbRowFilter.SelectedValue));
             }
             catch (Exception ex)
             {
@@ -59,7 +44,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadLandProperties(txtSearch.Text, frmSearchBuildingProperty.GetRowLimit(cmbRowFilter));
+                LoadLandProperties(txtSearch.Text, Convert.ToInt32(cmbRowFilter.SelectedValue));
             }
             catch (Exception ex)
             {

@@ -125,7 +125,6 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // cmbRowFilter
             // 
             cmbRowFilter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbRowFilter.Items.AddRange(new object[] { "Limit to 10 rows", "Limit to 50 rows", "Limit to 100 rows" });
             cmbRowFilter.Location = new System.Drawing.Point(517, 7);
             cmbRowFilter.Name = "cmbRowFilter";
             cmbRowFilter.Size = new System.Drawing.Size(140, 23);

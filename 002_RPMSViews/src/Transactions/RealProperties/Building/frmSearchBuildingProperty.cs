@@ -13,8 +13,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             _frmBuilding = frmBuilding;
             Helper.DatagridDefaultStyle(dgBuildingProperties, false);
 
-            // The starting limit is 10 rows, so GetRowLimit does not fall through to 0 on load.
-            cmbRowFilter.SelectedIndex = 0;
+            HelperLoadRecords.ComboboxRowLimitFilter(cmbRowFilter);
         }
 
         /// <summary>
@@ -50,29 +49,11 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             dgBuildingProperties.CurrentCell = dgBuildingProperties.Rows.Count > 0 ? dgBuildingProperties.Rows[0].Cells["owner_name"] : null;
         }
 
-        /// <summary>
-        /// The row limit a search dialog's row filter names; the land reference search uses it too.
-        /// </summary>
-        internal static int GetRowLimit(ComboBox rowFilter)
-        {
-            switch (rowFilter.Text)
-            {
-                case "Limit to 10 rows":
-                    return 10;
-                case "Limit to 50 rows":
-                    return 50;
-                case "Limit to 100 rows":
-                    return 100;
-                default:
-                    return 0;
-            }
-        }
-
         private void frmSearchBuildingProperty_Load(object sender, EventArgs e)
         {
             try
             {
-                LoadBuildingProperties(txtSearch.Text, GetRowLimit(cmbRowFilter));
+                LoadBuildingProperties(txtSearch.Text, Convert.ToInt32(cmbRowFilter.SelectedValue));
             }
             catch (Exception ex)
             {
@@ -84,7 +65,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         {
             try
             {
-                LoadBuildingProperties(txtSearch.Text, GetRowLimit(cmbRowFilter));
+                LoadBuildingProperties(txtSearch.Text, Convert.ToInt32(cmbRowFilter.SelectedValue));
             }
             catch (Exception ex)
             {

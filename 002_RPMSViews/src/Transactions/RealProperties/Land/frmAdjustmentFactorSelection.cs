@@ -54,25 +54,25 @@ public partial class frmAdjustmentFactorSelection : Form
             return false;
         }
 
-        // One row per factor. Row 1 carries the agricultural land values and row 2 the other
-        // improvements values, as GenerateAgriculturalAdjustmentFactor expects; the total
-        // percentage is shown on the first row only. Blank cells are empty strings, not null.
+        // One row per factor, with its label and percentage; the total percentage is shown on the
+        // first row only. GenerateAgriculturalAdjustmentFactor below fills the values of row 1
+        // (agricultural land) and row 2 (other improvements). Blank cells are empty strings.
         string totalPercentage = $"{uc.TotalPercentageAdjustment() * 100:N0}%";
         _ucLand.dgAdjustmentFactor.Rows.Add(
-            uc.txtLandAppraisalBaseMarketValue.Text,
+            string.Empty,
             "Type of road: " + uc.cmbTypesOfRoad.Text,
             totalPercentage,
             string.Empty,
-            Helper.RoundToTens(uc._adjustedMarketValueLandAppraisal).ToString("N2"),
-            uc.txtAdjustedLandAppraisal.Text,
+            string.Empty,
+            string.Empty,
             uc._typeOfRoadPercentage.ToString());
         _ucLand.dgAdjustmentFactor.Rows.Add(
-            uc.txtOtherImprovementsMarketValue.Text,
+            string.Empty,
             "All weather road: " + uc.cmbAllWeatherRoad.Text,
             string.Empty,
             string.Empty,
-            Helper.RoundToTens(uc._adjustedMarketValueOtherImprovements).ToString("N2"),
-            uc.txtAdjustedOtherImprovements.Text,
+            string.Empty,
+            string.Empty,
             uc._allWeatherRoadPercentage.ToString());
         _ucLand.dgAdjustmentFactor.Rows.Add(
             string.Empty,

@@ -50,8 +50,7 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             string barangay = dgOwner.Rows[curr].Cells["barangay"].Value.ToString();
             string cityOrMunicipality = dgOwner.Rows[curr].Cells["city_or_municipality"].Value.ToString();
             string province = dgOwner.Rows[curr].Cells["province"].Value.ToString();
-            // Empty parts keep their commas. For example, an empty street gives ", b, c, p".
-            string ownerAddress = $"{street}, {barangay}, {cityOrMunicipality}, {province}";
+            string ownerAddress = Helper.ParseOwnerAddress(street, barangay, cityOrMunicipality, province);
             string contactNo = dgOwner.Rows[curr].Cells["contact_no"].Value.ToString();
             string tin = dgOwner.Rows[curr].Cells["tin"].Value.ToString();
 

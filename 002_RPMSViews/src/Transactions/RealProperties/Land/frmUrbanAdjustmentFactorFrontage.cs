@@ -40,19 +40,16 @@ public partial class frmUrbanAdjustmentFactorFrontage : Form
 
         string adjustmentFactor = cmbAdjustmentFactor.Text.Trim();
         decimal percentage = Factory.UrbanAdjustmentFactorRepository().GetPercentageByAdjustmentFactor(_adjustmentFactorType, adjustmentFactor);
-        // Each row is valued by its own area at the highest urban unit value, as
-        // GenerateUrbanAdjustmentFactor recomputes it; only the first row shows the base value.
-        decimal baseMarketValue = _ucLand.GetMaximumUnitValueUrbanLand() * nudArea.Value;
-        decimal marketValue = baseMarketValue * (decimal.One + percentage);
         string percentageDisplay = percentage == 0 ? $"{(1 + percentage) * 100:N0}%" : $"{percentage * 100:N0}%";
 
+        // GenerateLandAdjustmentFactor below values each row by its own area.
         _ucLand.dgAdjustmentFactor.Rows.Add(
-            _ucLand.dgAdjustmentFactor.Rows.Count == 0 ? _ucLand.GetTotalMarketValueUrbanLandsLandAppraisal().ToString("N2") : string.Empty,
+            string.Empty,
             adjustmentFactor,
             percentageDisplay,
             nudArea.Value.ToString("N2"),
-            Helper.RoundToTens(marketValue - baseMarketValue).ToString("N2"),
-            Helper.RoundToTens(marketValue).ToString("N2"),
+            string.Empty,
+            string.Empty,
             percentage.ToString());
 
         _ucLand.btnAddAdjustmentFactor.Enabled = false;
@@ -61,6 +58,7 @@ public partial class frmUrbanAdjustmentFactorFrontage : Form
         _ucLand.isCornerInfluenceAdjustmentFactor = false;
         _ucLand.isLotFrontageAdjustmentFactor = true;
 
+        _ucLand.GenerateLandAdjustmentFactor();
         _ucLand.SumAdjustedMarketValue();
         _ucLand.GeneratePropertyAssessment();
         return true;

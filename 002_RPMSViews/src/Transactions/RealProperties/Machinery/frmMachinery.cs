@@ -208,8 +208,8 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
             // With isEdit false, Save inserts rather than updates. hasActiveProcess flags unsaved
             // work for the close check.
             uc.isEdit = false;
-            uc.hasActiveProcess = true;
             uc.ResetForm();
+            uc.hasActiveProcess = true;
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -299,7 +299,7 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
         /// Shows the selected property read-only with every browse action enabled, which is the
         /// same state Cancel returns to in edit mode.
         /// </summary>
-        private void LoadProperty()
+        internal void LoadProperty()
         {
             uc.LoadSelectedMachineryProperty();
 

@@ -28,7 +28,7 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
         }
 
         /// <summary>
-        /// Loads the chosen record in edit mode, so Save updates it and Cancel reloads it.
+        /// Loads the chosen record read-only, as Cancel in edit mode does; Save then updates it.
         /// </summary>
         void LoadSelected()
         {
@@ -42,14 +42,7 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
             uc.isEdit = true;
             uc.hasActiveProcess = false;
             uc.rptId = Convert.ToInt32(row.Cells["real_properties_id"].Value);
-            uc.machineryPropertyId = Convert.ToInt32(row.Cells["machinery_properties_id"].Value);
-            uc.LoadSelectedMachineryProperty();
-            uc.SetReadonlyControls(true);
-
-            frm.btnNew.Enabled = true;
-            frm.btnEdit.Enabled = true;
-            frm.btnDelete.Enabled = true;
-            frm.btnPrint.Enabled = true;
+            frm.LoadProperty();
 
             Close();
         }
