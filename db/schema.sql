@@ -1204,7 +1204,12 @@ INSERT INTO type_of_location_adjustment_factor (type_of_location_id, location_di
 (2, 1, 0.0500), (2, 2, 0.0000), (2, 3, -0.0200), (2, 4, -0.0400);
 
 INSERT INTO urban_adjustment_factor (adjustment_factor_types, adjustment_factor, percentage) VALUES
-('Corner Influence', 'Corner Influence', 0.1000);
+('Corner Influence', 'Corner Influence', 0.1000),
+('Lots with road frontage', 'First 20 meters depth', 0.0000),
+('Lots with road frontage', 'Second 20 meters depth', -0.2000),
+('Lots with road frontage', 'Beyond 40 meters depth', -0.4000),
+('Lots without frontage or interior lots', 'With road right of way', 0.0000),
+('Lots without frontage or interior lots', 'Without road right of way', -0.3000);
 
 -- General revision year 2024 ------------------------------------------------------------------
 INSERT INTO agricultural_land_market_values (types_of_land_id, property_class_id, unit_value, gr_year)

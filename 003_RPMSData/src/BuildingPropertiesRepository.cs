@@ -407,6 +407,7 @@ namespace RPMS.Data
                 result.Add("province_name", dt.Rows[0]["province_name"].ToString());
                 result.Add("building_properties_id", dt.Rows[0]["building_properties_id"].ToString());
                 result.Add("land_properties_id", dt.Rows[0]["land_properties_id"].ToString());
+                result.Add("building_pin", dt.Rows[0]["building_pin"].ToString());
                 result.Add("permit_no", dt.Rows[0]["permit_no"].ToString());
                 result.Add("permit_no_date", dt.Rows[0]["permit_no_date"].ToString());
                 result.Add("condo_cert_title", dt.Rows[0]["condo_cert_title"].ToString());

@@ -36,7 +36,9 @@ namespace RPMS.Data
 
         public DataTable GetRecords()
         {
-            throw new NotImplementedException();
+            string selectCommand = $"SELECT id, adjustment_factor_types, adjustment_factor, percentage FROM {viewTableName} ORDER BY id";
+            DataTable dt = new DataTable();
+            return _dbGenericCommands.Fill(selectCommand, dt);
         }
 
         public DataTable GetRecordsBySearch(string searchText)

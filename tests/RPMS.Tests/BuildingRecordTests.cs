@@ -144,6 +144,7 @@ namespace RPMS.Tests
             FormDriver.Open(buildings);
             Assert.Null(FormDriver.Click(buildings, "btnSelect_Click"));
             Assert.Equal(ownerName, uc.txtOwnerName.Text);
+            Assert.Equal("02-001", uc.txtARPNo1st.Text);
             Assert.Equal("02-003-" + landArpNo, uc.txtLandReferenceARP.Text);
             Assert.Equal(2, uc.dgBuildingDetails.Rows.Count);
             Assert.Equal("1,036,800.00", uc.txtBuildingDetailsTotalMV.Text);

@@ -158,6 +158,28 @@ namespace RPMS.Tests
             Assert.Equal(0, uc.ownerID);
         }
 
+        /// <summary>
+        /// 300 sqm residential (850/sqm) with road frontage: the dialog lists only the seeded
+        /// road-frontage factors, and the second 20 m of depth (-20%) values the lot at 204,000.
+        /// </summary>
+        [Fact]
+        public void LotFrontageFactor_ListsItsOwnType_AndAdjustsTheValue()
+        {
+            using (var appraisal = new frmLandAppraisalAdd(uc))
+            {
+                appraisal.Show();
+                Appraise(appraisal, 1, null, 1, 300);
+            }
+            using var frontage = new frmUrbanAdjustmentFactorFrontage(uc, true);
+            FormDriver.Open(frontage);
+            var factors = FormDriver.Field<ComboBox>(frontage, "cmbAdjustmentFactor");
+            Assert.Equal(new[] { "First 20 meters depth", "Second 20 meters depth", "Beyond 40 meters depth" }, factors.Items.Cast<string>());
+            factors.SelectedIndex = 1;
+            Assert.Null(FormDriver.Click(frontage, "btnAdd_Click"));
+            Assert.Equal("-20%", uc.dgAdjustmentFactor.Rows[0].Cells["% Adjustment"].Value);
+            Assert.Equal("204,000.00", uc.Controls.Find("txtAdjustedMV", true)[0].Text);
+        }
+
         [Fact]
         public void LandRecord_WithoutOwner_Refused()
         {

@@ -93,7 +93,7 @@ namespace RPMS.Tests
         {
             var appraisal = new MachineryAppraisalModel { MachineryKindsId = 1, ClassificationCodeId = 1, ActualUseCodeId = 1, MachineryDepreciationRateId = 1, Brand = "Genset", Capacity = "5 kVA", DateAcquired = DateTime.Today, Quantity = 1, EstimatedYears = 15, RemainingYears = 15, YearInstalled = 2024, YearInitialOperation = 2024, OriginalCost = 50000m, ConversionFactor = "1", RCN = 50000m, DepreciatedValue = 50000m };
             var assessment = new MachineryPropertyAssessmentModel { MachineryAssessmentLevelId = 13, ClassificationId = 1, MarketValue = 50000m, AssessedValue = 25000m };
-            Assert.True(Factory.RealPropertiesRepository().InsertWithMachineryProperty(RealProperty(arpNo, 1, "M"), new MachineryPropertiesModel(), new List<PreviousAssessmentModel>(),
+            Assert.True(Factory.RealPropertiesRepository().InsertWithMachineryProperty(RealProperty(arpNo, 1, "M"), new MachineryPropertiesModel { Pin = "2001" }, new List<PreviousAssessmentModel>(),
                 new List<MachineryAppraisalModel> { appraisal }, new List<MachineryPropertyAssessmentModel> { assessment }));
             return Factory.RealPropertiesRepository().GetLastInsertedID(1);
         }
@@ -318,8 +318,10 @@ namespace RPMS.Tests
             Assert.Equal("1", Record(buildingRptId)["is_cancelled"]);
             Assert.Equal("1", Record(machineryRptId)["is_cancelled"]);
             Assert.Equal(100000m, Factory.RealPropertiesRepository().SumMarketValue(NewRecords(newOwnerId).Last()));
-            int newBuilding = Convert.ToInt32(Factory.BuildingPropertiesRepository().GetViewRecordByRealPropertiesId(NewRecords(newOwnerId).Last())["building_properties_id"]);
-            Assert.Equal(1m, Factory.BuildingDetailsRepository().GetViewRecordsByBuildingPropertiesId(newBuilding).Rows[0]["percentage_completion"]);
+            var newBuilding = Factory.BuildingPropertiesRepository().GetViewRecordByRealPropertiesId(NewRecords(newOwnerId).Last());
+            Assert.Equal(1m, Factory.BuildingDetailsRepository().GetViewRecordsByBuildingPropertiesId(Convert.ToInt32(newBuilding["building_properties_id"])).Rows[0]["percentage_completion"]);
+            Assert.Equal("1001", newBuilding["building_pin"]);
+            Assert.Equal("2001", Factory.MachineryPropertiesRepository().GetViewRecordByRealPropertiesId(NewRecords(newOwnerId).First())["machinery_pin"]);
         }
     }
 }

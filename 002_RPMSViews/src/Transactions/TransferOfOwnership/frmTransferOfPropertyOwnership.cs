@@ -88,6 +88,8 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
         /// This holds the land sketch for land records and the floor plan for buildings.
         /// </summary>
         private Byte[] sketch;
+        // the building's or machinery's own number
+        private string propertyPin;
         // building
         private string permitNo;
         private DateTime? permitNoDate;
@@ -353,6 +355,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
             // noted - need ng data sa land properties kapag ang building na transfer of ownership
             landPropertiesID = string.IsNullOrEmpty(data["land_properties_id"]) ? 0 : Convert.ToInt32(data["land_properties_id"]);
 
+            propertyPin = data["building_pin"];
             permitNo = data["permit_no"];
             permitNoDate = string.IsNullOrEmpty(data["permit_no_date"]) ? null : Convert.ToDateTime(data["permit_no_date"]);
             condoCertTitle = data["condo_cert_title"];
@@ -389,6 +392,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
             // noted - need ng data sa building & land properties kapag ang machinery na transfe rof ownership
             buildingPropertiesID = string.IsNullOrEmpty(e["building_properties_id"]) ? 0 : Convert.ToInt32(e["building_properties_id"]);
             landPropertiesID = string.IsNullOrEmpty(e["land_properties_id"]) ? 0 : Convert.ToInt32(e["land_properties_id"]);
+            propertyPin = data["machinery_pin"];
 
 
             // Machinery has no area, so the field is blanked instead of keeping a value from an
@@ -586,6 +590,7 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
             BuildingPropertiesModel b = new BuildingPropertiesModel
             {
                 LandPropertiesId = landPropertiesID != 0 ? landPropertiesID : null,
+                Pin = propertyPin,
                 PermitNo = permitNo,
                 PermitNoDate = permitNoDate,
                 CondoCertificateTitle = condoCertTitle,
@@ -737,7 +742,8 @@ namespace RPMS.Views.Transactions.TransferOfOwnership
             MachineryPropertiesModel m = new MachineryPropertiesModel
             {
                 LandPropertyId = landPropertiesID != 0 ? landPropertiesID : null,
-                BuildingPropertyId = buildingPropertiesID != 0 ? buildingPropertiesID : null
+                BuildingPropertyId = buildingPropertiesID != 0 ? buildingPropertiesID : null,
+                Pin = propertyPin
             };
 
             return m;

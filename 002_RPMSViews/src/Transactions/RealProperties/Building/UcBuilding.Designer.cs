@@ -548,6 +548,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             // txtARPNo1st
             // 
             txtARPNo1st.Location = new Point(160, 44);
+            txtARPNo1st.Mask = "00-000";
             txtARPNo1st.Name = "txtARPNo1st";
             txtARPNo1st.ReadOnly = true;
             txtARPNo1st.Size = new Size(80, 23);

@@ -59,6 +59,7 @@ partial class frmUrbanAdjustmentFactorFrontage
         // 
         // cmbAdjustmentFactor
         // 
+        cmbAdjustmentFactor.DropDownStyle = ComboBoxStyle.DropDownList;
         cmbAdjustmentFactor.FormattingEnabled = true;
         cmbAdjustmentFactor.Location = new Point(125, 12);
         cmbAdjustmentFactor.Name = "cmbAdjustmentFactor";

@@ -1,3 +1,4 @@
+using System.Data;
 using RPMS.Data;
 
 namespace RPMS.Views.Transactions.RealProperties.Land;
@@ -28,6 +29,10 @@ public partial class frmUrbanAdjustmentFactorFrontage : Form
     {
         // The area still to be adjusted is offered first.
         nudArea.Value = Math.Max(0, _ucLand.GetTotalAreaUrbanLandAppraisal() - _ucLand.GetTotalAreaLotFrontageAdjustmentFactor());
+        // Only the factors of this dialog's own type are offered.
+        cmbAdjustmentFactor.Items.AddRange(Factory.UrbanAdjustmentFactorRepository().GetRecords().AsEnumerable()
+            .Where(row => row.Field<string>("adjustment_factor_types") == _adjustmentFactorType)
+            .Select(row => (object)row.Field<string>("adjustment_factor")).ToArray());
     }
 
     private bool AddAdjustmentFactor()
@@ -71,7 +76,7 @@ public partial class frmUrbanAdjustmentFactorFrontage : Form
             if (AddAdjustmentFactor())
             {
                 // The dialog stays open, so the lot can be split over several factors.
-                cmbAdjustmentFactor.Text = string.Empty;
+                cmbAdjustmentFactor.SelectedIndex = -1;
                 nudArea.Value = Math.Max(0, _ucLand.GetTotalAreaUrbanLandAppraisal() - _ucLand.GetTotalAreaLotFrontageAdjustmentFactor());
             }
         }
