@@ -106,7 +106,7 @@ namespace RPMS.Views.Dashboard
         {
             // Reading e.Result after a cancelled run throws InvalidOperationException, so this
             // check must come first.
-            if (e.Cancelled) return;
+            if (e.Cancelled || e.Error != null) return;
             if (e.Result is not DataTable results) return;
             HelperLoadRecords.DatagridViewDashboardActualUse(dgActualUse, results);
             // Leaves the first visible cell selected. With an empty grid this is null, and no cell
