@@ -23,7 +23,7 @@ namespace RPMS.Views.Manage.ClassificationCodes
         private void BtnEdit_Click(object? sender, EventArgs e)
         {
             // Column 0 is expected to hold the record ID. This throws if no cell is selected.
-            var selectedID = int.Parse(DGClassification.SelectedCells[0].Value.ToString());
+            var selectedID = int.Parse(DGClassification.SelectedCells[0].OwningRow.Cells[0].Value.ToString());
             frmClassificationCodeEdit _frmClassificationCodeEdit = new frmClassificationCodeEdit(this, selectedID);
             _frmClassificationCodeEdit.ShowDialog();
         }
