@@ -77,7 +77,7 @@ namespace RPMS.Views.Manage.SMV.AdjustmentFactorForAgriculturalLand
         {
             // The id is read from the first selected cell. This form is passed to the dialog along
             // with the id.
-            int id = int.Parse(dgRoad.SelectedCells[0].Value.ToString());
+            int id = int.Parse(dgRoad.SelectedCells[0].OwningRow.Cells[0].Value.ToString());
             new frmRoadAdjustmentFactorEdit(this, id).ShowDialog();
         }
 
@@ -139,7 +139,7 @@ namespace RPMS.Views.Manage.SMV.AdjustmentFactorForAgriculturalLand
 
         private void BtnEditLocation_Click(object? sender, EventArgs e)
         {
-            int id = int.Parse(dgLocation.SelectedCells[0].Value.ToString());
+            int id = int.Parse(dgLocation.SelectedCells[0].OwningRow.Cells[0].Value.ToString());
             new frmLocationAdjustmentFactorEdit(this, id).ShowDialog();
         }
 
