@@ -5,7 +5,7 @@ namespace RPMS.Domain.Models
     /// </summary>
     public class AgriculturalLandMarketValueModel
     {
-        public sbyte Id { get; set; }
+        public int Id { get; set; }
         public short GRYear { get; set; }
         public PropertyClassModel PropertyClass { get; set; }
         public TypesOfLandModel TypesOfLand { get; set; }

@@ -58,7 +58,7 @@ namespace RPMS.Views.Manage.SMV.AgriculturaLandMarketValues
         private void BtnEdit_Click(object sender, EventArgs e)
         {
             // Column 0 must hold the record id. Delete reads the same column.
-            int id = int.Parse(mainDataGrid.SelectedCells[0].Value.ToString());
+            int id = int.Parse(mainDataGrid.SelectedCells[0].OwningRow.Cells[0].Value.ToString());
             var form = new frmAgriculturalLandMarketValueEdit(this, id);
             form.ShowDialog();
         }
@@ -76,9 +76,8 @@ namespace RPMS.Views.Manage.SMV.AgriculturaLandMarketValues
                     var list = new List<Domain.Models.AgriculturalLandMarketValueModel>();
                     foreach (DataGridViewRow item in mainDataGrid.SelectedRows)
                     {
-                        // Ids above 127 throw OverflowException. Delete is called only after every
-                        // row converts, so a failure deletes nothing.
-                        sbyte itemId = Convert.ToSByte(item.Cells[0].Value.ToString());
+                        // Delete is called only after every row converts, so a failure deletes nothing.
+                        int itemId = Convert.ToInt32(item.Cells[0].Value.ToString());
                         list.Add(new Domain.Models.AgriculturalLandMarketValueModel()
                         {
                             Id = itemId,

@@ -140,7 +140,7 @@ namespace RPMS.Views.Manage.SMV.AgriculturaLandMarketValues
 
                 var param = new AgriculturalLandMarketValueModel
                 {
-                    Id = (sbyte)c.agriculturalLandMarketValueId,
+                    Id = c.agriculturalLandMarketValueId,
                     TypesOfLand = new TypesOfLandModel { Id = (sbyte)c.cbTypeOfLand.SelectedValue },
                     PropertyClass = new PropertyClassModel { Id = (sbyte)c.cbPropertyClass.SelectedValue },
                     UnitValue = Convert.ToDecimal(c.txtUnitValue.Value),
