@@ -28,9 +28,9 @@ namespace RPMS.Views.Manage.SMV.AgriculturalImprovementMarketValue
 
         private void BtnEdit_Click(object? sender, EventArgs e)
         {
-            // The ID is taken from the first selected cell. This throws if no cell is selected or
-            // if the value is not an integer.
-            int ID = int.Parse(mainDataGrid.SelectedCells[0].Value.ToString());
+            // The ID is taken from the first cell of the row holding the first selected cell. This
+            // throws if no cell is selected or if the value is not an integer.
+            int ID = int.Parse(mainDataGrid.SelectedCells[0].OwningRow.Cells[0].Value.ToString());
             frmAgriculturaImprovementMarketValueEdit frmAIMVEdit =
                 new frmAgriculturaImprovementMarketValueEdit(this, ID);
             frmAIMVEdit.ShowDialog();
