@@ -195,6 +195,10 @@ namespace RPMS.Views.Manage.SMV.Building.StructuralMaterials
                     // deleted.
                     Helper.MessageBoxError("Unable to delete record because it is referenced to other records.");
                 }
+                else
+                {
+                    Helper.MessageBoxError(ex.Message);
+                }
             }
             catch (Exception ex)
             {
