@@ -79,8 +79,8 @@ namespace RPMS.Views.Manage.SMV.LandAssessmentLevel
             if (dgLandAssessmentLevel.SelectedCells.Count == 0)
                 return;
 
-            // The first selected cell's value is taken as the record ID for the edit dialog.
-            int selectedID = int.Parse(dgLandAssessmentLevel.SelectedCells[0].Value.ToString());
+            // The "id" column of the first selected cell's row is taken as the record ID for the edit dialog.
+            int selectedID = int.Parse(dgLandAssessmentLevel.SelectedCells[0].OwningRow.Cells["id"].Value.ToString());
 
             frmLandAssessmentLevelEdit frm = new frmLandAssessmentLevelEdit(this, selectedID);
             frm.ShowDialog();
