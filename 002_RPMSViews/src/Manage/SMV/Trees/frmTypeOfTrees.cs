@@ -25,7 +25,7 @@ namespace RPMS.Views.Manage.SMV.Trees
         private void BtnEdit_Click(object? sender, EventArgs e)
         {
             // Column 0 holds the record id, the same column the delete path reads.
-            int treeID = int.Parse(DGTreeType.SelectedCells[0].Value.ToString());
+            int treeID = int.Parse(DGTreeType.SelectedCells[0].OwningRow.Cells[0].Value.ToString());
             var frm = new frmTypeOfTreesEdit(this, treeID);
             frm.ShowDialog();
         }
