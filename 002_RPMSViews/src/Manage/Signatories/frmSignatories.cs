@@ -88,7 +88,7 @@ namespace RPMS.Views.Manage.Signatories
         {
             // Column 0 is read as the signatory id. Convert.ToSByte throws OverflowException
             // outside -128..127, and the caller's catch shows it in a message box.
-            sbyte signatoryId = Convert.ToSByte(dgSignatories.SelectedCells[0].Value);
+            sbyte signatoryId = Convert.ToSByte(dgSignatories.SelectedRows[0].Cells[0].Value);
             var dt = Factory.SignatoriesRepository().GetReportsToSignBySignatory(signatoryId);
 
             textBoxReportsToSign.Clear();
@@ -167,7 +167,7 @@ namespace RPMS.Views.Manage.Signatories
             {
                 if (dgSignatories.SelectedRows.Count == 1)
                 {
-                    sbyte id = Convert.ToSByte(dgSignatories.SelectedCells[0].Value);
+                    sbyte id = Convert.ToSByte(dgSignatories.SelectedRows[0].Cells[0].Value);
                     new frmSignatoriesEdit(this, id).ShowDialog();
                 }
             }
