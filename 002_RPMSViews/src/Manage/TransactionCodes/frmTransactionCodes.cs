@@ -23,7 +23,7 @@ namespace RPMS.Views.Manage.TransactionCodes
         private void BtnEdit_Click(object sender, EventArgs e)
         {
             // The id is parsed as sbyte, so it must lie between -128 and 127.
-            sbyte id = sbyte.Parse(DGTransactionCodes.SelectedCells[0].Value.ToString());
+            sbyte id = sbyte.Parse(DGTransactionCodes.SelectedCells[0].OwningRow.Cells[0].Value.ToString());
             new frmTransactionCodesEdit(this, id).ShowDialog();
         }
         private void BtnDelete_Click(object sender, EventArgs e)
