@@ -17,6 +17,8 @@ namespace RPMS.Views.Reports
         /// selection the worker used.
         /// </summary>
         private short brgyId;
+        private bool reportTaxable;
+        private string reportBrgyName = string.Empty;
 
         public frmAssessmentRoll()
         {
@@ -67,6 +69,8 @@ namespace RPMS.Views.Reports
                 // With no barangay selected, SelectedValue is null and this yields 0.
                 brgyId = Convert.ToInt16(cmbxBarangay.SelectedValue);
                 var taxable = radTaxable.Checked;
+                reportTaxable = taxable;
+                reportBrgyName = cmbxBarangay.Text;
                 var year = Helper.grYear;
                 backgroundWorker1.RunWorkerAsync((brgyId, taxable, year));
             }
@@ -154,7 +158,7 @@ namespace RPMS.Views.Reports
                     progressBar1.Value = 100;
                 }
                 LocalReport local = reportViewer.LocalReport;
-                string taxability = radTaxable.Checked ? "Taxable" : " Exempt";
+                string taxability = reportTaxable ? "Taxable" : " Exempt";
                 var record = Factory.BarangayRepository().GetRecordByID(brgyId);
                 var brgyIndex = record.Count > 0 ? record["code"] : string.Empty;
                 var parameter = new[]
@@ -163,7 +167,7 @@ namespace RPMS.Views.Reports
                     new ReportParameter("paramGRYear", Helper.grYear.ToString()),
                     new ReportParameter("paramProvince", ServerHelper.selectedServer.ProvinceName),
                     new ReportParameter("paramMunicipality", ServerHelper.selectedServer.MunicipalityName),
-                    new ReportParameter("paramBarangay", cmbxBarangay.Text),
+                    new ReportParameter("paramBarangay", reportBrgyName),
                     new ReportParameter("paramSection", string.Empty),
                     new ReportParameter("paramProvinceIndex", ServerHelper.selectedServer.ProvinceCode),
                     new ReportParameter("paramMunicipalityIndex", ServerHelper.selectedServer.MunicipalityCode),

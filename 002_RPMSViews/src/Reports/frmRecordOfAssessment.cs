@@ -13,6 +13,9 @@ namespace RPMS.Views.Reports
     public partial class frmRecordOfAssessment : Form
     {
         private readonly ReportViewer reportViewer;
+        private short reportBarangayId;
+        private string reportBarangayName = string.Empty;
+        private string reportClassificationName = string.Empty;
 
         public frmRecordOfAssessment()
         {
@@ -67,6 +70,9 @@ namespace RPMS.Views.Reports
                 // Convert.ToSByte throw an OverflowException.
                 sbyte selectedClassificationId = Convert.ToSByte(cmbActualUse.SelectedValue);
                 string selectedClassificationName = (cmbActualUse).Text;
+                reportBarangayId = selectedBarangayId;
+                reportBarangayName = cmbBarangay.Text;
+                reportClassificationName = selectedClassificationName;
 
                 // Disable the button to prevent repeated clicks
                 ToogleRunButton(false);
@@ -221,17 +227,16 @@ namespace RPMS.Views.Reports
                 // Pass the returned DataTable to the ReportViewer
                 LocalReport report = reportViewer.LocalReport;
 
-                var barangayId = Convert.ToInt16(cmbBarangay.SelectedValue);
-                var barangay = Factory.BarangayRepository().GetRecordByID(barangayId);
+                var barangay = Factory.BarangayRepository().GetRecordByID(reportBarangayId);
                 // The barangay code falls back to an empty string when no record is found.
                 var barangayCode = barangay.Count > 0 ? barangay["code"] : string.Empty;
 
                 var parameters = new ReportParameter[]
                 {
-                    new ReportParameter("paramClassification", cmbActualUse.Text),
+                    new ReportParameter("paramClassification", reportClassificationName),
                     new ReportParameter("paramProvince", ServerHelper.selectedServer.ProvinceName),
                     new ReportParameter("paramMunicipality", ServerHelper.selectedServer.MunicipalityName),
-                    new ReportParameter("paramBarangay", cmbBarangay.Text),
+                    new ReportParameter("paramBarangay", reportBarangayName),
 
                     new ReportParameter("paramProvinceIndex", ServerHelper.selectedServer.ProvinceCode),
                     new ReportParameter("paramMunicipalityIndex", ServerHelper.selectedServer.MunicipalityCode),

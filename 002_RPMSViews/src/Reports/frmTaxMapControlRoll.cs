@@ -21,6 +21,7 @@ namespace RPMS.Views.Reports
         /// selection the worker used.
         /// </summary>
         private short brgyId;
+        private string reportBrgyName = string.Empty;
 
         public frmTaxMapControlRoll()
         {
@@ -53,6 +54,7 @@ namespace RPMS.Views.Reports
                     progressBar1.Value = 0;
                     lblStatus.Text = "Fetching database...";
                     brgyId = Convert.ToInt16(cmbxBarangay.SelectedValue);
+                    reportBrgyName = cmbxBarangay.Text;
                     backgroundWorker1.RunWorkerAsync((brgyId, Helper.grYear));
                 }
             }
@@ -141,7 +143,7 @@ namespace RPMS.Views.Reports
                     new ReportParameter("paramGRYear", Helper.grYear.ToString()),
                     new ReportParameter("paramProvince", ServerHelper.selectedServer.ProvinceName),
                     new ReportParameter("paramMunicipality", ServerHelper.selectedServer.MunicipalityName),
-                    new ReportParameter("paramBarangay", cmbxBarangay.Text),
+                    new ReportParameter("paramBarangay", reportBrgyName),
                     new ReportParameter("paramProvinceIndex", ServerHelper.selectedServer.ProvinceCode),
                     new ReportParameter("paramMunicipalityIndex", ServerHelper.selectedServer.MunicipalityCode),
                     new ReportParameter("paramBarangayIndex", brgyIndex),
