@@ -13,7 +13,7 @@ namespace RPMS.Tests
     /// <summary>
     /// The Reports page's rolls, each built through its form's own worker on land records saved as
     /// frmLand saves them, in a revision year of the test's own in barangay 2 (San Isidro):
-    /// B (lot 003, January), C (lot 006, March, exempt), A (lot 009, March) and D (lot 012, March,
+    /// B (lot 003, the last day of February), C (lot 006, March, exempt), A (lot 009, March) and D (lot 012, March,
     /// cancelled), all of 2025.
     /// </summary>
     [Collection("Database")]
@@ -32,7 +32,7 @@ namespace RPMS.Tests
             Helper.grYear = TestYear;
 
             InsertLand("T87-A", "009", new DateTime(2025, 3, 10), 2, 500m, 5000m);
-            InsertLand("T87-B", "003", new DateTime(2025, 1, 15), 2, 1000m, 10000m);
+            InsertLand("T87-B", "003", new DateTime(2025, 2, 28), 2, 1000m, 10000m);
             InsertLand("T87-C", "006", new DateTime(2025, 3, 12), 12, 300m, 3000m, taxable: false);
             Factory.RealPropertiesRepository().CancelPropertyByRPTId(InsertLand("T87-D", "012", new DateTime(2025, 3, 20), 2, 700m, 7000m));
         }

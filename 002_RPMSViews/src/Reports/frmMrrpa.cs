@@ -182,10 +182,10 @@ namespace RPMS.Views.Reports
                     var barangayName = dataRow["barangays_name"].ToString();
                     var dateOfEntry = Convert.ToDateTime(dataRow["date_of_entry"]);
 
-                    // The cutoff is midnight of the last day of the previous month. For March 2024
-                    // it is 2024-02-29 00:00, so an entry timed later on Feb 29 falls in neither
-                    // the preceding nor the month columns.
-                    bool isPreceeding = dateOfEntry < GetEndPrecedingMonth(month, year);
+                    // The cutoff is midnight at the start of the chosen month. For March 2024
+                    // it is 2024-03-01 00:00, so an entry at any time on Feb 29 counts in
+                    // the preceding columns.
+                    bool isPreceeding = dateOfEntry < GetEndPrecedingMonth(month, year).AddDays(1);
                     bool inAssessementYear = (dateOfEntry.Month == month && dateOfEntry.Year == year);
                     bool isCancelled = Convert.ToBoolean(dataRow["is_cancelled"]);
                     bool isTaxable = Convert.ToBoolean(dataRow["is_taxable"]);
