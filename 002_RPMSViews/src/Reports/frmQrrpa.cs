@@ -562,6 +562,14 @@ namespace RPMS.Views.Reports
         {
             try
             {
+                if (e.Result == null)
+                {
+                    EnableDisableControlsExemptButton(true);
+                    Stopwatch.Stop();
+                    lblProgress.Text = string.Empty;
+                    btnRunReport.Text = "Run Report";
+                    return;
+                }
                 (List<ReportParameter> param, (DataTable dtTaxable, DataTable dtTaxExempt) dtSource) parameters = (ValueTuple<List<ReportParameter>, (DataTable, DataTable)>)e.Result;
                 var report = reportViewer.LocalReport;
                 report.ReportPath = Application.StartupPath + @"\RDLC\qrrpa.rdlc";
