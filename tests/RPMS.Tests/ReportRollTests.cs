@@ -45,10 +45,10 @@ namespace RPMS.Tests
         }
 
         /// <summary>
-        /// Saves a land record of one appraisal and one assessment line at the seed's level for
-        /// the actual use (Agricultural 40%, Government 15%).
+        /// Saves a land record of one appraisal and one assessment line, or of that line repeated,
+        /// at the seed's level for the actual use (Agricultural 40%, Government 15%).
         /// </summary>
-        private int InsertLand(string arpNo, string pinLot, DateTime entered, sbyte actualUseId, decimal area, decimal marketValue, bool taxable = true)
+        private int InsertLand(string arpNo, string pinLot, DateTime entered, sbyte actualUseId, decimal area, decimal marketValue, bool taxable = true, int lines = 1)
         {
             var level = Factory.LandAssessmentLevelRepository().GetRecordByActualUseID(actualUseId, 2024);
             var realProperty = Records.RealProperty(ownerId, "Owner " + arpNo, "L", arpNo, 2, TestYear);
@@ -74,8 +74,8 @@ namespace RPMS.Tests
                 AssessedValue = marketValue * Convert.ToDecimal(level["assessment_level_percentage"])
             };
             Assert.True(Factory.RealPropertiesRepository().InsertWithLandProperty(realProperty, new LandPropertiesModel { LotNo = "Lot " + pinLot },
-                new List<LandAppraisalModel> { appraisal }, new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
-                new List<LandPropertyAssessmentModel> { assessment }, new List<PreviousAssessmentModel>()));
+                Enumerable.Repeat(appraisal, lines).ToList(), new List<LandOtherImprovementsModel>(), new List<LandAdjustmentFactorModel>(),
+                Enumerable.Repeat(assessment, lines).ToList(), new List<PreviousAssessmentModel>()));
             rptIds.Add(Factory.RealPropertiesRepository().GetLastInsertedID(1));
             return rptIds.Last();
         }
@@ -124,6 +124,11 @@ namespace RPMS.Tests
             Assert.Equal(0m, b["taxable_bldg_mv"]);
             Assert.Equal(DBNull.Value, b["exempt_land_mv"]);
             Assert.Equal("DC", b["trans_code"]);
+
+            // A record of two agricultural lines is listed once, with both lines' figures.
+            InsertLand("T87-E", "015", new DateTime(2025, 3, 25), 2, 400m, 4000m, lines: 2);
+            var e = Assert.Single(((DataTable)Run(form, ((short)2, (sbyte)2, "Agricultural"))).Rows.Cast<DataRow>(), r => r["arp_no"].ToString() == "02-002-T87-E");
+            Assert.Equal(8000m, e["taxable_land_mv"]);
 
             // An agricultural machinery whose machinery property id is the id of B's land: its row
             // takes no land area.

@@ -100,15 +100,14 @@ namespace RPMS.Views.Reports
 
                 // Filter rows by the selected barangay and actual use, grouped by ARP number
                 DataTable preDataSet = Factory.ReportRepository().GetPropertyAssessmentRecords(Helper.grYear);
-                // GroupBy followed by SelectMany keeps every row and does not remove duplicates.
-                // It only makes rows that share an ARP number contiguous, in the order each ARP
-                // first appears.
+                // GroupBy followed by taking the first row keeps one row per ARP number, in the
+                // order each ARP first appears.
                 var filteredRows = preDataSet.AsEnumerable()
                     .Where(row => row.Field<short>("barangays_id") == parameters.Item1 && row.Field<sbyte>("actual_use_codes_id") == parameters.Item2)
                     .GroupBy(row => row.Field<string>("complete_arp_no")) // Group by ARP number
-                    .SelectMany(group => group); // Flatten the groups to a single IEnumerable of rows
+                    .Select(group => group.First()); // Keep one row per ARP number
 
-                // This counts rows, not distinct ARP numbers, and serves as the progress total.
+                // This counts distinct ARP numbers and serves as the progress total.
                 // The query is deferred, so it runs again in the foreach below.
                 var groupedRows = filteredRows.Count();
                 int rowCount = 0;
@@ -264,6 +263,10 @@ namespace RPMS.Views.Reports
             catch (Exception ex)
             {
                 Helper.MessageBoxError(ex.Message);
+            }
+            finally
+            {
+                ToogleRunButton(true);
             }
         }
 
