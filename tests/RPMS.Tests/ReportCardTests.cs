@@ -185,6 +185,10 @@ namespace RPMS.Tests
             Assert.Equal("System Administrator", faasParameters["paramRecordingPerson"]);
             var appraisal = faas.DataSources.Single(d => d.Name == faasTable).Value.Rows.Cast<DataRow>().Single();
             Assert.Equal(decimal.Parse(appraised), Convert.ToDecimal(appraisal[column]));
+            if (kind == 'B')
+            {
+                Assert.Contains("100.00 sqm. X 2,500.00", faasParameters["paramBuildingCore"]);
+            }
         }
     }
 }

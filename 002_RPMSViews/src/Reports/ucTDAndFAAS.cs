@@ -145,7 +145,6 @@ namespace RPMS.Views.Reports
                 new("paraRecommendingName", recomApproval["full_name"]),
                 new("paramRecommendingApprovalJobTitle", recomApproval["job_title"]),
                 new("paraRecommendingDate", Convert.ToDateTime(data["recom_approval_date"]).ToString("MM/dd/yyyy")),
-                new("paraRecommendingDate", Convert.ToDateTime(data["recom_approval_date"]).ToString("MM/dd/yyyy")),
 
                 new("paramApprovedBy", approved["full_name"]),
                 new("paramApprovedByJobTitle", approved["job_title"]),
@@ -674,8 +673,8 @@ namespace RPMS.Views.Reports
                         new("paramTitleCert", dictionary["condo_cert_title"]),
                         new("paramCompletionCert", ParseDateTime(dictionary["certificate_completion_date"])),
                         new("paramOccupancyCert", ParseDateTime(dictionary["certificate_occupancy_date"])),
-                        new("paramBuildingCore", buildingCore),
-                        new("paramCostAdditionalItems", costAdditionalItems),
+                        new("paramBuildingCore", this.buildingCore),
+                        new("paramCostAdditionalItems", this.costAdditionalItems),
                         new("paramBuildingDetailsSubTotal", buildingDetailsSubTotal.ToString("N2")),
                         new("paramAdditionalItemsSubTotal", additionalItemsSubTotal.ToString("N2")),
                         new("paramBuildingTotalMarketValue", buildingTotalMarketValue.ToString("N2")),
@@ -698,10 +697,10 @@ namespace RPMS.Views.Reports
                 Dictionary<string, string> dictLand = LandPropertiesRepository().GetViewRecordByLandPropertiesId(Convert.ToInt32(landPropertiesId));
                 parameters.AddRange(BuildingFaasLandRefParameters(dictLand));
             }
-            // BuildingFaasParameters reads the buildingCore and costAdditionalItems arguments
-            // passed in by LoadReportFAAS. It does not read the fields the table builders below
-            // append to.
-            parameters.AddRange(BuildingFaasParameters(dictProperties));
+            // The buildingCore and costAdditionalItems fields start empty for each load. The table
+            // builders below append to them, and BuildingFaasParameters reads them afterwards.
+            this.buildingCore = string.Empty;
+            this.costAdditionalItems = string.Empty;
 
             report.DataSources.Clear();
             report.DataSources.Add(new("BuildingDetails", DataTableBuildingDetails()));
@@ -709,6 +708,7 @@ namespace RPMS.Views.Reports
             report.DataSources.Add(new("PropertyAssessment", DataTablePropertyAssessmentFAAS()));
             report.DataSources.Add(new("BuildingStructuralMaterials", DataTableBuildingStructuralMaterialsChecklist()));
             report.DataSources.Add(new("dtPrevAssessments", DataTablePrevBuildingPropertyAssessments()));
+            parameters.AddRange(BuildingFaasParameters(dictProperties));
 
             report.SetParameters(parameters.ToArray());
         }
@@ -891,6 +891,11 @@ namespace RPMS.Views.Reports
         {
             try
             {
+                if (e.Error != null)
+                {
+                    Helper.MessageBoxError(e.Error.Message);
+                    return;
+                }
                 // Report building happens in DoWork. Rendering happens here on the UI thread once
                 // the data sources and parameters are in place.
                 this.reportViewerFAAS.SetDisplayMode(DisplayMode.PrintLayout);
@@ -1173,7 +1178,7 @@ namespace RPMS.Views.Reports
                 // The land reference parameters are added first, then the common and building
                 // ones.
                 parameters.AddRange(this.TaxDecCommonParameters(dictProperties));
-                parameters.AddRange(BuildingParameters(dictProperties));
+                parameters.AddRange(BuildingParameters(dictProperties).Where(p => !parameters.Any(q => q.Name == p.Name)).ToArray());
 
                 Helper.ProgressCounter(this.bgwTaxDec, totalProgressCount, ++progressCount, "Loading parameters...");
 
