@@ -157,6 +157,7 @@ namespace RPMS.Tests
         {
             int first = InsertLand("00011", 300m);
             int second = InsertLand("00012", 200m);
+            int removed = InsertLand("00013", 100m);
             using var frm = new frmConsolidation();
             FormDriver.Open(frm);
 
@@ -168,12 +169,19 @@ namespace RPMS.Tests
                 FormDriver.Click(ownerSearch, "btnOK_Click");
             }
             Assert.Equal(ownerName + " New", frm.txtOwner.Text);
-            foreach (int parcel in new[] { first, second })
+            foreach (int parcel in new[] { removed, first, second })
             {
                 using var search = new frmSearchProperties(frm, "Consolidation");
                 search.Show();
                 Pick(search, ownerName, "dgSearchProperties", r => Convert.ToInt32(r.Cells["real_properties_id"].Value) == parcel);
                 Invoke(search, "ShowProperty");
+                if (parcel == removed)
+                {
+                    // A parcel added and removed again is left out of the new record.
+                    frm.dgConsolidateProperties.Rows[0].Selected = true;
+                    FormDriver.Click(frm, "btnRemove_Click");
+                    Assert.Equal("0.00", frm.txtTotalArea.Text);
+                }
             }
             Assert.Equal("500.00", frm.txtTotalArea.Text);
 
@@ -183,6 +191,7 @@ namespace RPMS.Tests
             Assert.Equal(500m, appraisals.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["area"])));
             Assert.Equal("1", Record(first)["is_cancelled"]);
             Assert.Equal("1", Record(second)["is_cancelled"]);
+            Assert.Equal("0", Record(removed)["is_cancelled"]);
             // The last parcel added is the new record's previous assessment.
             Assert.Equal(second.ToString(), Factory.PreviousAssessmentRepository().GetRecordByRealPropertiesID(newId)["prev_real_properties_id"]);
         }

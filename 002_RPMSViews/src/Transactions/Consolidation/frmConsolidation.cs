@@ -97,7 +97,7 @@ namespace RPMS.Views.Transactions.Consolidation
         /// <summary>
         /// Reads landPropertiesID, which must already point at the added parcel. Each call merges
         /// that parcel's rows into the form-level tables, so rows from every added parcel build up
-        /// and all of them are carried over on save.
+        /// and those of parcels still in the grid are carried over on save.
         /// </summary>
         internal void LoadPropertyDetails()
         {
@@ -440,12 +440,22 @@ namespace RPMS.Views.Transactions.Consolidation
         {
             try
             {
-                // Only the grid rows are removed. Rows already merged into the form-level tables
-                // are left as they are.
+                // The grid rows are removed, then the form-level tables and the total area are
+                // rebuilt from the parcels still in the grid.
                 foreach (DataGridViewRow r in dgConsolidateProperties.SelectedRows)
                 {
                     dgConsolidateProperties.Rows.RemoveAt(r.Index);
                 }
+                landAppraisalDT.Clear();
+                landOtherImprovementsDT.Clear();
+                landAdjustmentFactorDT.Clear();
+                landPropertyAssessment.Clear();
+                foreach (DataGridViewRow r in dgConsolidateProperties.Rows)
+                {
+                    landPropertiesID = Convert.ToInt32(r.Cells[0].Value);
+                    LoadPropertyDetails();
+                }
+                SumArea();
             }
             catch (Exception ex)
             {
