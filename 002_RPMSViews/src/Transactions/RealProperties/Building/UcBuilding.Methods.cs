@@ -123,9 +123,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
                 sbyte classificationCodesId = Convert.ToSByte(row.Cells["ClassificationCodesId"].Value);
                 sbyte actualUseCodesId = Convert.ToSByte(row.Cells["ActualUseCodesId"].Value);
                 int buildingSupplementaryStructureMarketValuesId = Convert.ToInt32(row.Cells["BuildingSupplementaryStructureMarketValuesId"].Value);
-                // The depreciation id is read as sbyte here but as int in the building details
-                // grid, so ids above 127 overflow in this grid only.
-                sbyte buildingDepreciationId = Convert.ToSByte(row.Cells["BuildingDepreciationId"].Value);
+                // The depreciation id is read as int here, as in the building details grid.
+                int buildingDepreciationId = Convert.ToInt32(row.Cells["BuildingDepreciationId"].Value);
 
                 sbyte floor = Convert.ToSByte(row.Cells["Floor"].Value);
                 decimal area = Convert.ToDecimal(row.Cells["Area"].Value);
