@@ -128,6 +128,8 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 
             txtARPNoSeries.Clear();
             txtArpNoExtension.Clear();
+            txtPermitNo.Clear();
+            txtCondoCertTitle.Clear();
             chkDatePermitIssued.Checked = false;
             chkDateCompletion.Checked = false;
             chkDateOccupancy.Checked = false;
