@@ -512,26 +512,47 @@ namespace RPMS.Views.Transactions.RealProperties.Building
         //Load the depreciation if the market unit value changes
         private void nudUnitValue_ValueChanged(object sender, EventArgs e)
         {
-            //Load the depreciation
-            LoadBuildingDepreciation();
-            LoadBuildingMarketValueLessDepreciation();
+            try
+            {
+                //Load the depreciation
+                LoadBuildingDepreciation();
+                LoadBuildingMarketValueLessDepreciation();
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
         }
 
         //Load the depreciation if the percentage of completion changes
         private void nudPercentageCompletion_ValueChanged(object sender, EventArgs e)
         {
-            //Load the depreciation
-            LoadBuildingDepreciation();
-            LoadBuildingMarketValueLessDepreciation();
+            try
+            {
+                //Load the depreciation
+                LoadBuildingDepreciation();
+                LoadBuildingMarketValueLessDepreciation();
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
         }
 
         //Load the building depreciation if the age value changes
         private void nudAge_ValueChanged(object sender, EventArgs e)
         {
-            //Load the depreciation
-            LoadBuildingDepreciation();
-            // Age selects a different depreciation row.
-            LoadBuildingMarketValueLessDepreciation();
+            try
+            {
+                //Load the depreciation
+                LoadBuildingDepreciation();
+                // Age selects a different depreciation row.
+                LoadBuildingMarketValueLessDepreciation();
+            }
+            catch (Exception ex)
+            {
+                Helper.MessageBoxError(ex.Message);
+            }
         }
     }
 }
