@@ -47,6 +47,10 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             cmbAllWeatherRoad.SelectedIndex = -1;
             cmbLocalTradingCenter.SelectedIndex = -1;
 
+            _typeOfRoadPercentage = 0;
+            _allWeatherRoadPercentage = 0;
+            _localTradingCenterPercentage = 0;
+
             txtTypeOfRoadPercentage.Clear();
             txtAllWeatherRoadPercentage.Clear();
             txtLocalTradingPercentage.Clear();
