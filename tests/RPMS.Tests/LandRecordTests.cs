@@ -41,7 +41,7 @@ namespace RPMS.Tests
             Records.DeleteOwner(ownerId);
         }
 
-        private static void Appraise(Form dialog, sbyte classification, sbyte? typeOfLand, sbyte actualUse, decimal area)
+        private static void Appraise(Form dialog, sbyte classification, sbyte? typeOfLand, sbyte actualUse, decimal area, bool warned = false)
         {
             var a = FormDriver.Uc<UcLandAppraisal>(dialog);
             a.cmbClassification.SelectedValue = classification;
@@ -49,7 +49,7 @@ namespace RPMS.Tests
             a.cmbClass.SelectedValue = (sbyte)1;
             a.cmbActualUse.SelectedValue = actualUse;
             a.nudArea.Value = area;
-            Assert.Null(FormDriver.Click(dialog, "btnOK_Click"));
+            Assert.Equal(warned, FormDriver.Click(dialog, "btnOK_Click") != null);
         }
 
         /// <summary>
@@ -178,6 +178,21 @@ namespace RPMS.Tests
             Assert.Null(FormDriver.Click(frontage, "btnAdd_Click"));
             Assert.Equal("-20%", uc.dgAdjustmentFactor.Rows[0].Cells["% Adjustment"].Value);
             Assert.Equal("204,000.00", uc.Controls.Find("txtAdjustedMV", true)[0].Text);
+
+            // 100 sqm of commercial land in residential use beside it (warned of the area the
+            // factors leave out), then the first 20 m factor for those 100 sqm: the adjusted value
+            // is shared between the two assessment lines rather than given whole to each.
+            using (var appraisal = new frmLandAppraisalAdd(uc))
+            {
+                appraisal.Show();
+                Appraise(appraisal, 3, null, 1, 100, warned: true);
+            }
+            factors.SelectedIndex = 0;
+            FormDriver.Field<NumericUpDown>(frontage, "nudArea").Value = 100;
+            Assert.Null(FormDriver.Click(frontage, "btnAdd_Click"));
+            Assert.Equal(2, uc.dgPropertyAssessment.Rows.Count);
+            Assert.Equal(Convert.ToDecimal(uc.Controls.Find("txtAdjustedMV", true)[0].Text),
+                uc.dgPropertyAssessment.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells["Market Value"].Value)));
         }
 
         [Fact]

@@ -476,11 +476,15 @@ namespace RPMS.Views.Transactions.RealProperties.Land
                         }
                         else
                         {
-                            // Outside corner influence the adjusted value comes from txtAdjustedMV
-                            // rather than from the grouped sum, so every urban group gets the same
-                            // figure, and Convert.ToDecimal throws if that text box is empty or
-                            // not numeric.
-                            return Convert.ToDecimal(txtAdjustedMV.Text);
+                            // Outside corner influence the adjusted total comes from txtAdjustedMV
+                            // and is shared among the urban groups in proportion to their sums. If
+                            // that text box is empty or not numeric, the grouped sum is kept.
+                            decimal urbanTotal = GetTotalMarketValueUrbanLandsLandAppraisal();
+                            if (urbanTotal == 0 || !decimal.TryParse(txtAdjustedMV.Text, out decimal adjustedTotal))
+                            {
+                                return landAppraisalMarketValue;
+                            }
+                            return adjustedTotal * landAppraisalMarketValue / urbanTotal;
                         }
                     }
                     else
