@@ -499,13 +499,10 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             if (!string.IsNullOrWhiteSpace(data["floor_plan"]))
             {
                 byte[] img = Factory.BuildingPropertiesRepository().GetFloorPlan(buildingPropertiesId);
-                using (var ms = new MemoryStream(img))
-                {
-                    // Image.FromStream needs its stream to stay open for the image's lifetime, and
-                    // this stream is disposed right after, which GDI+ can report as an error when
-                    // the image is drawn later.
-                    pictureBox1.Image = Image.FromStream(ms);
-                }
+                // Image.FromStream needs its stream to stay open for the image's lifetime, so the
+                // stream is not disposed here.
+                var ms = new MemoryStream(img);
+                pictureBox1.Image = Image.FromStream(ms);
             }
 
             void ParseDateTimePicker(string dateTimeValue, DateTimePicker dtPicker, CheckBox chkBox)

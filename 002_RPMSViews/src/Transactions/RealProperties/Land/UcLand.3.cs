@@ -677,7 +677,7 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             //LOAD LAND SKETCH
             if (!string.IsNullOrWhiteSpace(data["sketch"]))
             {
-                using MemoryStream memoryStream = new(Factory.LandPropertiesRepository().GetLandSketch(landPropertiesID));
+                MemoryStream memoryStream = new(Factory.LandPropertiesRepository().GetLandSketch(landPropertiesID));
 
                 pictureBox1.Image = Image.FromStream(memoryStream);
             }
