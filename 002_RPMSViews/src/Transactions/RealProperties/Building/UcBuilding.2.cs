@@ -533,7 +533,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
             radCancelledNo.Checked = data["is_cancelled"] == "0";
             cmbTransactionCode.SelectedValue = Convert.ToSByte(data["transaction_codes_id"]);
             txtARPNo1st.Text = data["complete_arp_no"];
-            txtARPNoSeries.Text = data["arp_no"];
+            txtARPNoSeries.Text = arpNoSeries[0];
             // The extension is the part after the first dash of the ARP number, or empty when
             // there is no dash.
             txtArpNoExtension.Text = arpNoSeries.Length <= 1 ? string.Empty : arpNoSeries[1];

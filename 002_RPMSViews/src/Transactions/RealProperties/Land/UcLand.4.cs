@@ -41,7 +41,7 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             radCancelledNo.Checked = data["is_cancelled"] == "0";
             cmbTransactionCode.SelectedValue = Convert.ToSByte(data["transaction_codes_id"]);
             txtARPNo1st.Text = data["complete_arp_no"];
-            txtARPNoSeries.Text = data["arp_no"];
+            txtARPNoSeries.Text = splitARPNo[0];
             // The extension is the text after the first dash. With no dash it is empty.
             txtArpNoExtension.Text = splitARPNo.Length > 1 ? splitARPNo[1] : string.Empty;
             txtPINSection.Text = splitPIN[3];
