@@ -183,6 +183,10 @@ namespace RPMS.Views.Transactions.RealProperties.Land
         {
             try
             {
+                if (!chckNonBairing.Checked)
+                {
+                    nudUnitValue.Value = GetUnitValue();
+                }
                 ComputeMarketValue();
             }
             catch (Exception error) { Helper.MessageBoxError(error.Message); }
