@@ -65,6 +65,10 @@ namespace RPMS.Shared
 
         private void dgOwners_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             LoadSelected();
             dgOwnersCellMouseDoubleClick?.Invoke(this, e);
         }

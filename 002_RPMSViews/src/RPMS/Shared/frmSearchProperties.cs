@@ -419,6 +419,10 @@ namespace RPMS.Shared
         /// </summary>
         private void dgSearchProperties_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            if (dgSearchProperties.HitTest(e.X, e.Y).RowIndex < 0)
+            {
+                return;
+            }
             ShowProperty();
         }
     }

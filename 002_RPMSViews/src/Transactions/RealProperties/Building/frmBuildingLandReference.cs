@@ -72,6 +72,10 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 
         private void dgLandProperties_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             try
             {
                 LoadSelected();

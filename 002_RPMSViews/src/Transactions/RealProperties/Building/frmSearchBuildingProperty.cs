@@ -93,6 +93,10 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 
         private void dgBuildingProperties_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             try
             {
                 LoadSelected();

@@ -81,6 +81,10 @@ namespace RPMS.Views.Transactions.RealProperties.Land
 
         private void dgLandProperties_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             btnOK_Click(sender, e);
         }
     }

@@ -103,6 +103,10 @@ namespace RPMS.Views.Transactions.RealProperties.Land
 
         private void dgOwner_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             LoadSelected();
             Close();
         }

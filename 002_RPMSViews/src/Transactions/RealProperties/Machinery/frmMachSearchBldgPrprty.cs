@@ -145,6 +145,10 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
 
         private void dgBuildingOwner_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             try
             {
                 LoadSelected();

@@ -82,6 +82,10 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
 
         private void dgOwner_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             LoadSelected();
             Close();
         }

@@ -85,6 +85,10 @@ namespace RPMS.Views.Transactions.RealProperties.Machinery
 
         private void dgMachinery_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             try
             {
                 LoadSelected();
