@@ -327,16 +327,17 @@ namespace RPMS.Data
         }
 
         /// <summary>
-        /// The parameter already carries the % wildcards, so the columns compared with = only match
-        /// values that literally begin and end with %; in practice matching comes from the LIKE
-        /// columns. No row limit is applied here.
+        /// The LIKE columns use the text wrapped in % wildcards, while the columns compared with =
+        /// use the plain text, so barangay name, ARP number and PIN match exactly.
+        /// No row limit is applied here.
         /// </summary>
         public DataTable GetViewRecordsBySearch(string searchText)
         {
             var dParams = new object[][] {
-                    new object[] { "@searchText", DbType.String, "%" + searchText + "%" }
+                    new object[] { "@searchText", DbType.String, "%" + searchText + "%" },
+                    new object[] { "@exactText", DbType.String, searchText }
                 };
-            var sql = "SELECT * FROM view_building_properties WHERE owner_name LIKE @searchText OR owner_address LIKE @searchText OR barangay_name = @searchText OR owner_contact LIKE @searchText OR owner_tin LIKE @searchText OR complete_arp_no = @searchText OR pin = @searchText";
+            var sql = "SELECT * FROM view_building_properties WHERE owner_name LIKE @searchText OR owner_address LIKE @searchText OR barangay_name = @exactText OR owner_contact LIKE @searchText OR owner_tin LIKE @searchText OR complete_arp_no = @exactText OR pin = @exactText";
             return this._dbGenericCommands.FillWithParameters(sql, new DataTable(), dParams);
         }
 
@@ -554,9 +555,10 @@ namespace RPMS.Data
         {
             var dParams = new object[][] {
                     new object[] { "@searchText", DbType.String, "%" + searchText + "%" },
-                    new object[] { "@row_limit", DbType.Int32, rowLimit }
+                    new object[] { "@row_limit", DbType.Int32, rowLimit },
+                    new object[] { "@exactText", DbType.String, searchText }
                 };
-            var sql = "SELECT * FROM view_building_properties WHERE owner_name LIKE @searchText OR owner_address LIKE @searchText OR barangay_name = @searchText OR owner_contact LIKE @searchText OR owner_tin LIKE @searchText OR complete_arp_no = @searchText OR pin = @searchText LIMIT @row_limit";
+            var sql = "SELECT * FROM view_building_properties WHERE owner_name LIKE @searchText OR owner_address LIKE @searchText OR barangay_name = @exactText OR owner_contact LIKE @searchText OR owner_tin LIKE @searchText OR complete_arp_no = @exactText OR pin = @exactText LIMIT @row_limit";
             return this._dbGenericCommands.FillWithParameters(sql, new DataTable(), dParams);
         }
 

@@ -152,6 +152,14 @@ namespace RPMS.Tests
             Assert.Equal("379,680.00", uc.txtTotalAssessedValue.Text);
             Assert.Equal(new[] { "12-2" }, uc.StructuralMaterialsCheckBoxes().SelectMany(list => list).Where(c => c.Checked).Select(c => c.Tag.ToString()));
 
+            // The search finds it by its whole ARP number too.
+            string arpNo = Factory.BuildingPropertiesRepository().GetViewRecordsBySearch(ownerName, 10).Rows[0]["complete_arp_no"].ToString();
+            var byArpNo = new frmSearchBuildingProperty(form);
+            FormDriver.Field<TextBox>(byArpNo, "txtSearch").Text = arpNo;
+            FormDriver.Open(byArpNo);
+            Assert.Equal(arpNo, FormDriver.Field<DataGridView>(byArpNo, "dgBuildingProperties").Rows.Cast<DataGridViewRow>().Single().Cells["complete_arp_no"].Value);
+            byArpNo.Close();
+
             // Floor 2 edited to 120 sqm (691,200); 1,315,200 in all at 35%.
             FormDriver.Click(form, "btnEdit_Click");
             uc.dgBuildingDetails.CurrentCell = uc.dgBuildingDetails.Rows[1].Cells["Floor"];
