@@ -257,7 +257,7 @@ internal class LandPropertyAssessmentRepository : ILandPropertyAssessment
     public decimal GetAssessedValuePerLandPropertiesID(int landPropertiesID)
 	{
 		object[][] mySqlParameters = {
-			new object[] {"@land_properties_id", DbType.Int16, landPropertiesID}
+			new object[] {"@land_properties_id", DbType.Int32, landPropertiesID}
 		};
 
 		// This query has no is_cancelled or is_pending filter, so a cancelled or pending property
@@ -284,7 +284,7 @@ internal class LandPropertyAssessmentRepository : ILandPropertyAssessment
 	public decimal GetMarketValuePerLandPropertiesID(int landPropertiesID)
 	{
 		object[][] mySqlParameters = {
-			new object[] {"@land_properties_id", DbType.Int16, landPropertiesID}
+			new object[] {"@land_properties_id", DbType.Int32, landPropertiesID}
 		};
 
 		string sqlCommand = $"SELECT SUM(a.market_value) FROM {viewTableName} a " +
@@ -311,7 +311,7 @@ internal class LandPropertyAssessmentRepository : ILandPropertyAssessment
 	public string GetActualUseCodesPerLandPropertiesID(int landPropertiesID)
 	{
 		object[][] mySqlParameters = {
-			new object[] {"@land_properties_id", DbType.Int16, landPropertiesID}
+			new object[] {"@land_properties_id", DbType.Int32, landPropertiesID}
 		};
 
 		// GROUP_CONCAT joins the codes with a comma and a space, for example "A, B". Because of
