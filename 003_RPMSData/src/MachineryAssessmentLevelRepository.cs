@@ -298,15 +298,16 @@ namespace RPMS.Data
         {
             try
             {
-                // gr_year is not bound and not used in the query. The check spans every revision
-                // year, so a use code that exists in any year counts as existing.
+                // The check is limited to the given revision year, so a use code that exists only
+                // in another year does not count as existing.
                 object[][] mySqlParameters =
                 {
-                    new object [] {"@actual_use_codes_id", DbType.String, actualUseCodeId}
+                    new object [] {"@actual_use_codes_id", DbType.String, actualUseCodeId},
+                    new object [] {"@gr_year", DbType.Int16, gr_year}
                 };
 
                 string mySqlCommand = $"SELECT id FROM {tableName} " +
-                                       "WHERE actual_use_codes_id = @actual_use_codes_id";
+                                       "WHERE actual_use_codes_id = @actual_use_codes_id AND gr_year = @gr_year";
 
                 if (!string.IsNullOrEmpty(mySqlGenericCommands.ExecuteScalar(mySqlCommand, mySqlParameters)))
                 {
@@ -336,13 +337,14 @@ namespace RPMS.Data
                 object[][] mySqlParameters =
                 {
                     new object [] {"@id", DbType.String, id},
-                    new object [] {"@actual_use_codes_id", DbType.String, actualUseCodeId}
+                    new object [] {"@actual_use_codes_id", DbType.String, actualUseCodeId},
+                    new object [] {"@gr_year", DbType.Int16, gr_year}
                 };
 
                 // Excludes the row being edited. This lets an update keep its own use code while
-                // still catching a duplicate held by another row. gr_year is ignored here too.
+                // still catching a duplicate held by another row of the same revision year.
                 string mySqlCommand = $"SELECT id FROM {tableName} " +
-                                       "WHERE id <> @id AND actual_use_codes_id = @actual_use_codes_id";
+                                       "WHERE id <> @id AND actual_use_codes_id = @actual_use_codes_id AND gr_year = @gr_year";
 
                 if (!string.IsNullOrEmpty(mySqlGenericCommands.ExecuteScalar(mySqlCommand, mySqlParameters)))
                 {

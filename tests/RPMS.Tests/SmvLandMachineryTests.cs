@@ -332,8 +332,8 @@ namespace RPMS.Tests
         }
 
         /// <summary>
-        /// Every actual use has a seeded level and the duplicate check spans all years, so the level
-        /// of "Others" (id 11) is refused, then deleted and added back, edited and restored.
+        /// Every actual use has a seeded level, so the level of "Others" (id 11) is refused in 2024
+        /// but not in another year, then deleted and added back, edited and restored.
         /// </summary>
         [Fact]
         public void MachineryAssessmentLevel_AddedAndEdited_DuplicateActualUseRefused()
@@ -351,6 +351,9 @@ namespace RPMS.Tests
                 add.cbActualUseCodes.SelectedValue = (sbyte)11;
                 add.txtPercentage.Value = 0.15m;
                 Assert.False(add.ValidateChildren());
+                Helper.grYear = 2031;
+                Assert.True(add.ValidateChildren());
+                Helper.grYear = 2024;
 
                 repo.Delete(new List<MachineryAssessmentLevelModel> { new() { Id = Convert.ToByte(seeded["id"]) } });
                 Assert.Equal("Machinery assessment level has been saved.", FormDriver.Save(add));
