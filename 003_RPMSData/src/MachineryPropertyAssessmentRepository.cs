@@ -110,7 +110,7 @@ namespace RPMS.Data
         {
             object[][] parameters =
                 {
-                    new object[] { "@machinery_properties_id", DbType.Int16, machineryPropertiesId }
+                    new object[] { "@machinery_properties_id", DbType.Int32, machineryPropertiesId }
 
                  };
 
