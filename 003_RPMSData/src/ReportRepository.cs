@@ -72,9 +72,9 @@ namespace RPMS.Data
                 new object[] { "@date_of_entry", DbType.Date, date },
             };
 
-            // MONTH compares the month number alone, so any March date selects every March entry
-            // that passes the other filters.
-            string txtQuery = $"SELECT COALESCE(COUNT(real_properties_id), 0) rpu, COALESCE(SUM(assessed_value), 0) assessed_value FROM {viewPropertyAssessmentGrouped} WHERE barangays_id = @barangays_id AND gryear = @gryear AND property_kind = @property_kind AND is_taxable = @is_taxable AND MONTH(date_of_entry) = MONTH(@date_of_entry)";
+            // MONTH and YEAR together select the entries of the date's calendar month that pass
+            // the other filters.
+            string txtQuery = $"SELECT COALESCE(COUNT(real_properties_id), 0) rpu, COALESCE(SUM(assessed_value), 0) assessed_value FROM {viewPropertyAssessmentGrouped} WHERE barangays_id = @barangays_id AND gryear = @gryear AND property_kind = @property_kind AND is_taxable = @is_taxable AND MONTH(date_of_entry) = MONTH(@date_of_entry) AND YEAR(date_of_entry) = YEAR(@date_of_entry)";
             DataTable dataTable = _dbGenericCommands.ExecuteReader(txtQuery, queryParameters);
 
             if (dataTable.Rows.Count > 0)
@@ -109,7 +109,7 @@ namespace RPMS.Data
                 new object[] { "@date_of_entry", DbType.Date, date },
             };
 
-            string txtQuery = $"SELECT COALESCE(COUNT(real_properties_id), 0) rpu, COALESCE(SUM(assessed_value), 0) assessed_value FROM {viewPropertyAssessmentGroupedCancelled} WHERE barangays_id = @barangays_id AND gryear = @gryear AND property_kind = @property_kind AND is_taxable = @is_taxable AND MONTH(date_of_entry) = MONTH(@date_of_entry)";
+            string txtQuery = $"SELECT COALESCE(COUNT(real_properties_id), 0) rpu, COALESCE(SUM(assessed_value), 0) assessed_value FROM {viewPropertyAssessmentGroupedCancelled} WHERE barangays_id = @barangays_id AND gryear = @gryear AND property_kind = @property_kind AND is_taxable = @is_taxable AND MONTH(date_of_entry) = MONTH(@date_of_entry) AND YEAR(date_of_entry) = YEAR(@date_of_entry)";
             DataTable dataTable = _dbGenericCommands.ExecuteReader(txtQuery, queryParameters);
 
             if (dataTable.Rows.Count > 0)
