@@ -13,14 +13,15 @@ namespace RPMS.Data
         }
 
         /// <summary>
-        /// Runs the test first, then replaces the shared Factory instance. An exception from the
-        /// test leaves the current connection in place.
+        /// Runs the test first, then replaces the shared Factory instance. A failed test, or an
+        /// exception from it, leaves the current connection in place.
         /// </summary>
         public bool ApplyConnection(string connectionName)
         {
             using (TransactionScope scope = new TransactionScope())
             {
-                TestConnection(connectionName);
+                if (!TestConnection(connectionName))
+                    return false;
                 Factory.mySqlGenericCommands = new MySqlGenericCommands(connectionName);
 
                 scope.Complete();

@@ -66,13 +66,11 @@ namespace RPMS.Views.SignIn
                 }
 
                 string serverName = cmbServer.Text;
-                // ApplyConnection does not look at the test's result, so the test comes first.
-                if (!Factory.ServerRepository().TestConnection(serverName))
+                if (!Factory.ServerRepository().ApplyConnection(serverName))
                 {
                     Helper.MessageBoxError($"Unable to connect to the server '{serverName}'.");
                     return;
                 }
-                Factory.ServerRepository().ApplyConnection(serverName);
 
                 if (!Factory.UsersRepository().AccIsValidated(txtUsername.Text, txtPassword.Text))
                 {
