@@ -524,14 +524,13 @@ namespace RPMS.Views.Reports
 
                 // Header parameters
                 (int Year, string PeriodCovered, string Lgu) qrrpaParameters = ((int, string, string))e.Argument;
-                var getAssessor = Helper.GetSignatoryByDocumentName("Quarterly Report on Real Property Assessment (QRRPA)", "Municipal Assessor");
-                var lguAssessor = getAssessor;
+                var lguAssessor = Helper.GetSignatoryByDocumentName("Quarterly Report on Real Property Assessment (QRRPA)", "Municipal Assessor");
                 Factory.BarangayRepository().CountRecords();
 
                 var parameters = new List<ReportParameter>
                                                     {
                                                         new ReportParameter("paramLgu", qrrpaParameters.Lgu),
-                                                        new ReportParameter("paramPeriodCover", qrrpaParameters.PeriodCovered.ToString()),
+                                                        new ReportParameter("paramPeriodCover", qrrpaParameters.PeriodCovered),
                                                         new ReportParameter("paramAssessor", lguAssessor.Item1),
                                                         new ReportParameter("paramDesignation", lguAssessor.Item2),
                                                     };

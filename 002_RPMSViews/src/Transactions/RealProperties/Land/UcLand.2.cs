@@ -529,7 +529,7 @@ namespace RPMS.Views.Transactions.RealProperties.Land
 
                 // The assessment level is looked up per actual use for the current general
                 // revision year held in Helper.grYear.
-                var landAssessementLevelRow = Factory.LandAssessmentLevelRepository().GetRecordByActualUseID(actualUseId, (int)Helper.grYear);
+                var landAssessementLevelRow = Factory.LandAssessmentLevelRepository().GetRecordByActualUseID(actualUseId, Helper.grYear);
                 string landAssessmentLevelId = landAssessementLevelRow["id"];
                 decimal landAssessmentLevelPercentage = Convert.ToDecimal(landAssessementLevelRow["assessment_level_percentage"]);
 

@@ -149,7 +149,7 @@ namespace RPMS.Views.Transactions.RealProperties.Land
             Dictionary<string, string> actualUseData = Factory.ActualUseRepository().GetRecordByName(actualUse);
             sbyte actualUseId = actualUseData.Count > 0 ? Convert.ToSByte(actualUseData["id"]) : (sbyte)0;
 
-            Dictionary<string, string> assessmentLevelData = Factory.LandAssessmentLevelRepository().GetRecordByActualUseID(actualUseId, (int)Helper.grYear);
+            Dictionary<string, string> assessmentLevelData = Factory.LandAssessmentLevelRepository().GetRecordByActualUseID(actualUseId, Helper.grYear);
             // This indexer needs a level record for the actual use and the current general
             // revision year. With no matching record it throws instead of adding a row.
             string assessLevelID = assessmentLevelData["id"];
