@@ -104,8 +104,7 @@ namespace RPMS.Views.Dashboard
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Reading e.Result after a cancelled run throws InvalidOperationException, so this
-            // check must come first.
+            // Reading e.Result after a cancelled or failed run throws, so these checks come first.
             if (e.Cancelled || e.Error != null) return;
             if (e.Result is not DataTable results) return;
             HelperLoadRecords.DatagridViewDashboardActualUse(dgActualUse, results);

@@ -68,11 +68,10 @@ namespace RPMS.Views.Reports
                 lblStatus.Text = "Fetching database...";
                 // With no barangay selected, SelectedValue is null and this yields 0.
                 brgyId = Convert.ToInt16(cmbxBarangay.SelectedValue);
-                var taxable = radTaxable.Checked;
-                reportTaxable = taxable;
+                reportTaxable = radTaxable.Checked;
                 reportBrgyName = cmbxBarangay.Text;
                 var year = Helper.grYear;
-                backgroundWorker1.RunWorkerAsync((brgyId, taxable, year));
+                backgroundWorker1.RunWorkerAsync((brgyId, reportTaxable, year));
             }
         }
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)

@@ -170,7 +170,7 @@ namespace RPMS.Views.Reports
                     this.ReportFaasLand(this.reportViewerFAAS.LocalReport, propertyId, rptId, this.bgwFaas);
                     break;
                 case 'B':
-                    this.ReportFaasBuilding(this.reportViewerFAAS.LocalReport, propertyId, rptId, this.buildingCore, this.costAdditionalItems, this.bgwFaas);
+                    this.ReportFaasBuilding(this.reportViewerFAAS.LocalReport, propertyId, rptId, this.bgwFaas);
                     break;
                 case 'M':
                     this.ReportFaasMachinery(this.reportViewerFAAS.LocalReport, propertyId, rptId, this.bgwFaas);
@@ -466,7 +466,7 @@ namespace RPMS.Views.Reports
             // report.
             report.SetParameters(parameters.ToArray());
         }
-        private void ReportFaasBuilding(LocalReport report, int buildingPropertyId, int realPropertyId, string buildingCore, string costAdditionalItems, BackgroundWorker backgroundWorker)
+        private void ReportFaasBuilding(LocalReport report, int buildingPropertyId, int realPropertyId, BackgroundWorker backgroundWorker)
         {
             // This is the value after depreciation, not the amount deducted.
             // depreciation_percentage and percentage_completion are fractions. For example, 100

@@ -75,8 +75,8 @@ namespace RPMS.Views.Manage.SMV.AdjustmentFactorForAgriculturalLand
 
         private void BtnEditRoad_Click(object? sender, EventArgs e)
         {
-            // The id is read from the first selected cell. This form is passed to the dialog along
-            // with the id.
+            // The id is read from the first cell of the selected row. This form is passed to the
+            // dialog along with the id.
             int id = int.Parse(dgRoad.SelectedCells[0].OwningRow.Cells[0].Value.ToString());
             new frmRoadAdjustmentFactorEdit(this, id).ShowDialog();
         }
