@@ -126,6 +126,9 @@ namespace RPMS.Tests
             items.nudAge.Value = 2;
             items.nudArea.Value = 20;
             items.nudPercentageCompletion.Value = 100;
+            items.nudUnitValue.Value = 2000;
+            Assert.Equal(38400m, items.nudMarketValue.Value);
+            items.nudUnitValue.Value = 2500;
             Assert.Equal(2000m, items.nudDepreciationValue.Value);
             Assert.Null(FormDriver.Click(item, "btnOK_Click"));
 

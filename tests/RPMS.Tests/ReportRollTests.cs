@@ -176,6 +176,8 @@ namespace RPMS.Tests
                 new[] { agricultural["rpu_count"], agricultural["land_area"], agricultural["land_mv"], agricultural["land_av"], agricultural["total_av"], agricultural["basic_collectible"], agricultural["total_collectible"] });
             var government = Row(result.Item2.Item2, "actual_use_name", "Government");
             Assert.Equal(new object[] { 1, 300m, 3000m, 450m }, new[] { government["rpu_count"], government["land_area"], government["land_mv"], government["land_av"] });
+            // San Isidro, with taxable and exempt records, is one barangay.
+            Assert.Single((HashSet<string>)typeof(frmQrrpa).GetField("totalBarangaysIncluded", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
         }
 
         [Fact]

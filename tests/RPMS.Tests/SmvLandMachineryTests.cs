@@ -103,6 +103,8 @@ namespace RPMS.Tests
             short savedYear = Helper.grYear;
             Helper.grYear = TestYear;
             int id = 0;
+            // Ids above 127, as in a table that has grown.
+            new MySqlGenericCommands("Local").ExecuteNonQuery("ALTER TABLE agricultural_improvement_market_values AUTO_INCREMENT = 200");
             try
             {
                 using var list = new frmAgriculturaImprovementMarketValue();
@@ -126,11 +128,17 @@ namespace RPMS.Tests
                 Assert.Equal("Record has been updated.", FormDriver.Save(edit));
                 var lookup = new AgriculturalImprovementMarketValueModel { TypeofTree = new TypesOfTreeModel { Id = 2 }, PropertyClass = new PropertyClassModel { Id = 3 }, GRYear = TestYear };
                 Assert.Equal(300.25m, repo.GetUnitValue(lookup));
+
+                var grid = FormDriver.Uc<DataGridView>(list);
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[0].Value) == id).Selected = true;
+                Assert.Equal("Delete 1 selected record?", FormDriver.Click(list, "BtnDelete_Click", DialogResult.Yes));
+                Assert.Empty(repo.GetRecordByID(id));
             }
             finally
             {
                 Helper.grYear = savedYear;
-                repo.Delete(new List<AgriculturalImprovementMarketValueModel> { new() { Id = (sbyte)id } });
+                repo.Delete(new List<AgriculturalImprovementMarketValueModel> { new() { Id = id } });
             }
         }
 

@@ -5,7 +5,7 @@ namespace RPMS.Domain.Models
     /// </summary>
     public class AgriculturalImprovementMarketValueModel
     {
-        public sbyte Id { get; set; }
+        public int Id { get; set; }
         public short GRYear { get; set; }
         public PropertyClassModel PropertyClass { get; set; }
         public TypesOfTreeModel TypeofTree { get; set; }

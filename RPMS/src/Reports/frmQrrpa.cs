@@ -15,7 +15,7 @@ namespace RPMS.Views.Reports
         #region Constructor
         private readonly ReportViewer reportViewer;
         private Stopwatch Stopwatch;
-        private int totalBarangaysIncluded;
+        private readonly HashSet<string> totalBarangaysIncluded = new();
         /// <summary>
         /// One percent, applied once for the basic levy and once for SEF.
         /// </summary>
@@ -341,9 +341,8 @@ namespace RPMS.Views.Reports
 
             progressCount++;
             Helper.ProgressCounter(backgroundWorker1, totalProgressCount, progressCount, "Processing included barangay count...");
-            // The count is added to the form field rather than replacing it, so the taxable and
-            // exempt passes add together. A barangay present in both passes counts once per pass.
-            // For example, 3 taxable barangays and 2 exempt ones give 5.
+            // The barangays are added to the form field rather than replacing it, so the taxable
+            // and exempt passes add together. A barangay present in both passes counts once.
             GetBarangayCount(dtResult);
 
             progressCount++;
@@ -444,10 +443,10 @@ namespace RPMS.Views.Reports
             string[] combinedClassifications = taxableClassifications.Concat(taxExemptClassifications).Distinct().ToArray();
             // A barangay counts when at least one of its rows has an actual use from either list.
             // Rows are grouped by barangay name exactly as stored.
-            int count = dtQrpa.AsEnumerable()
+            var barangays = dtQrpa.AsEnumerable()
            .GroupBy(bar => bar.Field<string>("barangay_name"))
-           .Count(group => @group.Any(row => combinedClassifications.Contains(row.Field<string>("actual_use_name"))));
-            totalBarangaysIncluded = totalBarangaysIncluded + count;
+           .Where(group => @group.Any(row => combinedClassifications.Contains(row.Field<string>("actual_use_name"))));
+            totalBarangaysIncluded.UnionWith(barangays.Select(group => group.Key));
         }
         #endregion Methods
 
@@ -460,7 +459,7 @@ namespace RPMS.Views.Reports
             {
                 // This is reset here because GetBarangayCount adds to this field on each
                 // processing pass.
-                totalBarangaysIncluded = 0;
+                totalBarangaysIncluded.Clear();
                 Stopwatch = new Stopwatch();
                 Stopwatch.Start();
                 int selectedYear = (int)nudYear.Value;
@@ -574,7 +573,7 @@ namespace RPMS.Views.Reports
                 report.ReportPath = Application.StartupPath + @"\RDLC\qrrpa.rdlc";
                 // This is added here rather than in DoWork because the count is complete only
                 // after both processing passes.
-                parameters.param.Add(new ReportParameter("paramNumberOfBarangays", totalBarangaysIncluded.ToString()));
+                parameters.param.Add(new ReportParameter("paramNumberOfBarangays", totalBarangaysIncluded.Count.ToString()));
                 report.SetParameters(parameters.param);
                 // Data sources are cleared first so a rerun replaces them instead of adding
                 // duplicates. The names must match the datasets defined in qrrpa.rdlc.

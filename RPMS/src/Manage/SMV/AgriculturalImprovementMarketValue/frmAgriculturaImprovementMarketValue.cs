@@ -50,7 +50,7 @@ namespace RPMS.Views.Manage.SMV.AgriculturalImprovementMarketValue
                     {
                         // The first cell of each selected row is read as the record ID.
                         int id = Convert.ToInt16(selectedRow.Cells[0].Value.ToString());
-                        records.Add(new AgriculturalImprovementMarketValueModel { Id = (sbyte)id });
+                        records.Add(new AgriculturalImprovementMarketValueModel { Id = id });
                     }
                     IRepository<AgriculturalImprovementMarketValueModel> aimv = Factory.AgriculturalImprovementMarketValueRepository();
                     aimv.Delete(records);

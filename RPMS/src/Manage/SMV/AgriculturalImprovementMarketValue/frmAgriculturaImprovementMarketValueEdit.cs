@@ -67,12 +67,11 @@ namespace RPMS.Views.Manage.SMV.AgriculturalImprovementMarketValue
                     return false;
                 }
 
-                // Convert.ToSByte throws OverflowException for ids above 127, and the sbyte casts
-                // need the combo values to be boxed sbytes. Either failure is caught and shown
-                // below.
+                // The sbyte casts need the combo values to be boxed sbytes. A failure is caught
+                // and shown below.
                 var model = new Domain.Models.AgriculturalImprovementMarketValueModel()
                 {
-                    Id = Convert.ToSByte(ucaimv1.agriculturaImprovementMarketValueId),
+                    Id = ucaimv1.agriculturaImprovementMarketValueId,
                     TypeofTree = new Domain.Models.TypesOfTreeModel()
                     {
                         Id = (sbyte)aimv.cbTypeOfTrees.SelectedValue

@@ -607,6 +607,7 @@ namespace RPMS.Views.Transactions.RealProperties.Building
 			nudUnitValue.Size = new Size(270, 23);
 			nudUnitValue.TabIndex = 29;
 			nudUnitValue.ThousandsSeparator = true;
+			nudUnitValue.ValueChanged += nudArea_ValueChanged;
 			nudDepreciationValue.DecimalPlaces = 2;
 			nudDepreciationValue.Location = new Point(616, 57);
 			nudDepreciationValue.Maximum = new decimal(new int[4] { -727379969, 232, 0, 131072 });
